@@ -1,0 +1,26 @@
+using Astral.Core.Calendar;
+using Astral.Core.Calendar.UI;
+using Astral.Core.Data.GoogleApi;
+using Astral.Core.Data.Prefs;
+using Astral.Core.Data.Requests;
+using Astral.Core.Data.SyncLogic;
+using Astral.Core.Hubs;
+using Google.Apis.Calendar.v3.Data;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+
+namespace Astral.WinUI.Pages.Calendar
+{
+    /// <summary>
+    /// An empty page that can be used on its own or navigated to within a Frame.
+    /// </summary>
+    public sealed partial class CreateEventPage : Page
+    {
+        public CreateEventPage()
+        {
+            // Loads the paired XAML. This page has no code-behind logic, and its markup is a
+            // single empty Grid.
+            InitializeComponent();
+        }
+    }
+}

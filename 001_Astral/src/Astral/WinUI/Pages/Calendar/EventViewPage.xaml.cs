@@ -1,0 +1,26 @@
+using Astral.Core.Calendar;
+using Astral.Core.Data.GoogleApi;
+using Astral.Core.Data.Prefs;
+using Astral.Core.Data.Requests;
+using Astral.Core.Data.SyncLogic;
+using Astral.Core.Hubs;
+using Google.Apis.Calendar.v3;
+using Google.Apis.Calendar.v3.Data;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+
+namespace Astral.WinUI.Pages.Calendar
+{
+    /// <summary>
+    /// An empty page that can be used on its own or navigated to within a Frame.
+    /// </summary>
+    public sealed partial class EventViewPage : Page
+    {
+        public EventViewPage()
+        {
+            // Loads the paired XAML. No Google Calendar data is bound yet, and the markup is one
+            // empty Grid.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Graphics.Gdi;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+[Flags]
+internal enum DFCS_STATE : uint
+{
+    DFCS_CAPTIONCLOSE = 0x0u,
+    DFCS_CAPTIONMIN = 0x1u,
+    DFCS_CAPTIONMAX = 0x2u,
+    DFCS_CAPTIONRESTORE = 0x3u,
+    DFCS_CAPTIONHELP = 0x4u,
+    DFCS_MENUARROW = 0x0u,
+    DFCS_MENUCHECK = 0x1u,
+    DFCS_MENUBULLET = 0x2u,
+    DFCS_MENUARROWRIGHT = 0x4u,
+    DFCS_SCROLLUP = 0x0u,
+    DFCS_SCROLLDOWN = 0x1u,
+    DFCS_SCROLLLEFT = 0x2u,
+    DFCS_SCROLLRIGHT = 0x3u,
+    DFCS_SCROLLCOMBOBOX = 0x5u,
+    DFCS_SCROLLSIZEGRIP = 0x8u,
+    DFCS_SCROLLSIZEGRIPRIGHT = 0x10u,
+    DFCS_BUTTONCHECK = 0x0u,
+    DFCS_BUTTONRADIOIMAGE = 0x1u,
+    DFCS_BUTTONRADIOMASK = 0x2u,
+    DFCS_BUTTONRADIO = 0x4u,
+    DFCS_BUTTON3STATE = 0x8u,
+    DFCS_BUTTONPUSH = 0x10u,
+    DFCS_INACTIVE = 0x100u,
+    DFCS_PUSHED = 0x200u,
+    DFCS_CHECKED = 0x400u,
+    DFCS_TRANSPARENT = 0x800u,
+    DFCS_HOT = 0x1000u,
+    DFCS_ADJUSTRECT = 0x2000u,
+    DFCS_FLAT = 0x4000u,
+    DFCS_MONO = 0x8000u,
+}

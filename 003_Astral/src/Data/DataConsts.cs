@@ -1,0 +1,5 @@
+namespace Astral.Data;
+public class DataConsts
+{
+    public const string CalendarFileName = "calendars.json";
+}

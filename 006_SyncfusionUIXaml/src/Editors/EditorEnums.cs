@@ -1,0 +1,112 @@
+using System;
+
+namespace Syncfusion.UI.Xaml.Editors
+{
+    /// <summary>
+    /// Specifies how text is appended automatically while typing in an auto-complete editor.
+    /// </summary>
+    public enum AutoCompleteAutoAppendType
+    {
+        TextWithSelection = 0,
+        Text = 1,
+    }
+
+    /// <summary>
+    /// Specifies the selection mode of an auto-complete editor.
+    /// </summary>
+    public enum AutoCompleteSelectionMode
+    {
+        Single = 0,
+        Multiple = 1,
+    }
+
+    /// <summary>
+    /// Specifies which part of the text is highlighted in an auto-complete editor.
+    /// </summary>
+    public enum AutoCompleteTextHighlightMode
+    {
+        None = 0,
+        Matched = 1,
+        Unmatched = 2,
+    }
+
+    /// <summary>
+    /// Specifies how the typed text is matched against the items of an auto-complete editor.
+    /// </summary>
+    public enum AutoCompleteTextSearchMode
+    {
+        StartsWith = 0,
+        Contains = 1,
+    }
+
+    /// <summary>
+    /// Specifies the axis input option.
+    /// </summary>
+    public enum AxisInputOption
+    {
+        Simple = 0,
+        Advanced = 1,
+    }
+
+    /// <summary>
+    /// Specifies the brush types that can be chosen.
+    /// </summary>
+    [Flags]
+    public enum BrushTypeOptions
+    {
+        /// <summary>
+        /// Values are single bits, so options combine with a bitwise OR.
+        /// </summary>
+        SolidColorBrush = 1,
+        LinearGradientBrush = 2,
+        RadialGradientBrush = 4,
+        /// <summary>
+        /// 6 is LinearGradientBrush | RadialGradientBrush (2 + 4).
+        /// </summary>
+        Gradient = 6,
+        /// <summary>
+        /// 7 combines all three brush types (1 + 2 + 4).
+        /// </summary>
+        All = 7,
+    }
+
+    /// <summary>
+    /// Specifies the color channels that can be edited.
+    /// </summary>
+    [Flags]
+    public enum ColorChannelOptions
+    {
+        RGB = 1,
+        HSV = 2,
+        HSL = 4,
+        CMYK = 8,
+        /// <summary>
+        /// 15 combines all four channel groups (1 + 2 + 4 + 8).
+        /// </summary>
+        All = 15,
+    }
+
+    /// <summary>
+    /// Specifies how the color editors are shown.
+    /// </summary>
+    public enum ColorEditorsVisibilityMode
+    {
+        Collapsed = 0,
+        Expandable = 1,
+        Inline = 2,
+    }
+
+    /// <summary>
+    /// Specifies the kinds of color input that are available.
+    /// </summary>
+    [Flags]
+    public enum ColorInputOptions
+    {
+        SliderInput = 1,
+        TextInput = 2,
+        /// <summary>
+        /// 3 combines slider and text input (1 + 2).
+        /// </summary>
+        All = 3,
+    }
+}
