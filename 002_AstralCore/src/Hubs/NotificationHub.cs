@@ -298,17 +298,17 @@ namespace Astral.Core.Hubs
 
                         notifBuilder.SetToastScenario(ToastScenario.Reminder);
 
-                        notifBuilder = notifBuilder.AddText(calEvent.EventName, maxLines: 1);
+                        notifBuilder = notifBuilder.AddText(calEvent.EventName, hintMaxLines: 1);
 
                         if (hasDesc)
                         {
-                            notifBuilder = notifBuilder.AddText(calEvent.EventDesc, maxLines: 1);
+                            notifBuilder = notifBuilder.AddText(calEvent.EventDesc, hintMaxLines: 1);
                         }
 
                         Windows.UI.Notifications.ScheduledToastNotification scheduledNotif
                                     = new Windows.UI.Notifications.ScheduledToastNotification
                                     (
-                                        notifBuilder.AddText(calEvent.StartDateTime.ToString("f"), maxLines: 1)
+                                        notifBuilder.AddText(calEvent.StartDateTime.ToString("f"), hintMaxLines: 1)
                                             .AddToastInput(selectionBox)
                                             .AddButton(snoozeBtn)
                                             .AddButton(dismissBtn)

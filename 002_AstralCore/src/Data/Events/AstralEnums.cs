@@ -6,7 +6,9 @@ namespace Astral.Core.Data.Events
     public enum EventDetailAction
     {
         ClosePane = 0,
-        OpenPane = 1
+        OpenPane = 1,
+        Close = ClosePane,
+        Open = OpenPane
     }
 }
 
@@ -45,7 +47,8 @@ namespace Astral.Core.Hubs.GCal
         AccountError,
         UnknownError,
         ResetSyncError,
-        PermissionsError
+        PermissionsError,
+        Success = Ok
     }
 }
 
@@ -55,7 +58,8 @@ namespace Astral.Core.Rendering
     {
         None = 0,
         Event,
-        Day
+        Day,
+        CalendarDay = Day
     }
 }
 

@@ -821,6 +821,7 @@ public class GCalHub : IGCalHub
             if (clientStatus == GCalClientResult.Ok)
             {
                 result = CalendarOpsResult.Ok;
+                returnGEvent = EventMapper.MapEventToGoogleEvent(clientEvent, gAccount.LocalStorageId, originalCalId);
             }
             else if (clientStatus == GCalClientResult.AccountError ||
                      clientStatus == GCalClientResult.PermissionsError)

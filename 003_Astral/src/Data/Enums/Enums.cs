@@ -31,6 +31,9 @@ namespace Astral.Data.Enums
     Use24HrDisplay = 4096,
     DefaultCreateCal = 8192,
     LoggingEnabled = 16384,
+    LoggingMode = LoggingEnabled,
+    Use24Hr = Use24HrDisplay,
+    Theme = 32768,
   }
 
   public enum PageEnum
@@ -51,7 +54,12 @@ namespace Astral.Data.Enums
     MonthlyCalendar,
     Test,
     MiniCal,
-    ViewLogs
+    ViewLogs,
+    Cal,
+    AgndView,
+    MonthView,
+    WkView,
+    AgendaSegCal
   }
 
   public enum StartupViewEnum
@@ -69,7 +77,10 @@ namespace Astral.Data.Enums
     Unknown = -1,
     Large,
     Medium,
-    Small
+    Small,
+    WeekView = Large,
+    MediumView = Medium,
+    MiniView = Small
   }
 
   public enum SubscriptionSource
@@ -88,7 +99,8 @@ namespace Astral.Data.Enums
     NeedsAction,
     Declined,
     Tentative,
-    Accepted
+    Accepted,
+    Confirmed
   }
 
   public enum OpenEventActionEnum
@@ -110,14 +122,16 @@ namespace Astral.Data.Enums
     Mica,
     Acrylic,
     ThemeColor,
-    CustomColor
+    CustomColor,
+    Color = CustomColor
   }
 
   public enum MonthlyPaneViewType
   {
     None,
     EventView,
-    MonthlySettings
+    MonthlySettings,
+    Events = EventView
   }
 
   public enum NotificationEventEnum
@@ -127,5 +141,14 @@ namespace Astral.Data.Enums
     Error,
     Success,
     InputRequired
+  }
+
+  /// <summary>
+  /// Whether an edited item still matches what was loaded; anything above None has changes.
+  /// </summary>
+  public enum Virgin
+  {
+    None,
+    Dirty
   }
 }

@@ -1,7 +1,6 @@
 using Astral.Classes.ItemTemplates;
 using Astral.Core;
 using Astral.Core.Calendar;
-using Astral.Core.Calendar.Google;
 using Astral.Core.Calendar.UI;
 using Astral.Core.GoogOAuth;
 using Astral.Core.Hubs;

@@ -4,10 +4,8 @@ using Astral.Data;
 using Astral.Data.Enums;
 using Astral.Data.Google;
 using Astral.Data.Log;
-using Astral.Data.Messages;
 using Astral.Data.Storage;
 using Astral.Data.Utils;
-using Astral.WinUI.Dialogs;
 using Astral.WinUI.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -20,7 +18,6 @@ using System.Security.Cryptography;
 using Windows.Foundation;
 using Windows.System;
 using Windows.UI;
-using WinUIEx;
 using Colors = Microsoft.UI.Colors;
 using DateTimeOffset = System.DateTimeOffset;
 using EventCommon = Astral.Core.Calendar.UI.Events.EventCommon;
@@ -184,6 +181,25 @@ namespace Astral.Core.Calendar.UI.Events
         }
 
         public bool HasNotifications => AllNotifications.Count > 0;
+
+        public bool HasDesc => !string.IsNullOrEmpty(data?.Description);
+
+        /// <summary>
+        /// True when the user is among the attendees, so there is an RSVP to show.
+        /// </summary>
+        public bool HasInviteStatus => EventResponseStatus != EventResponseEnum.Confirmed;
+
+        public bool IsUrlLocation => Uri.TryCreate(data?.Location, UriKind.Absolute, out var uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
+
+        /// <summary>
+        /// A web location is opened as is; any other place is looked up on a map.
+        /// </summary>
+        public string PopupLocationUrl => IsUrlLocation ? data.Location : $"https://www.google.com/maps/search/?api=1&query={Uri.EscapeDataString(data?.Location ?? "")}";
+
+        /// <summary>
+        /// The zone is shown for timed events whose zone differs from the user's.
+        /// </summary>
+        public bool ShowTimeZoneData => !IsFullDayEvent && timeZone?.HasSameRules(MainWindowVM.Inst.CurrentTZ) == false;
 
         public bool HasLocation
         {
