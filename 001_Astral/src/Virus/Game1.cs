@@ -58,6 +58,7 @@ namespace Virus
         public AudioController audio;
         public Vector2 cursorPosition;
 
+        public const int NEUTRAL_PLAYER = 0, PURPLE_PLAYER = 1, BLUE_PLAYER = 2, GREEN_PLAYER = 3;
         public int bloomSettingsIndex = 0;
         public BloomPostprocess.BloomComponent bloom;
 
