@@ -22,7 +22,9 @@ namespace Astral.Data.Google
     {
       Valid,
       NeedsRefresh,
-      Invalid
+      Invalid,
+      GoodStanding = Valid,
+      NeedsAuthorization = Invalid
     }
 
     public TokenResponse AuthData { get; set; }
