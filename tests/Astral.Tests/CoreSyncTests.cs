@@ -110,7 +110,7 @@ public class CoreSyncTests
     [Fact]
     public async Task StaleSyncTokenTriggersAFullReload()
     {
-        await SyncTwoCalendars();
+        var (_, team) = await SyncTwoCalendars();
         // The server no longer knows the saved tokens: the next delta sync gets 410 Gone.
         var cacheFile = Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "Astral", Astral.Data.DataConsts.CalendarFileName);
         var cache = JObject.Parse(File.ReadAllText(cacheFile));
@@ -121,11 +121,12 @@ public class CoreSyncTests
 
         File.WriteAllText(cacheFile, cache.ToString());
         AstrlHb.Inst.GCal = new GCalHub();
+        Insert(team, "Late", At(day, 20), At(day, 21));
 
         await AstrlHb.Inst.GCal.UpdateAllEvents();
 
         Assert.False(updates.Last().IsDelta);
-        Assert.Contains("Dentist", DayNames(day));
+        Assert.Equal("Dentist,Late", string.Join(",", DayNames(day).Order()));
         Assert.Contains("Offsite", DayNames(day.AddDays(1)));
     }
 
@@ -149,6 +150,16 @@ public class CoreSyncTests
         await CalUICore.Inst.LoadEvents(true);
         Assert.DoesNotContain("Dinner", DayNames(day));
     }
+}
+
+// Week-row layout and dates of CalendarEvent, with no sync.
+public class CalendarLayoutTests
+{
+    private static EventDateTime At(DateOnly d, int hour) => new() { DateTimeDateTimeOffset = new DateTimeOffset(d.ToDateTime(new TimeOnly(hour, 0))) };
+
+    public CalendarLayoutTests() => CalUICore.Inst.ControlWidth = 700;
+
+    private static string Names(IEnumerable<EventCommon> events) => string.Join(",", events.Select(e => e.EventName));
 
     [Fact]
     public void GetDayEventsLaysAMultiDayEventAcrossItsColumns()

@@ -2,6 +2,7 @@ namespace Astral.Core.Storage.Loaders
 {
     #region Using Directives
     using System;
+    using System.IO;
     using System.Linq;
 
     using Astral.Data.Log;
@@ -53,6 +54,27 @@ namespace Astral.Core.Storage.Loaders
         }
 
         /// <summary>
+        ///     Without package identity (an unpackaged run) the same JSON is kept in a file of the app's local
+        ///     data folder.
+        /// </summary>
+        private static string UnpackagedFile => Path.Combine(LocalDataFolder.Path, SettingsContainerName + ".json");
+
+        private static bool IsPackaged
+        {
+            get
+            {
+                try
+                {
+                    return Package.Current != null;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }
+        }
+
+        /// <summary>
         ///     Load our settings
         /// </summary>
         internal static T Load()
@@ -62,6 +84,13 @@ namespace Astral.Core.Storage.Loaders
 
             try
             {
+                if (!IsPackaged)
+                {
+                    return File.Exists(UnpackagedFile)
+                        ? JsonConvert.DeserializeObject<T>(File.ReadAllText(UnpackagedFile)) ?? newPreferences
+                        : newPreferences;
+                }
+
                 var store = Package.Current;
                 var getStoreId = store.Id;
                 var getStoreFamilyName = getStoreId.FamilyName;
@@ -109,6 +138,13 @@ namespace Astral.Core.Storage.Loaders
             // Unlike Load, exceptions here reach the caller. False is returned only if the
             // container is still absent.
             var done = false;
+
+            if (!IsPackaged)
+            {
+                Directory.CreateDirectory(LocalDataFolder.Path);
+                File.WriteAllText(UnpackagedFile, JsonConvert.SerializeObject(prefs));
+                return true;
+            }
 
             var store = Package.Current;
             var getStoreId = store.Id;
