@@ -121,7 +121,7 @@ public class GCalClient : GBaseClient
     /// Moves the event to another calendar and returns the event as the server reports it after the
     /// move.
     /// </summary>
-    public async Task<(GCalClientResult res, GGEvent? googleEvent)> MoveEvent(GoogleAccount gAccount, string currentCalId, string eventId, string targetCalId)
+    public async Task<(GCalClientResult result, GGEvent? googleEvent)> MoveEvent(GoogleAccount gAccount, string currentCalId, string eventId, string targetCalId)
     {
         var result = GCalClientResult.UnknownError;
         GGEvent? eventToReturn = null;
@@ -239,7 +239,7 @@ public class GCalClient : GBaseClient
     /// Without one, a full window of 6*364 days starting at timeMin is read. The returned sync
     /// token is empty unless every page was read.
     /// </summary>
-    public async Task<(GCalClientResult res, List<GoogleEvent> googleEvents, string syncToken)> GetEvents(GoogleAccount gAccount, string calendarId, DateTimeOffset? timeMin = null, string syncToken = "")
+    public async Task<(GCalClientResult result, List<GoogleEvent> events, string syncToken)> GetEvents(GoogleAccount gAccount, string calendarId, DateTimeOffset? timeMin = null, string syncToken = "")
     {
         var result = GCalClientResult.UnknownError;
         var returnSyncToken = "";

@@ -29,7 +29,8 @@ namespace Astral.Core.Clients
         UnknownError,
         NotFoundError,
         PermissionsError,
-        ResyncRequired
+        ResyncRequired,
+        EventCreationFailed
     }
 }
 
