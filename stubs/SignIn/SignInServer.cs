@@ -122,7 +122,8 @@ public sealed class SignInServer : IDisposable
 
         var answer = new Dictionary<string, object>
         {
-            ["access_token"] = "ya29." + Guid.NewGuid().ToString("N"),
+            // The Google stand-in (stubs/Google) reads the account from the email after the last '.'.
+            ["access_token"] = "ya29." + Guid.NewGuid().ToString("N") + "." + Base64Url(grant.Email),
             ["expires_in"] = 3599,
             ["token_type"] = "Bearer",
             ["scope"] = grant.Scope,
