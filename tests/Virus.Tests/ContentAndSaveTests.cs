@@ -49,23 +49,22 @@ namespace Virus.Tests
         [Fact]
         public void SaveRoundTripsThroughStorage()
         {
-            using (var first = new TestGame(g => new object[0]))
-            {
-                first.saveGame.level = 3;
-                first.saveGame.volume = 40;
-                first.InitiateSave();
-                Assert.False(first.noSaveMode);
-            }
-            string file = Path.Combine(TestGame.StorageDir, "Storage for Astral", "astral.sav");
-            Assert.Contains("<level>3</level>", File.ReadAllText(file));
+            string storage = Directory.CreateTempSubdirectory("virus-tests").FullName;
+            Environment.SetEnvironmentVariable("VIRUS_STORAGE_DIR", storage);
+            var first = new Game1();
+            TestGame.KeepAlive.Add(first);
+            first.saveGame.level = 3;
+            first.saveGame.volume = 40;
+            first.InitiateSave();
+            Assert.False(first.noSaveMode);
+            Assert.Contains("<level>3</level>", File.ReadAllText(Path.Combine(storage, "Storage for Astral", "astral.sav")));
 
-            using (var second = new TestGame(g => new object[0]))
-            {
-                second.InitiateLoad();
-                Assert.True(second.finishedLoading);
-                Assert.Equal(3, second.saveGame.level);
-                Assert.Equal(40, second.saveGame.volume);
-            }
+            var second = new Game1();
+            TestGame.KeepAlive.Add(second);
+            second.InitiateLoad();
+            Assert.True(second.finishedLoading);
+            Assert.Equal(3, second.saveGame.level);
+            Assert.Equal(40, second.saveGame.volume);
         }
     }
 }

@@ -21,14 +21,12 @@ namespace Virus.Tests
     /// frame, where a step that is itself a sequence runs to its end first. Input comes from an SDL
     /// virtual game pad, which MonoGame sees as player one's pad.
     /// </summary>
-    public unsafe class TestGame : Game1
+    public class TestGame : Game1
     {
-        public static readonly string StorageDir = Path.Combine(Path.GetTempPath(), "virus-tests-" + Environment.ProcessId);
         static readonly IntPtr sdl;
 
         static TestGame()
         {
-            Environment.SetEnvironmentVariable("VIRUS_STORAGE_DIR", StorageDir);
             string bundled = Path.Combine(AppContext.BaseDirectory, "runtimes", RuntimeInformation.RuntimeIdentifier, "native", "libSDL2-2.0.so.0");
             sdl = NativeLibrary.Load(File.Exists(bundled) ? bundled : "libSDL2-2.0.so.0");
         }
@@ -47,17 +45,36 @@ namespace Virus.Tests
         public Color[] Screen;
         bool wantScreen;
 
-        public TestGame(Func<TestGame, IEnumerable> steps)
+        // The storage stand-in's folder: a new one for each game unless a test passes one.
+        public readonly string Storage;
+        public string SaveFile => Path.Combine(Storage, "Storage for Astral", "astral.sav");
+
+        public TestGame(Func<TestGame, IEnumerable> steps, string storage = null)
         {
+            Storage = storage ?? Directory.CreateTempSubdirectory("virus-tests").FullName;
+            Environment.SetEnvironmentVariable("VIRUS_STORAGE_DIR", Storage);
             device = Sdl<Attach>("SDL_JoystickAttachVirtual")(1, 6, 15, 0);
             pad = Sdl<Open>("SDL_JoystickOpen")(device);
             script.Push(steps(this).GetEnumerator());
         }
 
-        public static void Play(Func<TestGame, IEnumerable> steps)
+        // Games are neither disposed nor finalized while the tests run: MonoGame deletes a game's GL context
+        // later, in the next game's frame, when that context's window or display is gone, and crashes.
+        public static readonly List<Game> KeepAlive = new List<Game>();
+
+        public static void Play(Func<TestGame, IEnumerable> steps, string storage = null)
         {
-            using (var game = new TestGame(steps))
+            var game = new TestGame(steps, storage);
+            KeepAlive.Add(game);
+            try
+            {
                 game.Run();
+            }
+            finally
+            {
+                Microsoft.Xna.Framework.Media.MediaPlayer.Stop();
+                Sdl<Detach>("SDL_JoystickDetachVirtual")(game.device);
+            }
         }
 
         protected override void Update(GameTime gameTime)
@@ -82,12 +99,6 @@ namespace Virus.Tests
                 GraphicsDevice.GetBackBufferData(Screen);
                 wantScreen = false;
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            Sdl<Detach>("SDL_JoystickDetachVirtual")(device);
-            base.Dispose(disposing);
         }
 
         public GameState Top => getStates().Peek();
@@ -127,13 +138,17 @@ namespace Virus.Tests
             Sdl<SetAxis>("SDL_JoystickSetVirtualAxis")(pad, 1, (short)(-y * 32767));
         }
 
-        // Puts the cursor's point on (x, y) and clicks there with A.
-        public IEnumerable Click(float x, float y)
+        // Puts the cursor on a menu's row (menus test the cursor position + 50, rows 27 high) and clicks it with A.
+        public IEnumerable Click(object menu, int row)
         {
-            cursorPos = new Vector2(x - 50, y - 50);
+            cursorPos = new Vector2(Get<float>(menu, "x") - 30, Get<float>(menu, "y") + 27 * row - 37);
             yield return Wait(2);
             yield return Press(Buttons.A);
         }
+
+        public static string[] Items(object menu) => Get<string[]>(menu, "items");
+
+        public object Menu(string field) => Get<object>(Top, field);
 
         public IEnumerable Shot()
         {
@@ -154,6 +169,23 @@ namespace Virus.Tests
             yield return Wait(20);
             yield return Press(Buttons.Start);
             yield return Until(() => Top is StartMenuState);
+            yield return Wait(2);
+        }
+
+        public IEnumerable ToLevel(string menu, int row)
+        {
+            yield return Click(Menu(menu), row);
+            yield return Until(() => Top is MainGameState);
+            yield return Wait(2);
+        }
+
+        // Gives every planet of the level to one player; the level ends 4 s later.
+        public IEnumerable HoldAll(int player)
+        {
+            foreach (var planet in ((MainGameState)Top).planets)
+                planet.setPlayer(player);
+            yield return Until(() => Top is EndGameState, 600);
+            yield return Wait(2);
         }
     }
 }
