@@ -31,7 +31,8 @@ namespace Astral.Core.Clients
         UnknownError,
         NotFoundError,
         PermissionsError,
-        ResyncRequired
+        ResyncRequired,
+        EventCreationFailed
     }
 }
 
