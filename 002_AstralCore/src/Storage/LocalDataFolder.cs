@@ -13,7 +13,7 @@ internal static class LocalDataFolder
     {
         try
         {
-            return ApplicationData.Current.LocalFolder.Path;
+            return OperatingSystem.IsWindows() ? ApplicationData.Current.LocalFolder.Path : null;
         }
         catch (Exception)
         {

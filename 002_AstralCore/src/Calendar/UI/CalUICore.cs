@@ -281,11 +281,16 @@ public partial class CalUICore : ObservableObject
 
     /// <summary>
     /// Rebuilds the scheduled reminders from the cached events and puts the next event on the
-    /// lock screen. Toasts and tiles need the Windows notification platform; where it fails the
-    /// error is logged.
+    /// lock screen. Toasts and tiles are a Windows platform (elsewhere there is nothing to do);
+    /// where it fails the error is logged.
     /// </summary>
     public void ResetAllNotifications(bool includingSnoozes)
     {
+        if (!OperatingSystem.IsWindows())
+        {
+            return;
+        }
+
         try
         {
             var notify = AstrlHb.Inst.Notify;
@@ -392,7 +397,11 @@ public partial class CalUICore : ObservableObject
             gCal.RemoveEvent(e);
         }
 
-        AstrlHb.Inst.Notify.RemoveLocalEventNotifications(removed);
+        if (OperatingSystem.IsWindows())
+        {
+            AstrlHb.Inst.Notify.RemoveLocalEventNotifications(removed);
+        }
+
         await gCal.SaveCalEventsToDisk();
         await RefreshWeekEvents();
 

@@ -65,7 +65,8 @@ namespace Astral.Core.Storage.Loaders
             {
                 try
                 {
-                    return Package.Current != null;
+                    // Package identity exists on Windows only; elsewhere the WinRT call can't even be made.
+                    return OperatingSystem.IsWindows() && Package.Current != null;
                 }
                 catch (Exception)
                 {
