@@ -109,4 +109,60 @@ namespace Syncfusion.UI.Xaml.Editors
         /// </summary>
         All = 3,
     }
+
+    /// <summary>
+    /// Specifies how the text of a date or time picker can be edited.
+    /// </summary>
+    public enum DateTimeEditMode
+    {
+        None = 0,
+        Normal = 1,
+        Mask = 2,
+        /// <summary>
+        /// The name the calendar date picker uses for <see cref="Normal"/>.
+        /// </summary>
+        TextBox = Normal,
+        /// <summary>
+        /// The name the calendar date picker uses for <see cref="Mask"/>.
+        /// </summary>
+        All = Mask,
+    }
+
+    /// <summary>
+    /// Specifies how the drop-down of a drop-down control is shown.
+    /// </summary>
+    public enum DropDownMode
+    {
+        Auto = 0,
+        Flyout = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether the minimum and maximum limits compare the date only or the date and time.
+    /// </summary>
+    public enum MinMaxDateValidationMode
+    {
+        Date = 0,
+        DateTime = 1,
+    }
+
+    /// <summary>
+    /// Specifies the part of a date or time that a segment of the text or a spinner column shows.
+    /// </summary>
+    public enum DateTimeField
+    {
+        None = 0,
+        Day = 1,
+        DayName = 2,
+        Month = 3,
+        MonthName = 4,
+        Year = 5,
+        Hour12 = 6,
+        Hour24 = 7,
+        Minute = 8,
+        Second = 9,
+        Millisecond = 10,
+        Meridiem = 11,
+        Others = 12,
+    }
 }

@@ -24,8 +24,15 @@ namespace Syncfusion.UI.Xaml.Editors
 
         private EditorsLocalizationResourceAccessor() 
         {
-            DefaultResourceMap = Windows.ApplicationModel.Resources.Core.ResourceManager.Current.MainResourceMap.GetSubtree("Syncfusion.Editors.WinUI/Syncfusion.Editors.WinUI");
-            CustomResourceMap = Windows.ApplicationModel.Resources.Core.ResourceManager.Current.MainResourceMap.GetSubtree("Syncfusion.Editors.WinUI");
+            try
+            {
+                DefaultResourceMap = Windows.ApplicationModel.Resources.Core.ResourceManager.Current.MainResourceMap.GetSubtree("Syncfusion.Editors.WinUI/Syncfusion.Editors.WinUI");
+                CustomResourceMap = Windows.ApplicationModel.Resources.Core.ResourceManager.Current.MainResourceMap.GetSubtree("Syncfusion.Editors.WinUI");
+            }
+            catch (System.Exception)
+            {
+                // No resource index (an unpackaged app): the accessor's built-in English strings are used.
+            }
         }
 
         /// <summary>

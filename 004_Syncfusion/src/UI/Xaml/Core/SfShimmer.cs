@@ -616,20 +616,20 @@ namespace Syncfusion.UI.Xaml.Core
                     UIElement clonedChild = CloneUIElement(uiElement);
 
                     // Preserve attached properties like Grid.Row, Grid.Column etc.
-                    int row = Microsoft.UI.Xaml.Controls.Grid.GetRow(child);
-                    int column = Microsoft.UI.Xaml.Controls.Grid.GetColumn(child);
-                    int rowSpan = Microsoft.UI.Xaml.Controls.Grid.GetRowSpan(child);
-                    int colSpan = Microsoft.UI.Xaml.Controls.Grid.GetColumnSpan(child);
+                    int row = Microsoft.UI.Xaml.Controls.Grid.GetRow((FrameworkElement)child);
+                    int column = Microsoft.UI.Xaml.Controls.Grid.GetColumn((FrameworkElement)child);
+                    int rowSpan = Microsoft.UI.Xaml.Controls.Grid.GetRowSpan((FrameworkElement)child);
+                    int colSpan = Microsoft.UI.Xaml.Controls.Grid.GetColumnSpan((FrameworkElement)child);
 
                     // Ensure valid row and column indices
                     if (row >= 0 && row < clonedGrid.RowDefinitions.Count)
-                        Microsoft.UI.Xaml.Controls.Grid.SetRow(clonedChild, row);
+                        Microsoft.UI.Xaml.Controls.Grid.SetRow((FrameworkElement)clonedChild, row);
                     if (column >= 0 && column < clonedGrid.ColumnDefinitions.Count)
-                        Microsoft.UI.Xaml.Controls.Grid.SetColumn(clonedChild, column);
+                        Microsoft.UI.Xaml.Controls.Grid.SetColumn((FrameworkElement)clonedChild, column);
                     if (rowSpan > 1)
-                        Microsoft.UI.Xaml.Controls.Grid.SetRowSpan(clonedChild, rowSpan);
+                        Microsoft.UI.Xaml.Controls.Grid.SetRowSpan((FrameworkElement)clonedChild, rowSpan);
                     if(colSpan > 1)
-                        Microsoft.UI.Xaml.Controls.Grid.SetColumnSpan(clonedChild, colSpan);
+                        Microsoft.UI.Xaml.Controls.Grid.SetColumnSpan((FrameworkElement)clonedChild, colSpan);
                     clonedGrid.Children.Add(clonedChild);
                     // Each copy gets a fixed 20-pixel margin inside its row.
                     clonedGrid.Margin = new Thickness(20);

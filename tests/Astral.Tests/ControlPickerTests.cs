@@ -1,0 +1,25 @@
+using System.Reflection;
+using Syncfusion.Core.WinUI;
+using Syncfusion.UI.Xaml.Editors;
+
+namespace Astral.Tests;
+
+public class ControlPickerTests
+{
+    [Fact]
+    public void LicenceCheckRunsOnLoadWithoutXamlRootAndLeavesTheTrialDialogForTheNextLoad()
+    {
+        LicenseHelper.ValidateLicense(null, true);
+
+        var flags = BindingFlags.NonPublic | BindingFlags.Static;
+        Assert.False((bool)typeof(LicenseHelper).GetField("shouldQuit", flags)!.GetValue(null)!);
+        Assert.Null(typeof(LicenseHelper).GetField("trialDialog", flags)!.GetValue(null));
+        Assert.Null(typeof(LicenseHelper).GetField("quitDialog", flags)!.GetValue(null));
+    }
+
+    [Fact]
+    public void ColumnHeadersFallBackToEnglishWithoutResources()
+    {
+        Assert.Equal("Hour", EditorsLocalizationResourceAccessor.Instance.GetLocalizedStringResource("Hour"));
+    }
+}
