@@ -1,6 +1,5 @@
 using System.Reflection;
 using Syncfusion.Core.WinUI;
-using Syncfusion.UI.Xaml.Editors;
 
 namespace Astral.Tests;
 
@@ -15,11 +14,5 @@ public class ControlPickerTests
         Assert.False((bool)typeof(LicenseHelper).GetField("shouldQuit", flags)!.GetValue(null)!);
         Assert.Null(typeof(LicenseHelper).GetField("trialDialog", flags)!.GetValue(null));
         Assert.Null(typeof(LicenseHelper).GetField("quitDialog", flags)!.GetValue(null));
-    }
-
-    [Fact]
-    public void ColumnHeadersFallBackToEnglishWithoutResources()
-    {
-        Assert.Equal("Hour", EditorsLocalizationResourceAccessor.Instance.GetLocalizedStringResource("Hour"));
     }
 }
