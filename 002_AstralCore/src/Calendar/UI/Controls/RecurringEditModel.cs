@@ -147,9 +147,15 @@ public partial class RecurringEditModel : ObservableObject
         }
     }
 
+    /// <summary>
+    /// The series' EXDATE line as loaded: the editor has no UI for excluded dates, so they are
+    /// kept as they are and written back with the rule.
+    /// </summary>
+    private string exDateLine = string.Empty;
+
     public string GetExDate()
     {
-        return string.Empty;
+        return exDateLine;
     }
 
     public string GetRRule()
@@ -233,7 +239,7 @@ public partial class RecurringEditModel : ObservableObject
 
     public void ParseExDate(string exDate)
     {
-
+        exDateLine = exDate ?? string.Empty;
     }
 
     /// <summary>
