@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Numerics;
 using Astral.Core.Calendar.UI;
+using Astral.Core.Calendar.UI.Consts;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Data;
 using Microsoft.Graphics.Canvas;
@@ -221,7 +222,7 @@ namespace Astral.Core.Rendering
             catch (Exception e)
             {
                 // A failing day is logged and skipped, so the rest of the week still draws.
-                Log.Logger.CaptureException(e);
+                Astral.Data.Log.Logger.CaptureException(e);
             }
 
         }

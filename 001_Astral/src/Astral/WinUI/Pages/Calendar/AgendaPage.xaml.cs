@@ -14,14 +14,14 @@ namespace Astral.WinUI.Pages.Calendar
         {
             InitializeComponent();
             // Every calendar page subscribes to these shared events, so each handler checks
-            // e.Location and reacts only to AgndView.
+            // e.Location and reacts only to AgendaSegCal, the location AgendaView selects with.
             CalUICore.Inst.DetailPaneAction += Inst_DetailPaneAction;
             CalUICore.Inst.EventSelected += Inst_EventSelected;
         }
 
         private void Inst_EventSelected(object? sender, Core.Data.Events.EventDetailPaneArgs e)
         {
-            if (e.Action == Core.Data.Events.EventDetailAction.Open && e.Location == Data.Enums.PageEnum.AgndView)
+            if (e.Action == Core.Data.Events.EventDetailAction.Open && e.Location == Data.Enums.PageEnum.AgendaSegCal)
             {
                 if (EventViewHolder.Content == null)
                     EventViewHolder.Content = EventSideView;
@@ -34,7 +34,7 @@ namespace Astral.WinUI.Pages.Calendar
 
         private async void Inst_DetailPaneAction(object? sender, Core.Data.Events.EventDetailPaneArgs e)
         {
-            if (e.Action == Core.Data.Events.EventDetailAction.Close && e.Location == Data.Enums.PageEnum.AgndView)
+            if (e.Action == Core.Data.Events.EventDetailAction.Close && e.Location == Data.Enums.PageEnum.AgendaSegCal)
             {
                 if (EventViewHolder.Content != null)
                     EventViewHolder.Content = null;
