@@ -1,5 +1,4 @@
 using AssyntSoftware.WinUI3Controls;
-using Astral.Core.Data.GoogleApi;
 using CommunityToolkit.WinUI.Helpers;
 using System.Linq;
 using Windows.UI;

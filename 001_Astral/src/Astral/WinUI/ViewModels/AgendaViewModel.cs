@@ -87,7 +87,7 @@ public partial class AgendaViewModel : ObservableObject
     public Task UpdateEventsDelta(SyncEventArgs e)
     {
         var gone = e.Removed.Concat(e.Updated).Select(ev => ev.EventId).ToHashSet();
-        foreach (var group in Events.ToList())
+        foreach (var group in Events.ToList<ObservableGroup<DateOnly, AgendaEvent>>())
         {
             foreach (var item in group.Where(item => gone.Contains(item.EventId)).ToList())
             {

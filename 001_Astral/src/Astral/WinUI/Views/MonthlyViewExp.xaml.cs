@@ -50,7 +50,7 @@ public sealed partial class MonthlyViewExp : UserControl
 
     private void MonthlyViewExp_Loaded(object sender, RoutedEventArgs e)
     {
-        Renderer ??= new MonthlyRenderer(canvasCtrl) { WeekHeight = UIConsts.WeekRowHeight };
+        Renderer ??= new MonthlyRenderer(canvasCtrl) { WeekHeight = (int)UIConsts.WeekRowHeight };
         var uiSettings = new Windows.UI.ViewManagement.UISettings();
         Renderer.AccentColor = uiSettings.GetColorValue(Windows.UI.ViewManagement.UIColorType.Accent);
         Renderer.DarkAccentColor = uiSettings.GetColorValue(Windows.UI.ViewManagement.UIColorType.AccentLight1);

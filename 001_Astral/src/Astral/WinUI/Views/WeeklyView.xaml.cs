@@ -71,9 +71,7 @@ public sealed partial class WeeklyView : UserControl
             var column = new Canvas
             {
                 Width = PageModel.DayWidth,
-                Height = HeaderHeight + UIConsts.Wk.DayHeight,
-                BorderBrush = lineBrush,
-                BorderThickness = new Thickness(1, 0, 0, 0)
+                Height = HeaderHeight + UIConsts.Wk.DayHeight
             };
 
             var header = new StackPanel { Width = PageModel.DayWidth, Padding = new Thickness(6, 0, 6, 0) };

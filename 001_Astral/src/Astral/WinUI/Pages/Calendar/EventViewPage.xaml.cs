@@ -1,8 +1,4 @@
 using Astral.Core.Calendar;
-using Astral.Core.Data.GoogleApi;
-using Astral.Core.Data.Prefs;
-using Astral.Core.Data.Requests;
-using Astral.Core.Data.SyncLogic;
 using Astral.Core.Hubs;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;

@@ -1,0 +1,172 @@
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Text;
+using Astral.Core.Calendar.UI;
+using Astral.Core.Calendar.UI.Events;
+using Astral.Core.Data.Events;
+using Astral.Core.Hubs;
+using Astral.Core.Hubs.GCal;
+using Astral.Core.Rendering;
+using Astral.Core.Storage;
+using Astral.Core.ViewModels;
+using Astral.Data.Google;
+using Astral.Data.Google.DataModel;
+using Astral.WinUI.ViewModels;
+using CommunityToolkit.Mvvm.Collections;
+using Google.Apis.Auth.OAuth2;
+using Google.Apis.Auth.OAuth2.Responses;
+using Google.Apis.Calendar.v3;
+using Google.Apis.Calendar.v3.Data;
+using Google.Apis.Services;
+using Microsoft.Graphics.Canvas.UI.Xaml;
+using Windows.Foundation;
+
+namespace Astral.Tests;
+
+// The calendar views' view models and the month renderer after a sync against the Google stand-in;
+// each test has its own data folder and account (see CoreSyncTests).
+public class ViewsTests
+{
+    private readonly Guid acct = Guid.NewGuid();
+    private readonly CalendarService server;
+    private readonly DateOnly day = DateOnly.FromDateTime(DateTime.Today.AddDays(2));
+
+    public ViewsTests()
+    {
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "astral-views-" + acct));
+        var email = $"{acct:N}@example.com";
+        var token = "t." + Convert.ToBase64String(Encoding.UTF8.GetBytes(email)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        new GADataStore().StoreAsync(acct, new GoogleStoredAccount
+        {
+            AccountInfo = new GoogleAccountInfoModel { LocalStorageId = acct, Email = email },
+            AuthData = new TokenResponse { AccessToken = token, RefreshToken = "r", ExpiresInSeconds = 3600, IssuedUtc = DateTime.UtcNow }
+        }).Wait();
+        AstrlHb.Inst.GAccts = new GoogleAccountsHub();
+        AstrlHb.Inst.GCal = new GCalHub();
+        server = new CalendarService(new BaseClientService.Initializer { HttpClientInitializer = GoogleCredential.FromAccessToken(token) });
+        CalUICore.Inst.ControlWidth = 700;
+    }
+
+    private string Primary => $"{acct:N}@example.com";
+
+    private EventDateTime At(DateOnly d, int hour) => new() { DateTimeDateTimeOffset = new DateTimeOffset(d.ToDateTime(new TimeOnly(hour, 0))) };
+
+    private Event Insert(string summary, EventDateTime start, EventDateTime end) =>
+        server.Events.Insert(new Event { Summary = summary, Start = start, End = end }, Primary).Execute();
+
+    // A timed event on day and a two-day all-day event from the day after.
+    private async Task Sync()
+    {
+        Insert("Dentist", At(day, 10), At(day, 11));
+        Insert("Offsite", new EventDateTime { Date = $"{day.AddDays(1):yyyy-MM-dd}" }, new EventDateTime { Date = $"{day.AddDays(3):yyyy-MM-dd}" });
+        await AstrlHb.Inst.GCal.UpdateAllEvents();
+    }
+
+    private static IEnumerable<ObservableGroup<DateOnly, T>> Groups<T>(ObservableGroupedCollection<DateOnly, T> days) => days;
+
+    private List<string> Mine(IEnumerable<EventCommon> events) => events.Where(e => e.GAccountId == acct).Select(e => e.EventName).ToList();
+
+    [Fact]
+    public async Task MonthRendererDrawsEachEventInItsDayCellsAndFilteringHidesOthers()
+    {
+        await Sync();
+        var canvas = (CanvasVirtualControl)RuntimeHelpers.GetUninitializedObject(typeof(CanvasVirtualControl));
+        var renderer = new MonthlyRenderer(canvas) { WeekWidth = 700, WeekHeight = 160 };
+        var row = CalUICore.Inst.Weeks.FindIndex(w => w.WeekStart <= day && day <= w.WeekEnd);
+        Rect Drawn(string name) => canvas.Drawn.Single(d => d.Kind == "text" && d.Text == name).Bounds;
+        void Draw()
+        {
+            canvas.Drawn.Clear();
+            for (var r = row; r <= row + 1; r++)
+            {
+                renderer.DrawRegion(canvas, new Rect(0, r * 160, 700, 160), false);
+            }
+        }
+
+        Draw();
+
+        var col = day.DayNumber - CalUICore.Inst.Weeks[row].WeekStart.DayNumber;
+        var dentist = Drawn("Dentist");
+        Assert.Equal((col, row), ((int)(dentist.X / 100), (int)(dentist.Y / 160)));
+        // The two days of the offsite, in one bar (or one per week when it crosses into the next).
+        var offsite = canvas.Drawn.Where(d => d.Text == "Offsite").Select(d => d.Bounds).ToList();
+        Assert.Equal(2, offsite.Sum(b => Math.Round((b.Width + 5) / 100)));
+        Assert.Equal(col + 1, (int)(offsite[0].X / 100) + 7 * ((int)(offsite[0].Y / 160) - row));
+
+        renderer.FilterString = "DENT";
+        Draw();
+        Assert.Equal(dentist, Drawn("Dentist"));
+        Assert.DoesNotContain(canvas.Drawn, d => d.Text == "Offsite");
+    }
+
+    [Fact]
+    public async Task AgendaGroupsByDayInOrderAndAppliesADelta()
+    {
+        var agenda = new AgendaViewModel(false);
+        await agenda.UpdateEvents();
+        Assert.DoesNotContain(Groups(agenda.Events).SelectMany(g => g), e => e.GAccountId == acct);
+
+        await Sync();
+        Insert("Breakfast", At(day, 8), At(day, 9));
+        await AstrlHb.Inst.GCal.UpdateAllEvents();
+        await agenda.UpdateEvents();
+
+        List<string> On(DateOnly d) => Mine(agenda.Events.FirstGroupByKeyOrDefault(d) ?? Enumerable.Empty<AgendaEvent>());
+        Assert.Equal(["Breakfast", "Dentist"], On(day));
+        Assert.Equal(["Offsite"], On(day.AddDays(1)));
+        Assert.Equal(["Offsite"], On(day.AddDays(2)));
+        Assert.Equal(Groups(agenda.Events).Select(g => g.Key).Order(), Groups(agenda.Events).Select(g => g.Key));
+
+        var dentist = agenda.Events.FirstGroupByKey(day).Single(e => e.EventName == "Dentist");
+        var offsite = agenda.Events.FirstGroupByKey(day.AddDays(1)).Single();
+        var lunch = new CalendarEvent(new GoogleEvent { Summary = "Lunch", Id = "lunch", CalId = Primary, GAccountId = acct, Start = At(day, 12), End = At(day, 13) }, null, day, day);
+        await agenda.UpdateEventsDelta(new SyncEventArgs { IsDelta = true, Added = [lunch], Removed = [new CalendarEvent(offsite.data, null, day, day)] });
+
+        Assert.Equal(["Breakfast", "Dentist", "Lunch"], On(day));
+        Assert.Same(dentist, agenda.Events.FirstGroupByKey(day).Single(e => e.EventName == "Dentist"));
+        Assert.Empty(On(day.AddDays(1)));
+    }
+
+    [Fact]
+    public async Task WeekViewModelHoldsTheEventsOfTheChosenWeek()
+    {
+        var week = new WeeklyPageViewModel();
+        var start = day.AddDays(-3);
+        await week.LoadWeek(start);
+        Assert.Equal(7, week.Days.Count);
+        Assert.Empty(Mine(Groups(week.Days).SelectMany(d => d)));
+
+        await Sync();
+        Insert("Next week", At(start.AddDays(7), 9), At(start.AddDays(7), 10));
+        await AstrlHb.Inst.GCal.UpdateAllEvents();
+        await week.LoadWeek(start);
+
+        Assert.Equal(["Dentist"], Mine(week.Days[3]));
+        Assert.Equal(["Offsite"], Mine(week.Days[4]));
+        Assert.Equal(["Offsite"], Mine(week.Days[5]));
+        Assert.DoesNotContain("Next week", Mine(Groups(week.Days).SelectMany(d => d)));
+        var slot = WeeklyPageViewModel.GetEventSlot(week.Days[3].First(e => e.EventName == "Dentist"), day);
+        Assert.Equal((400d, 40d), slot);
+    }
+
+    [Fact]
+    public async Task MiniCalendarLoadsTheWeeksAtAnOffset()
+    {
+        await Sync();
+        var mini = new MiniCalendarViewModel();
+        var weeks = CalUICore.Inst.MiniWeeks;
+        var index = weeks.IndexOf(weeks.Cast<CalendarWeek>().First(w => w.WeekStart <= day && day <= w.WeekEnd));
+        Assert.False(await mini.LoadWeekEventsForVOffset(null, index * 100, 100));
+
+        var fresh = new CalendarWeek(((CalendarWeek)weeks[index]).WeekStartDT, 700, 100);
+        var empty = new CalendarWeek(((CalendarWeek)weeks[0]).WeekStartDT.AddDays(-70), 700, 100);
+        weeks[index] = fresh;
+        weeks[0] = empty;
+        Assert.True(await mini.LoadWeekEventsForVOffset(null, index * 100, 100));
+        Assert.Contains("Dentist", Mine(fresh.GetDayEvents(day.DayNumber - fresh.WeekStart.DayNumber)));
+
+        Assert.True(await mini.LoadWeekEventsForVOffset(null, 0, 50));
+        Assert.True(empty.LoadedEvents);
+        Assert.Empty(Mine(Enumerable.Range(0, 7).SelectMany(empty.GetDayEvents)));
+    }
+}
