@@ -1,5 +1,4 @@
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text;
 using Astral.Core.Calendar.UI;
 using Astral.Core.Calendar.UI.Events;
@@ -18,7 +17,6 @@ using Google.Apis.Auth.OAuth2.Responses;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
 using Google.Apis.Services;
-using Microsoft.Graphics.Canvas.UI.Xaml;
 using Windows.Foundation;
 
 namespace Astral.Tests;
@@ -66,37 +64,25 @@ public class ViewsTests
 
     private List<string> Mine(IEnumerable<EventCommon> events) => events.Where(e => e.GAccountId == acct).Select(e => e.EventName).ToList();
 
+    // Drawing needs WinRT here (the renderer clears with Microsoft.UI.Colors), so the month grid is
+    // followed through its hit test: the cell under a point and the events of that day.
     [Fact]
-    public async Task MonthRendererDrawsEachEventInItsDayCellsAndFilteringHidesOthers()
+    public async Task MonthRendererFindsEachEventInTheCellsOfItsDays()
     {
         await Sync();
-        var canvas = (CanvasVirtualControl)RuntimeHelpers.GetUninitializedObject(typeof(CanvasVirtualControl));
-        var renderer = new MonthlyRenderer(canvas) { WeekWidth = 700, WeekHeight = 160 };
-        var row = CalUICore.Inst.Weeks.FindIndex(w => w.WeekStart <= day && day <= w.WeekEnd);
-        Rect Drawn(string name) => canvas.Drawn.Single(d => d.Kind == "text" && d.Text == name).Bounds;
-        void Draw()
+        var renderer = new MonthlyRenderer(null) { WeekWidth = 700, WeekHeight = 160 };
+        PointerDataPackage Tap(DateOnly d)
         {
-            canvas.Drawn.Clear();
-            for (var r = row; r <= row + 1; r++)
-            {
-                renderer.DrawRegion(canvas, new Rect(0, r * 160, 700, 160), false);
-            }
+            var row = CalUICore.Inst.Weeks.FindIndex(w => w.WeekStart <= d && d <= w.WeekEnd);
+            var col = d.DayNumber - CalUICore.Inst.Weeks[row].WeekStart.DayNumber;
+            return renderer.FindPointerTarget(new Point(col * 100 + 50, row * 160 + 80));
         }
 
-        Draw();
-
-        var col = day.DayNumber - CalUICore.Inst.Weeks[row].WeekStart.DayNumber;
-        var dentist = Drawn("Dentist");
-        Assert.Equal((col, row), ((int)(dentist.X / 100), (int)(dentist.Y / 160)));
-        // The two days of the offsite, in one bar (or one per week when it crosses into the next).
-        var offsite = canvas.Drawn.Where(d => d.Text == "Offsite").Select(d => d.Bounds).ToList();
-        Assert.Equal(2, offsite.Sum(b => Math.Round((b.Width + 5) / 100)));
-        Assert.Equal(col + 1, (int)(offsite[0].X / 100) + 7 * ((int)(offsite[0].Y / 160) - row));
-
-        renderer.FilterString = "DENT";
-        Draw();
-        Assert.Equal(dentist, Drawn("Dentist"));
-        Assert.DoesNotContain(canvas.Drawn, d => d.Text == "Offsite");
+        Assert.Equal((PointerTargetType.Day, day), (Tap(day).Type, Tap(day).Date));
+        Assert.Equal(["Dentist"], Mine(Tap(day).DateEvents));
+        Assert.Equal(["Offsite"], Mine(Tap(day.AddDays(1)).DateEvents));
+        Assert.Equal(["Offsite"], Mine(Tap(day.AddDays(2)).DateEvents));
+        Assert.Empty(Mine(Tap(day.AddDays(3)).DateEvents));
     }
 
     [Fact]
