@@ -49,7 +49,7 @@ public partial class App : Application
 
         if (e.NavTo == PageEnum.CreateEvent)
         {
-            Window.NavigateToEventEdit();
+            Window.Navigate(nameof(PageEnum.CreateEvent));
         }
     }
 

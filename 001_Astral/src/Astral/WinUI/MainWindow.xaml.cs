@@ -25,7 +25,10 @@ public sealed partial class MainWindow : Window
     /// </summary>
     private static readonly Dictionary<string, Type> Pages = new()
     {
-        ["Test"] = typeof(TestPage),
+        [nameof(PageEnum.EditEvent)] = typeof(EditEventPage),
+        [nameof(PageEnum.CreateEvent)] = typeof(CreateEventPage),
+        [nameof(PageEnum.ViewEvent)] = typeof(EventViewPage),
+        [nameof(PageEnum.Test)] = typeof(TestPage),
     };
 
     public MainWindowVM viewModel { get; } = MainWindowVM.Inst;
@@ -91,7 +94,7 @@ public sealed partial class MainWindow : Window
         });
     }
 
-    private bool Navigate(string tag, object parameter = null)
+    internal bool Navigate(string tag, object parameter = null)
     {
         if (!Pages.TryGetValue(tag, out var page))
         {
