@@ -122,14 +122,17 @@ namespace Virus.Tests
             }
         }
 
-        // Held and released for 8 frames each, so the fixed time step cannot lose the press.
+        // Held until the game has seen it down, then released until it has seen it up: SDL passes the pad
+        // on only once a tick, and a slow tick runs several updates.
         public IEnumerable Press(Buttons button)
         {
             int index = Array.IndexOf(new[] { Buttons.A, Buttons.B, Buttons.X, Buttons.Y, Buttons.Back, Buttons.BigButton, Buttons.Start }, button);
             Sdl<SetButton>("SDL_JoystickSetVirtualButton")(pad, index, 1);
-            yield return Wait(8);
+            yield return Until(() => gpState.IsButtonDown(button));
+            yield return Wait(2);
             Sdl<SetButton>("SDL_JoystickSetVirtualButton")(pad, index, 0);
-            yield return Wait(8);
+            yield return Until(() => gpState.IsButtonUp(button));
+            yield return Wait(2);
         }
 
         public void Stick(float x, float y)
