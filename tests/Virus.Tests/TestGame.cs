@@ -37,6 +37,7 @@ namespace Virus.Tests
         delegate int SetButton(IntPtr joystick, int button, byte value);
         delegate int SetAxis(IntPtr joystick, int axis, short value);
         delegate int Detach(int index);
+        delegate void HideWindow(IntPtr window);
 
         readonly Stack<IEnumerator> script = new Stack<IEnumerator>();
         readonly int device;
@@ -60,6 +61,8 @@ namespace Virus.Tests
 
         // Games are neither disposed nor finalized while the tests run: MonoGame deletes a game's GL context
         // later, in the next game's frame, when that context's window or display is gone, and crashes.
+        // Their windows are hidden instead, so that none takes the focus from the next game (which pauses
+        // a level when its window is not active).
         public static readonly List<Game> KeepAlive = new List<Game>();
 
         public static void Play(Func<TestGame, IEnumerable> steps, string storage = null)
@@ -74,6 +77,7 @@ namespace Virus.Tests
             {
                 Microsoft.Xna.Framework.Media.MediaPlayer.Stop();
                 Sdl<Detach>("SDL_JoystickDetachVirtual")(game.device);
+                Sdl<HideWindow>("SDL_HideWindow")(game.Window.Handle);
             }
         }
 
