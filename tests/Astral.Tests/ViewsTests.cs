@@ -1,10 +1,13 @@
 using System.IO;
+using System.Reflection;
 using System.Text;
 using Astral.Core.Calendar.UI;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Core.Data.Events;
 using Astral.Core.Hubs;
 using Astral.Core.Hubs.GCal;
+using Astral.Core.Popups;
+using Astral.Data;
 using Astral.Core.Rendering;
 using Astral.Core.Storage;
 using Astral.Core.ViewModels;
@@ -154,5 +157,20 @@ public class ViewsTests
         Assert.True(await mini.LoadWeekEventsForVOffset(null, 0, 50));
         Assert.True(empty.LoadedEvents);
         Assert.Empty(Mine(Enumerable.Range(0, 7).SelectMany(empty.GetDayEvents)));
+    }
+
+    // What the toast callback runs: a snooze of an event no longer cached tells the user instead
+    // of opening the window.
+    [Fact]
+    public void ToastSnoozeOfAnUncachedEventShowsAnErrorNotice()
+    {
+        var notices = new List<PopupNotifEventArgs>();
+        EventHandler<PopupNotifEventArgs> onNotice = (_, e) => notices.Add(e);
+        MainWindowVM.Inst.PopupNotificationRequested += onNotice;
+        typeof(Astral.WinUI.Program).GetMethod("HandleActivation", BindingFlags.NonPublic | BindingFlags.Static)!
+            .Invoke(null, ["action=eventReminder;eventId=gone;toasttag=normal.15;snoozeselected", null]);
+        MainWindowVM.Inst.PopupNotificationRequested -= onNotice;
+
+        Assert.Equal(Microsoft.UI.Xaml.Controls.InfoBarSeverity.Error, notices.Single().Type);
     }
 }
