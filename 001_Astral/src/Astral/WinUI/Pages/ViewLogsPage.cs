@@ -1,6 +1,4 @@
 using Astral.Data.Log;
-using Astral.Helpers;
-using Astral.Logging;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 

@@ -1,9 +1,7 @@
 using System;
-using Astral.Behaviors;
 using Astral.Core;
 using Astral.Core.Calendar;
 using Astral.Core.Calendar.UI;
-using Astral.Core.Extensions;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Windows.System;

@@ -13,7 +13,6 @@ using Astral.Data.Enums;
 using Astral.Data.Google;
 using Astral.Data.Log;
 using Astral.WinUI.ViewModels;
-using CommunityToolkit.WinUI.Extensions;
 using Microsoft.UI;
 using Microsoft.UI.Text;
 using Microsoft.UI.Xaml;
@@ -32,7 +31,7 @@ public sealed partial class EventView : UserControl
 
     public CalUICore ViewModel { get; set; }
 
-    public static readonly DependencyProperty ViewLocationProperty = DependencyProperty.Register(nameof(ViewLocation), typeof(PageEnum), typeof(EventView), new PropertyMetadata(null));
+    public static readonly DependencyProperty ViewLocationProperty = DependencyProperty.Register(nameof(ViewLocation), typeof(PageEnum), typeof(EventView), new PropertyMetadata(PageEnum.Default));
 
     public PageEnum ViewLocation { get => (PageEnum)GetValue(ViewLocationProperty); set => SetValue(ViewLocationProperty, value); }
 

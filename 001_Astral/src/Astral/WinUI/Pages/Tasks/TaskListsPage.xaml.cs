@@ -1,9 +1,5 @@
 using Astral.Core.Calendar;
 using Astral.Core.Calendar.UI;
-using Astral.Core.Data.GoogleApi;
-using Astral.Core.Data.Prefs;
-using Astral.Core.Data.Requests;
-using Astral.Core.Data.SyncLogic;
 using Astral.Core.Hubs;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -1,4 +1,3 @@
-using Astral.Core.ViewModels.Tasks;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Navigation;
