@@ -29,6 +29,15 @@ public sealed partial class MainWindow : Window
         [nameof(PageEnum.CreateEvent)] = typeof(CreateEventPage),
         [nameof(PageEnum.ViewEvent)] = typeof(EventViewPage),
         [nameof(PageEnum.Test)] = typeof(TestPage),
+        [nameof(PageEnum.MonthView)] = typeof(MonthlyViewPage),
+        [nameof(PageEnum.WkView)] = typeof(WeeklyCalPage),
+        [nameof(PageEnum.AgndView)] = typeof(AgendaPage),
+        [nameof(PageEnum.CreateUser)] = typeof(WelcomePage),
+        [nameof(PageEnum.AddCalAccount)] = typeof(AccountsPage),
+        [nameof(PageEnum.HelpPage)] = typeof(HelpPage),
+        ["Advanced"] = typeof(AdvancedPage),
+        [nameof(PageEnum.ViewLogs)] = typeof(ViewLogsPage),
+        [nameof(PageEnum.Attribution)] = typeof(AttributionPage),
     };
 
     public MainWindowVM viewModel { get; } = MainWindowVM.Inst;

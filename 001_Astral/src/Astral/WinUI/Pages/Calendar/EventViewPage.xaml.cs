@@ -14,8 +14,7 @@ namespace Astral.WinUI.Pages.Calendar
     {
         public EventViewPage()
         {
-            // Loads the paired XAML. No Google Calendar data is bound yet, and the markup is one
-            // empty Grid.
+            // Loads the paired XAML, which holds the event view showing the selected event.
             InitializeComponent();
         }
     }
