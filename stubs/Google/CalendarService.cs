@@ -9,8 +9,6 @@ using System.Net;
 using Google.Apis.Calendar.v3.Data;
 using Google.Apis.Services;
 using Google.Apis.StandIn;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace Google.Apis.Calendar.v3
 {

@@ -63,7 +63,7 @@ namespace Google.Apis.Calendar.v3
 
             internal Event Stamp(AccountData data, StoredEvent stored, Event ev)
             {
-                ev.Updated(data, stored.Seq = data.Next());
+                ev.Updated(stored.Seq = data.Next());
                 stored.Event = ev;
                 return ev;
             }
@@ -191,7 +191,7 @@ namespace Google.Apis.Calendar.v3
                 ev.Reminders ??= new Event.RemindersData { UseDefault = true };
                 ev.AddConference(ConferenceDataVersion);
                 var stored = new StoredEvent();
-                ev.Updated(data, stored.Seq = data.Next());
+                ev.Updated(stored.Seq = data.Next());
                 stored.Event = ev;
                 events.Add(stored);
                 return ev;

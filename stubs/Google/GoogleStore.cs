@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Text;
 using Google.Apis.Calendar.v3.Data;
 using Google.Apis.Tasks.v1.Data;
@@ -110,8 +109,5 @@ namespace Google.Apis.StandIn
         internal static string LocalTimeZone =>
             TimeZoneInfo.Local.HasIanaId ? TimeZoneInfo.Local.Id
             : TimeZoneInfo.TryConvertWindowsIdToIanaId(TimeZoneInfo.Local.Id, out var iana) ? iana : "UTC";
-
-        internal static GoogleApiException NotFound(string service) =>
-            StandInRequest<object>.Error(service, HttpStatusCode.NotFound, "Not Found");
     }
 }

@@ -85,7 +85,7 @@ namespace Google.Apis.Calendar.v3
             ? new EventDateTime { Date = $"{at:yyyy-MM-dd}" }
             : new EventDateTime { DateTimeDateTimeOffset = at, TimeZone = timeZone };
 
-        internal static void Updated(this Event ev, AccountData data, long seq)
+        internal static void Updated(this Event ev, long seq)
         {
             ev.UpdatedRaw = GoogleStore.Now;
             ev.ETag = $"\"{seq}\"";
