@@ -157,9 +157,12 @@ namespace Syncfusion.UI.Xaml.Editors
             }
         }
 
+        /// <summary>
+        /// The drop-down holds a <see cref="DateTimeSpinnerBase"/> that the subclass fills when it opens.
+        /// </summary>
         protected override void AttachFlyout()
         {
-            FlyoutBase.SetAttachedFlyout(this, new DropDownFlyout());
+            FlyoutBase.SetAttachedFlyout(this, new DropDownFlyout { Content = new DateTimeSpinnerBase() });
         }
 
         /// <summary>

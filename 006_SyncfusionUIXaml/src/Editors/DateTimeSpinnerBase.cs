@@ -40,7 +40,7 @@ namespace Syncfusion.UI.Xaml.Editors
 
         private Button okButton;
 
-        private Calendar calendar;
+        private System.Globalization.Calendar calendar;
 
         private Windows.Globalization.DateTimeFormatting.DateTimeFormatter dayFormater;
 
@@ -1541,7 +1541,7 @@ namespace Syncfusion.UI.Xaml.Editors
         /// Determines whether the System draws text from Right To Left based upon the calendar.
         /// </summary>
         /// <param name="calendar">Specifies the calendar.</param>
-        private void UpdateFlowDirection(Calendar calendar)
+        private void UpdateFlowDirection(System.Globalization.Calendar calendar)
         {
             // A FlowDirection set locally on the control wins over the calendar-based choice.
             if (this.columnsGridBorder == null || this.ReadLocalValue(FrameworkElement.FlowDirectionProperty) != DependencyProperty.UnsetValue)

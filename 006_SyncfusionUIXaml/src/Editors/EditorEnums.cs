@@ -165,4 +165,29 @@ namespace Syncfusion.UI.Xaml.Editors
         Meridiem = 11,
         Others = 12,
     }
+
+    /// <summary>
+    /// Specifies the error display of a <see cref="TextBoxExt"/>.
+    /// </summary>
+    public enum ErrorType
+    {
+        Default = 0,
+        Custom = 1,
+    }
+
+    /// <summary>
+    /// Specifies where a radial gradient preset is centred.
+    /// </summary>
+    public enum GradientDirection
+    {
+        Center,
+        Left,
+        Right,
+        Top,
+        Bottom,
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight,
+    }
 }

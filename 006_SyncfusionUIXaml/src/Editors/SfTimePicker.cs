@@ -18,6 +18,7 @@ using Windows.UI.Core;
 using Syncfusion.Core.WinUI;
 using Syncfusion.UI.Xaml.Automation.Peers;
 using Syncfusion.UI.Xaml.Core;
+using TimePickerAutomationPeer = Syncfusion.UI.Xaml.Automation.Peers.TimePickerAutomationPeer;
 
 namespace Syncfusion.UI.Xaml.Editors
 {
