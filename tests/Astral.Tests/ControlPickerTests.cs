@@ -1,5 +1,8 @@
+using System.ComponentModel;
 using System.Reflection;
 using Syncfusion.Core.WinUI;
+using Syncfusion.UI.Xaml.Core;
+using Syncfusion.UI.Xaml.Editors;
 
 namespace Astral.Tests;
 
@@ -14,5 +17,109 @@ public class ControlPickerTests
         Assert.False((bool)typeof(LicenseHelper).GetField("shouldQuit", flags)!.GetValue(null)!);
         Assert.Null(typeof(LicenseHelper).GetField("trialDialog", flags)!.GetValue(null));
         Assert.Null(typeof(LicenseHelper).GetField("quitDialog", flags)!.GetValue(null));
+    }
+
+    // A masked time field at 10:30 AM, with the text box's part played as DateTimePickerBase plays it:
+    // the handler's field text replaces the field, the selection follows. (The shown text itself comes
+    // from Windows' DateTimeFormatter, so the fields are laid out here.)
+    private static (DateTimeHandler Handler, Func<string> Text) MaskedTime(string format)
+    {
+        var handler = new DateTimeHandler
+        {
+            FormatString = format,
+            EditMode = DateTimeEditMode.Mask,
+            AllowNullValue = true,
+            CurrentDate = new DateTimeOffset(2024, 5, 1, 10, 30, 0, TimeSpan.Zero),
+        };
+        var position = 0;
+        foreach (var field in handler.DateTimeProperties)
+        {
+            field.Content ??= field.DateTimeField == DateTimeField.Minute ? "30" : "10";
+            field.StartPosition = position;
+            field.Length = field.Content.Length;
+            position += field.Length;
+        }
+
+        string Text() => string.Concat(handler.DateTimeProperties.Select(f => f.Content));
+        handler.DisplayText = handler.MaskText = Text();
+        handler.PropertyChanged += (_, e) =>
+        {
+            handler.DisplayText = Text();
+            handler.SelectionStart = e.SelectionStart ?? handler.SelectionStart;
+            handler.SelectedText = e.SelectedText ?? handler.DisplayText.Substring(handler.SelectionStart, e.SelectionEnd ?? 0);
+        };
+        return (handler, Text);
+    }
+
+    private static void Type(DateTimeHandler handler, string digits)
+    {
+        foreach (var digit in digits)
+        {
+            handler.MatchWithMask(digit.ToString());
+        }
+    }
+
+    [Fact]
+    public void TypingIntoAMaskedTimeFieldCommitsItAndMovesToTheNextField()
+    {
+        var (handler, text) = MaskedTime("HH:mm");
+
+        Type(handler, "9");
+
+        Assert.Equal(9, handler.CurrentDate!.Value.Hour);
+        Assert.Equal("09:30", text());
+        Assert.Equal(3, handler.SelectionStart);
+
+        Type(handler, "45");
+
+        Assert.Equal(new TimeSpan(9, 45, 0), handler.CurrentDate!.Value.TimeOfDay);
+    }
+
+    [Fact]
+    public void TwelveHourFieldKeepsTheHourInRangeWhereTheTwentyFourHourFieldTakesIt()
+    {
+        var (twentyFour, _) = MaskedTime("HH:mm");
+        var (twelve, text) = MaskedTime("hh:mm");
+
+        Type(twentyFour, "15");
+        Type(twelve, "15");
+
+        Assert.Equal(15, twentyFour.CurrentDate!.Value.Hour);
+        Assert.Equal(5, twelve.CurrentDate!.Value.Hour);
+        Assert.Equal("05:30", text());
+    }
+
+    [Fact]
+    public void FormatsSplitIntoTwelveAndTwentyFourHourFields()
+    {
+        Assert.Equal(
+            new[] { DateTimeField.Hour12, DateTimeField.Others, DateTimeField.Minute, DateTimeField.Others, DateTimeField.Meridiem },
+            DateTimeHandler.CreateDateTimePattern("hh:mm tt").Select(f => f.DateTimeField));
+        Assert.Equal(DateTimeField.Hour24, DateTimeHandler.CreateDateTimePattern("HH:mm")[0].DateTimeField);
+    }
+
+    [Fact]
+    public void DoubleToObjectConverterPicksTrueFalseOrNullByItsLimits()
+    {
+        Assert.Null(DoubleToObjectConverter.IsInRange(null, 0, 10));
+        Assert.True(DoubleToObjectConverter.IsInRange(5, 0, 10));
+        Assert.False(DoubleToObjectConverter.IsInRange(10, 0, 10));
+        Assert.False(DoubleToObjectConverter.IsInRange(0.0, 0, double.NaN));
+        Assert.True(DoubleToObjectConverter.IsInRange(-3, double.NaN, double.NaN));
+    }
+
+    [Fact]
+    public void SpinnerColumnSelectionFollowsTheIndexAndIsAnnounced()
+    {
+        var column = new DateTimeSpinnerColumn { ItemsSource = new object[] { "00", "15", "30", "45" } };
+        var changed = new List<string?>();
+        ((INotifyPropertyChanged)column).PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+
+        column.SelectedIndex = 2;
+        Assert.Equal("30", column.SelectedItem);
+        Assert.Equal(new[] { "SelectedIndex", "SelectedItem" }, changed);
+
+        column.SelectedIndex = 9;
+        Assert.Null(column.SelectedItem);
     }
 }
