@@ -17,8 +17,7 @@ namespace Syncfusion.Licensing
         public static string GetLicenseType(Platform platform, out bool shouldQuit, bool isInternalDependentControl)
         {
             shouldQuit = false;
-            return "This application was built using a trial version of Syncfusion® Essential Studio® for " + platform
-                + ". No license key is registered.";
+            return "No license key is registered for this " + platform + " application; it runs unlicensed.";
         }
     }
 }
