@@ -6,7 +6,9 @@ namespace Astral.Core.Data.Events
     public enum EventDetailAction
     {
         ClosePane = 0,
-        OpenPane = 1
+        OpenPane = 1,
+        Close = ClosePane,
+        Open = OpenPane
     }
 }
 
@@ -46,7 +48,8 @@ namespace Astral.Core.Hubs.GCal
         AccountError,
         UnknownError,
         ResetSyncError,
-        PermissionsError
+        PermissionsError,
+        Success = Ok
     }
 }
 
@@ -56,7 +59,8 @@ namespace Astral.Core.Rendering
     {
         None = 0,
         Event,
-        Day
+        Day,
+        CalendarDay = Day
     }
 }
 
