@@ -1,10 +1,15 @@
 using System.IO;
 using System.Text;
+using Astral.Core.Calendar.UI.Events;
 using Astral.Core.Clients;
 using Astral.Core.GoogOAuth;
 using Astral.Data.Google;
 using Astral.Data.Google.DataModel;
+using Google.Apis.Auth.OAuth2;
 using Google.Apis.Auth.OAuth2.Responses;
+using Google.Apis.Calendar.v3;
+using Google.Apis.Calendar.v3.Data;
+using Google.Apis.Services;
 using GTask = Google.Apis.Tasks.v1.Data.Task;
 using TaskList = Google.Apis.Tasks.v1.Data.TaskList;
 
@@ -15,12 +20,14 @@ namespace Astral.Tests;
 public class GoogleClientTests
 {
     private readonly GoogleAccount account;
+    private readonly string email = $"{Guid.NewGuid():N}@example.com";
+    private readonly CalendarService service;
+    private readonly GCalClient cal = new();
     private readonly GTaskClient tasks = new();
 
     public GoogleClientTests()
     {
         Environment.SetEnvironmentVariable("ASTRAL_GOOGLE_STORE", Path.Combine(Path.GetTempPath(), "astral-google-tests"));
-        var email = $"{Guid.NewGuid():N}@example.com";
         account = new GoogleAccount(new GoogleStoredAccount
         {
             AccountInfo = new GoogleAccountInfoModel { LocalStorageId = Guid.NewGuid(), Email = email },
@@ -30,6 +37,49 @@ public class GoogleClientTests
                 RefreshToken = "r", ExpiresInSeconds = 3600, IssuedUtc = DateTime.UtcNow
             }
         });
+        service = new CalendarService(new BaseClientService.Initializer { HttpClientInitializer = GoogleCredential.FromAccessToken(account.AccessToken) });
+    }
+
+    private GoogleEvent At(string summary, DateTimeOffset start) => new()
+    {
+        Summary = summary, CalId = email, GAccountId = account.LocalStorageId,
+        Start = new EventDateTime { DateTimeDateTimeOffset = start }, End = new EventDateTime { DateTimeDateTimeOffset = start.AddHours(1) }
+    };
+
+    [Fact]
+    public async Task EventsAreListedInRangeChangedMovedDeletedAndSyncedByDelta()
+    {
+        var day = DateTimeOffset.Now.Date.AddDays(1);
+        var a = (await cal.CreateEvent(account, new EventEditVM(At("A", day.AddHours(9)), true))).googleEvent!;
+        var b = (await cal.CreateEvent(account, new EventEditVM(At("B", day.AddHours(11)), true))).googleEvent!;
+        var (res, events, token) = await cal.GetEvents(account, email, day);
+        Assert.Equal(GCalClientResult.Ok, res);
+        Assert.Equal(new[] { "A", "B" }, events.Select(e => e.Summary));
+        Assert.Empty((await cal.GetEvents(account, email, day.AddDays(1))).events);
+
+        var patched = (await cal.PatchEvent(account, new GoogleEvent { Location = "Room 1" }, email, b.Id, false)).googleEvent!;
+        Assert.Equal(("B", "Room 1"), (patched.Summary, patched.Location));
+        var delta = await cal.GetEvents(account, email, syncToken: token);
+        Assert.Equal(new[] { b.Id }, delta.events.Select(e => e.Id));
+
+        var edit = new EventEditVM(events[0], false) { EditSummary = "A2" };
+        Assert.Equal("A2", (await cal.UpdateEvent(account, edit)).googleEvent!.Summary);
+        var team = service.Calendars.Insert(new Calendar { Summary = "Team" }).Execute().Id;
+        Assert.Equal(GCalClientResult.Ok, (await cal.MoveEvent(account, email, a.Id, team)).result);
+        Assert.Equal(new[] { "A2" }, (await cal.GetEvents(account, team, day)).events.Select(e => e.Summary));
+        Assert.Equal(GCalClientResult.Ok, await cal.DeleteEvent(account, new EventCommon(events[1])));
+
+        Assert.Empty((await cal.GetEvents(account, email, day)).events);
+        var changes = (await cal.GetEvents(account, email, syncToken: delta.syncToken)).events;
+        Assert.All(changes, e => Assert.True(e.IsDeleted));
+        Assert.Equal(new[] { a.Id, b.Id }.Order(), changes.Select(e => e.Id).Order());
+    }
+
+    [Fact]
+    public async Task StaleSyncTokenAsksForResync()
+    {
+        var (res, events, token) = await cal.GetEvents(account, email, syncToken: "stale");
+        Assert.Equal((GCalClientResult.ResyncRequired, 0, ""), (res, events.Count, token));
     }
 
     [Fact]
