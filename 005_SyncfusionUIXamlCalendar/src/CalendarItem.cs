@@ -6,9 +6,8 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Shapes;
+using Path = Microsoft.UI.Xaml.Shapes.Path;
 using Microsoft.UI.Xaml.Media.Animation;
-using Syncfusion.UI.Xaml.Calendar.Primitives;
-using Syncfusion.UI.Xaml.ThemeStudios;
 using System.ComponentModel;
 using Syncfusion.UI.Xaml.Core;
 using Syncfusion.UI.Xaml.Automation.Peers;
@@ -88,7 +87,7 @@ namespace Syncfusion.UI.Xaml.Calendar
             else if (this.context.DateInfo.Contains(CalendarDateInfo.OutOfScope))
             {
                 // Disabled out-of-scope days get no hover state.
-                if (this.context.OutOfScopeVisibility == OutOfScopeVisibility.Visible)
+                if (this.context.OutOfScopeVisibility == OutOfScopeVisibility.Enabled)
                     VisualStateManager.GoToState(this, "OutOfScopePointerOver", false);
                 else if (this.context.OutOfScopeVisibility == OutOfScopeVisibility.Hidden)
                     VisualStateManager.GoToState(this, "PointerOver", false);
@@ -237,7 +236,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 this.context.IsBlackout = this.calendar.IsBlackOutDate(this.context.Date);
                 this.calendar.RaiseItemPreparedEvent(this);
                 this.IsEnabled = !this.calendar.GetActiveNavigator().IsBeyondMinMaxDate(this.context);
-                if (this.context.ItemType == CalendarItemType.MonthDay)
+                if (this.context.ItemType == CalendarItemType.Day)
                     this.IsHitTestVisible = !this.context.IsBlackout;
             }
         }
@@ -249,7 +248,7 @@ namespace Syncfusion.UI.Xaml.Calendar
             // Hidden collapses the cell but still applies the OutOfScope state, so it looks right
             // if it is shown again. Any other value keeps the cell visible and shows it as
             // disabled.
-            if (outOfScopeVisibility == OutOfScopeVisibility.Visible)
+            if (outOfScopeVisibility == OutOfScopeVisibility.Enabled)
             {
                 this.Visibility = Visibility.Visible;
                 VisualStateManager.GoToState(this, "OutOfScope", false);
@@ -486,7 +485,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 return;
             }
 
-            if (this.context.ItemType == CalendarItemType.MonthDay)
+            if (this.context.ItemType == CalendarItemType.Day)
                 this.IsHitTestVisible = !this.context.IsBlackout;
 
             if (this.calendar != null && this.calendar.GetActiveNavigator() != null)

@@ -316,7 +316,7 @@ namespace Syncfusion.UI.Xaml.Calendar
             if (range != null)
             {
                 // A decade containing the range start gets Start. If it also holds the range end
-                // it becomes In; one holding only the end becomes End.
+                // it becomes InRange; one holding only the end becomes End.
                 if (range.StartDate != null && range.StartDate.GetValueOrDefault().Year >= itemInfo?.StartDate.Year)
                 {
                     if (range.StartDate.GetValueOrDefault().Year <= itemInfo.EndDate.Year)
@@ -331,13 +331,13 @@ namespace Syncfusion.UI.Xaml.Calendar
                     {
                         state = state == RangeSelectionState.None
                             ? RangeSelectionState.End
-                            : RangeSelectionState.In;
+                            : RangeSelectionState.InRange;
                         return state;
                     }
                 }
 
-                // Only reached when the range end is not in this decade, so InRange never
-                // overrides End or In.
+                // Only reached when the range end is not in this decade, so it never overrides End or the
+                // InRange above.
                 state = info.Date.IsInRange(range) ? RangeSelectionState.InRange : state;
             }
 

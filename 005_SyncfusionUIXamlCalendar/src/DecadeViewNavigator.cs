@@ -81,10 +81,10 @@ namespace Syncfusion.UI.Xaml.Calendar
                 case VirtualKey.Down:
                 case VirtualKey.Left:
                 case VirtualKey.Right:
-                    return this.AddYears(current, delta, out _, checkDate: false);
+                    return this.AddYears(current, delta, out _, systemLimit: false);
                 case VirtualKey.PageUp:
                 case VirtualKey.PageDown:
-                    return this.AddYears(current, delta * 10, out _, checkDate: false);
+                    return this.AddYears(current, delta * 10, out _, systemLimit: false);
                 case VirtualKey.Home:
                 case VirtualKey.End:
                     {
@@ -93,7 +93,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                         // so Home moves by -7 and End moves by +2 to reach 2039.
                         int firstValue = (currentValue / 10) * 10;
                         delta = key == VirtualKey.Home ? firstValue - currentValue : firstValue + 9 - currentValue;
-                        return this.AddYears(current, delta, out _, checkDate: false);
+                        return this.AddYears(current, delta, out _, systemLimit: false);
                     }
                 default:
                     return null;
@@ -105,7 +105,7 @@ namespace Syncfusion.UI.Xaml.Calendar
         /// </summary>
         protected internal override void CalculateDateAndPosition(ref DateTimeOffset origin, ref int position, int count)
         {
-            origin = this.AddYears(this.NavigatorState.Origin, count, out _, checkDate: true);
+            origin = this.AddYears(this.NavigatorState.Origin, count, out _, systemLimit: true);
             position = this.NavigatorState.SysCalendar.GetYear(origin.Date) % 10;
         }
 
@@ -133,7 +133,7 @@ namespace Syncfusion.UI.Xaml.Calendar
             var endYear = sysCalendar.GetYear(this.NavigatorState.FocusedOrigin.Date);
             var firstYear = ((endYear / 10) * 10) + 9;
             var value = firstYear - endYear;
-            var lastYear = this.AddYears(this.NavigatorState.FocusedOrigin, value, out _, checkDate: true);
+            var lastYear = this.AddYears(this.NavigatorState.FocusedOrigin, value, out _, systemLimit: true);
             return this.NavigatorState.GetLocalizedText(this.NavigatorState.FocusedOrigin, CalendarItemType.Year) + " - "
                + this.NavigatorState.GetLocalizedText(lastYear, CalendarItemType.Year);
         }
@@ -172,11 +172,11 @@ namespace Syncfusion.UI.Xaml.Calendar
                 var cellDelta = down ? 1 : -1;
                 if (this.decadeView.RowCount * this.decadeView.ColumnCount >= 10) //If the row and column in Layout is custom
                 {
-                    this.ScrollToView((this.AddYears(this.NavigatorState.FocusedOrigin, (10 * cellDelta), out _, checkDate: true)));
+                    this.ScrollToView((this.AddYears(this.NavigatorState.FocusedOrigin, (10 * cellDelta), out _, systemLimit: true)));
                 }
                 else
                 {
-                    this.ScrollToRow((this.AddYears(this.NavigatorState.Origin, (this.decadeView.RowCount * this.decadeView.ColumnCount * cellDelta), out _, checkDate: true)));
+                    this.ScrollToRow((this.AddYears(this.NavigatorState.Origin, (this.decadeView.RowCount * this.decadeView.ColumnCount * cellDelta), out _, systemLimit: true)));
                 }
             }
         }
@@ -191,12 +191,12 @@ namespace Syncfusion.UI.Xaml.Calendar
             var sourceOffset = offset;
             var young = this.GetYear(offset) / 10 * 10;
             young = this.GetYear(offset) - young;
-            this.NavigatorState.FocusedOrigin = this.AddYears(offset, -young, out _, checkDate: true);
+            this.NavigatorState.FocusedOrigin = this.AddYears(offset, -young, out _, systemLimit: true);
             var value = this.GetYear(this.NavigatorState.FocusedOrigin) - 1;
             if (this.decadeView != null)
             {
                 var tempValue = value % this.decadeView.ColumnCount;
-                this.NavigatorState.Origin = this.AddYears(this.NavigatorState.FocusedOrigin, -tempValue, out _, checkDate: true);
+                this.NavigatorState.Origin = this.AddYears(this.NavigatorState.FocusedOrigin, -tempValue, out _, systemLimit: true);
                 // Layouts with two rows or fewer cannot show a full decade, so the origin is
                 // adjusted again from the requested offset.
                 if (this.decadeView.RowCount <= 2)
@@ -245,7 +245,7 @@ namespace Syncfusion.UI.Xaml.Calendar
         }
 
         /// <summary>
-        /// The start and end years get their own states, or Both when they share a year. Any other
+        /// The start and end years get their own states, or StartAndEnd when they share a year. Any other
         /// year is InRange only when its date falls inside the selected range.
         /// </summary>
         protected internal override RangeSelectionState GetRangeSelectionState(CalendarItemInfo info)
@@ -261,7 +261,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 }
 
                 if (selectedRange.EndDate != null && info.Date.Year == selectedRange.EndDate.GetValueOrDefault().Year)
-                    type = type == RangeSelectionState.Start ? RangeSelectionState.Both : RangeSelectionState.End;
+                    type = type == RangeSelectionState.Start ? RangeSelectionState.StartAndEnd : RangeSelectionState.End;
                 else
                     type = info.Date.IsInRange(selectedRange) ? RangeSelectionState.InRange : type;
             }
@@ -302,7 +302,7 @@ namespace Syncfusion.UI.Xaml.Calendar
 
                 //Fill the last blank years required to fill the remaining cells of the view.
                 int count = (this.decadeView.ColumnCount * (this.decadeView.RowCount + 1)) - this.NavigatorState.InitialBlankCount;
-                this.AddYears(this.NavigatorState.Origin, count, out int addedYears, forceAdd: true);
+                this.AddYears(this.NavigatorState.Origin, count, out int addedYears, minMaxFilter: true);
                 this.NavigatorState.LastBlankCount = addedYears;
             }
         }

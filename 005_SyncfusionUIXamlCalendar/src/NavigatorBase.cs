@@ -25,7 +25,7 @@ namespace Syncfusion.UI.Xaml.Calendar
         /// Turns an accumulated pixel delta into whole rows of cells, moves the origin by that many
         /// rows, and then refreshes focus, button state and layout.
         /// </summary>
-        public void ScrollToRow(DateTimeOffset offset, double delta)
+        public void ScrollToRow(DateTimeOffset offset, double delta = 0)
         {
             NavigatorState.Delta += delta;
             // With a zero item height no row count can be derived and the division below would
@@ -264,7 +264,7 @@ namespace Syncfusion.UI.Xaml.Calendar
         /// Otherwise MinDate is raised to that minimum when it lies below it, which writes back
         /// into the state.
         /// </summary>
-        internal DateTimeOffset GetMinDate(bool systemLimit = true)
+        internal DateTimeOffset GetMinDate(bool systemLimit = false)
         {
             if (NavigatorState != null & systemLimit)
             {
@@ -287,7 +287,7 @@ namespace Syncfusion.UI.Xaml.Calendar
         /// Mirror of GetMinDate. A MaxDate beyond the supported maximum is lowered to it, and that
         /// change is stored.
         /// </summary>
-        internal DateTimeOffset GetMaxDate(bool systemLimit = true)
+        internal DateTimeOffset GetMaxDate(bool systemLimit = false)
         {
             if (NavigatorState != null & systemLimit)
             {
