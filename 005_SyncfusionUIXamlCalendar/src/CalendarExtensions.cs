@@ -3,49 +3,11 @@ using System;
 namespace Syncfusion.UI.Xaml.Calendar
 {
     /// <summary>
-    /// Date comparisons at calendar-day granularity, and the flag helpers of the calendar cells.
+    /// The flag and range helpers of the calendar cells (the date comparisons are DateTimeExtensions
+    /// in Syncfusion.Core.WinUI).
     /// </summary>
-    public static class DateTimeExtensions
+    internal static class CalendarExtensions
     {
-        public static bool IsEqualTo(this DateTimeOffset date, DateTimeOffset other)
-        {
-            return date.Date == other.Date;
-        }
-
-        public static bool IsGreaterThan(this DateTimeOffset date, DateTimeOffset other)
-        {
-            return date.Date > other.Date;
-        }
-
-        public static bool IsLesserThan(this DateTimeOffset date, DateTimeOffset other)
-        {
-            return date.Date < other.Date;
-        }
-
-        public static bool IsGreaterThanOrEqualTo(this DateTimeOffset date, DateTimeOffset other)
-        {
-            return date.Date >= other.Date;
-        }
-
-        /// <summary>
-        /// The limits carry offset zero, so that the first and last supported days stay valid in any
-        /// time zone.
-        /// </summary>
-        public static DateTimeOffset GetMinSupportedDateTime(this System.Globalization.Calendar calendar)
-        {
-            return new DateTimeOffset(calendar.MinSupportedDateTime.Date, TimeSpan.Zero);
-        }
-
-        public static DateTimeOffset GetMaxSupportedDateTime(this System.Globalization.Calendar calendar)
-        {
-            return new DateTimeOffset(calendar.MaxSupportedDateTime.Date, TimeSpan.Zero);
-        }
-
-        internal static DateTimeOffset ToLocalDate(this DateTime date)
-        {
-            return new DateTimeOffset(date);
-        }
-
         /// <summary>
         /// Strictly between the two ends, so that the end cells keep their own range state.
         /// </summary>
