@@ -28,6 +28,14 @@ namespace Syncfusion.UI.Xaml.Calendar
             return range.StartDate.HasValue && range.EndDate.HasValue;
         }
 
+        /// <summary>
+        /// The same days at both ends; a null range equals none.
+        /// </summary>
+        internal static bool IsEqual(this DateTimeOffsetRange range, DateTimeOffsetRange other)
+        {
+            return other != null && range.StartDate?.Date == other.StartDate?.Date && range.EndDate?.Date == other.EndDate?.Date;
+        }
+
         internal static bool Contains(this CalendarDateInfo info, CalendarDateInfo flag)
         {
             return (info & flag) == flag;

@@ -400,10 +400,10 @@ namespace Syncfusion.UI.Xaml.Calendar
             this.headerButton = this.GetTemplateChild("HeaderButton") as Button;
             this.viewsHost = this.GetTemplateChild("ViewsHost") as FrameworkElement;
             this.weekNamesView = this.GetTemplateChild("WeekNamesView") as ItemsRepeater;
-            this.monthView = this.SetView("MonthView", this.navigatorState.MonthNavigator.Dates, layout => this.navigatorState.MonthNavigator.SetView(layout));
-            this.yearView = this.SetView("YearView", this.navigatorState.YearNavigator.Months, layout => this.navigatorState.YearNavigator.SetView(layout));
-            this.decadeView = this.SetView("DecadeView", this.navigatorState.DecadeNavigator.Years, layout => this.navigatorState.DecadeNavigator.SetView(layout));
-            this.centuryView = this.SetView("CenturyView", this.navigatorState.CenturyNavigator.Decades, layout => this.navigatorState.CenturyNavigator.SetView(layout));
+            this.monthView = this.SetView(this.GetTemplateChild("MonthView") as ItemsRepeater, this.navigatorState.MonthNavigator.Dates, layout => this.navigatorState.MonthNavigator.SetView(layout));
+            this.yearView = this.SetView(this.GetTemplateChild("YearView") as ItemsRepeater, this.navigatorState.YearNavigator.Months, layout => this.navigatorState.YearNavigator.SetView(layout));
+            this.decadeView = this.SetView(this.GetTemplateChild("DecadeView") as ItemsRepeater, this.navigatorState.DecadeNavigator.Years, layout => this.navigatorState.DecadeNavigator.SetView(layout));
+            this.centuryView = this.SetView(this.GetTemplateChild("CenturyView") as ItemsRepeater, this.navigatorState.CenturyNavigator.Decades, layout => this.navigatorState.CenturyNavigator.SetView(layout));
             if (this.weekNamesView != null)
             {
                 this.weekNamesView.ItemsSource = this.WeekNames;
@@ -566,9 +566,8 @@ namespace Syncfusion.UI.Xaml.Calendar
             }
         }
 
-        private ItemsRepeater SetView(string name, object items, Action<CalendarItemsLayout> setView)
+        private ItemsRepeater SetView(ItemsRepeater view, object items, Action<CalendarItemsLayout> setView)
         {
-            var view = this.GetTemplateChild(name) as ItemsRepeater;
             if (view?.Layout is CalendarItemsLayout layout)
             {
                 setView(layout);
