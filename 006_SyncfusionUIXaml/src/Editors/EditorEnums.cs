@@ -190,4 +190,59 @@ namespace Syncfusion.UI.Xaml.Editors
         BottomLeft,
         BottomRight,
     }
+
+    /// <summary>
+    /// Specifies whether a combo box selects one item or several.
+    /// </summary>
+    public enum ComboBoxSelectionMode
+    {
+        Single = 0,
+        Multiple = 1,
+    }
+
+    /// <summary>
+    /// Specifies how the items selected in a multi-selection combo box are shown: as delimited text or as tokens.
+    /// </summary>
+    public enum ComboBoxMultiSelectionDisplayMode
+    {
+        Default = 0,
+        Token = 1,
+    }
+
+    /// <summary>
+    /// Specifies which part of an item's text is highlighted while typing in a combo box.
+    /// </summary>
+    public enum ComboBoxTextHighlightMode
+    {
+        None = 0,
+        Matched = 1,
+        Unmatched = 2,
+    }
+
+    /// <summary>
+    /// Specifies how the typed text is matched against the items of a combo box.
+    /// </summary>
+    public enum ComboBoxTextSearchMode
+    {
+        StartsWith = 0,
+        Contains = 1,
+    }
+
+    /// <summary>
+    /// Specifies how the rest of a matching item's text is appended while typing in a combo box.
+    /// </summary>
+    public enum ComboBoxAutoAppendType
+    {
+        TextWithSelection = 0,
+        Text = 1,
+    }
+
+    /// <summary>
+    /// Specifies when a combo box commits the item picked with the keyboard: at once, or on Enter or closing.
+    /// </summary>
+    public enum ComboBoxSelectionChangeTrigger
+    {
+        Committed = 0,
+        Always = 1,
+    }
 }

@@ -96,10 +96,7 @@ namespace Syncfusion.UI.Xaml.Editors
         /// <returns>Returns the element that is used to display the given item.</returns>
         protected override DependencyObject GetContainerForItemOverride()
         {
-            // Auto-complete owners get their own container type; every other owner, including a
-            // null Owner, gets an SfComboBoxItem.
-            if (Owner is SfAutoComplete)
-                return new SfAutoCompleteItem();
+            // Every owner, including a null Owner, gets an SfComboBoxItem.
             return new SfComboBoxItem();
         }
 
@@ -229,9 +226,7 @@ namespace Syncfusion.UI.Xaml.Editors
         {
             // Text highlighting is wired only when the owner has a highlight mode other than None;
             // otherwise the TextBlock keeps its plain text.
-            var autoComplete = Owner as SfAutoComplete;
-            if (((autoComplete != null && autoComplete.TextHighlightMode != AutoCompleteTextHighlightMode.None)
-    || (Owner is SfComboBox && ((SfComboBox)Owner).TextHighlightMode != ComboBoxTextHighlightMode.None)))
+            if (Owner is SfComboBox && ((SfComboBox)Owner).TextHighlightMode != ComboBoxTextHighlightMode.None)
             {
                 // The first TextBlock found in the item's visual tree is the one that gets
                 // highlighted, so a template with several TextBlocks highlights only the first.
@@ -299,26 +294,10 @@ namespace Syncfusion.UI.Xaml.Editors
         /// <param name="textBlock">The textbolck parameter.</param>
         internal void HighlightMatchedCharacters(TextBlock textBlock)
         {
-            // When the owner is neither kind, or the search mode is not StartsWith or Contains,
+            // When the owner is not such a combo box, or the search mode is not StartsWith or Contains,
             // the TextBlock is left untouched.
             bool isMatched;
-            // Get the TextHighlightMode and TextSearchMode based on the corresponding owner.
-            var autoComplete = Owner as SfAutoComplete;
-            if (autoComplete != null)
-            {
-                isMatched = (autoComplete.TextHighlightMode == AutoCompleteTextHighlightMode.Matched);
-                if (autoComplete.TextSearchMode == AutoCompleteTextSearchMode.StartsWith)
-                {
-                    this.HighlightStartingCharacters(textBlock, isMatched);
-                    return;
-                }
-                else if (autoComplete.TextSearchMode == AutoCompleteTextSearchMode.Contains)
-                {
-                    this.HighlightContainsCharacters(textBlock, isMatched);
-                    return;
-                }
-            }
-            else
+            // Get the TextHighlightMode and TextSearchMode of the combo box owner.
             {
                 var comboBox = Owner as SfComboBox;
                 // A combo box is highlighted only when it is editable and either single-selection
