@@ -33,6 +33,7 @@ public sealed partial class MainWindow : Window
         [nameof(PageEnum.WkView)] = typeof(WeeklyCalPage),
         [nameof(PageEnum.AgndView)] = typeof(AgendaPage),
         [nameof(PageEnum.CreateUser)] = typeof(WelcomePage),
+        [nameof(PageEnum.Settings)] = typeof(SettingsPage),
         [nameof(PageEnum.AddCalAccount)] = typeof(AccountsPage),
         [nameof(PageEnum.HelpPage)] = typeof(HelpPage),
         ["Advanced"] = typeof(AdvancedPage),

@@ -14,8 +14,7 @@ namespace Astral.WinUI.Pages.Calendar
     {
         public CreateEventPage()
         {
-            // Loads the paired XAML. This page has no code-behind logic, and its markup is a
-            // single empty Grid.
+            // Loads the paired XAML: the event editor on the new event CalUICore.SetCreatedEvent chose.
             InitializeComponent();
         }
     }

@@ -14,8 +14,7 @@ namespace Astral.WinUI.Pages.Calendar
     {
         public EditEventPage()
         {
-            // Loads the paired XAML. Nothing here handles navigation parameters, and the markup is
-            // a single empty Grid.
+            // Loads the paired XAML: the event editor on the event CalUICore.SetEditEvent chose.
             InitializeComponent();
         }
     }
