@@ -132,6 +132,11 @@ namespace Syncfusion.UI.Xaml.Editors
         /// </summary>
         private bool isUpdatingSelection;
 
+        /// <summary>
+        /// The text last written to the text box, whose (later) TextChanged is not input.
+        /// </summary>
+        private string shownText;
+
         public DropDownListBase()
         {
             var listView = new SfListView { Owner = this, IsItemClickEnabled = true };
@@ -285,6 +290,14 @@ namespace Syncfusion.UI.Xaml.Editors
         }
 
         /// <summary>
+        /// The text shown for the selection.
+        /// </summary>
+        internal virtual string GetSelectionText()
+        {
+            return this.SelectedItem == null ? string.Empty : this.GetMemberValue(this.SelectedItem);
+        }
+
+        /// <summary>
         /// Called when the user types; the subclass filters and searches.
         /// </summary>
         internal virtual void OnTextInput(string text)
@@ -308,6 +321,10 @@ namespace Syncfusion.UI.Xaml.Editors
             try
             {
                 this.DropDownListHost.ItemsSource = items ?? this.ItemsSource ?? this.ItemList;
+                if (this.DropDownListHost.SelectionMode == ListViewSelectionMode.Single)
+                {
+                    this.DropDownListHost.SelectedItem = this.SelectedItem;
+                }
             }
             finally
             {
@@ -378,10 +395,21 @@ namespace Syncfusion.UI.Xaml.Editors
             }
         }
 
+        /// <summary>
+        /// A tap on the box (not in its drop-down, nor in the text being edited) opens or closes the drop-down.
+        /// </summary>
         protected override void OnTapped(TappedRoutedEventArgs e)
         {
             base.OnTapped(e);
-            if (!this.IsEditableMode && this.IsEnabled)
+            for (var element = e.OriginalSource as DependencyObject; element != null && element != this; element = VisualTreeHelper.GetParent(element))
+            {
+                if (element == this.dropDownPopup || (element == this.editableTextBox && this.IsEditableMode))
+                {
+                    return;
+                }
+            }
+
+            if (this.IsEnabled)
             {
                 this.IsDropDownOpen = !this.IsDropDownOpen;
             }
@@ -463,16 +491,16 @@ namespace Syncfusion.UI.Xaml.Editors
         /// </summary>
         internal void UpdateSelectionBox()
         {
-            object item = this.SelectedItem;
-            string text = item == null ? string.Empty : this.GetMemberValue(item);
+            object item = this.DropDownListHost.SelectionMode == ListViewSelectionMode.Single ? this.SelectedItem : null;
+            string text = this.GetSelectionText();
             this.isUpdatingSelection = true;
             try
             {
                 this.Text = text;
-                if (this.editableTextBox != null)
+                if (this.editableTextBox != null && this.editableTextBox.Text != text)
                 {
+                    this.shownText = text;
                     this.editableTextBox.Text = text;
-                    this.editableTextBox.PlaceholderText = this.PlaceholderText ?? string.Empty;
                 }
             }
             finally
@@ -483,12 +511,12 @@ namespace Syncfusion.UI.Xaml.Editors
             if (this.selectionBoxPresenter != null)
             {
                 bool hasTemplate = this.ItemTemplate != null || this.ItemTemplateSelector != null;
-                this.selectionBoxPresenter.Content = item == null ? null : hasTemplate ? item : text;
+                this.selectionBoxPresenter.Content = item != null && hasTemplate ? item : text;
             }
 
             if (this.placeholderTextBlock != null)
             {
-                this.placeholderTextBlock.Visibility = item == null ? Visibility.Visible : Visibility.Collapsed;
+                this.placeholderTextBlock.Visibility = string.IsNullOrEmpty(text) && !this.IsEditableMode ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 
@@ -640,8 +668,9 @@ namespace Syncfusion.UI.Xaml.Editors
 
         private void OnEditableTextBoxTextChanged(object sender, TextChangedEventArgs e)
         {
-            if (this.isUpdatingSelection)
+            if (this.isUpdatingSelection || this.editableTextBox.Text == this.shownText)
             {
+                this.shownText = null;
                 return;
             }
 

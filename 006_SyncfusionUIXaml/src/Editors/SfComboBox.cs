@@ -79,12 +79,15 @@ namespace Syncfusion.UI.Xaml.Editors
 
         private bool isUpdatingIndex;
 
+        private bool isRefillingItems;
+
         public SfComboBox()
         {
             this.DefaultStyleKey = typeof(SfComboBox);
             this.FilterBehavior = new ComboBoxFilterBehavior();
             this.SearchBehavior = new ComboBoxSearchBehavior();
             this.Loaded += this.OnLoaded;
+            this.items.CollectionChanged += this.OnItemsChanged;
         }
 
         /// <summary>
@@ -145,6 +148,11 @@ namespace Syncfusion.UI.Xaml.Editors
             }
 
             return this.SelectedItem == null ? string.Empty : this.GetMemberValue(this.SelectedItem);
+        }
+
+        internal override string GetSelectionText()
+        {
+            return this.GetValueBasedOnSelectedItem();
         }
 
         internal override void OnItemsSourceChanged(object oldValue, object newValue)
@@ -267,11 +275,13 @@ namespace Syncfusion.UI.Xaml.Editors
             host.IsMultiSelectCheckBoxEnabled = this.IsMultiSelectCheckBoxEnabled;
             host.ItemContainerStyle = this.ItemContainerStyle;
             host.ItemContainerStyleSelector = this.ItemContainerStyleSelector;
+            this.UpdateSelectionBox();
         }
 
         private void RefillItems()
         {
             object source = this.ItemsSource is CollectionViewSource viewSource ? viewSource.View : this.ItemsSource;
+            this.isRefillingItems = true;
             this.items.Clear();
             if (source is IEnumerable enumerable)
             {
@@ -281,15 +291,40 @@ namespace Syncfusion.UI.Xaml.Editors
                 }
             }
 
+            this.isRefillingItems = false;
+            this.ResetListItems();
+
             if (this.SelectedItem != null && !this.items.Contains(this.SelectedItem))
             {
                 this.SelectItem(null);
+            }
+            else if (this.SelectedItem == null && this.SelectedIndex >= 0 && this.SelectedIndex < this.items.Count)
+            {
+                // An index set before the items came now selects its item.
+                this.SelectItem(this.items[this.SelectedIndex]);
             }
         }
 
         private void OnSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             this.RefillItems();
+        }
+
+        private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (!this.isRefillingItems)
+            {
+                this.ResetListItems();
+            }
+        }
+
+        /// <summary>
+        /// The drop-down list keeps a copy of its items (the search reads it), so it is given its source again.
+        /// </summary>
+        private void ResetListItems()
+        {
+            this.DropDownListHost.ItemsSource = null;
+            this.ShowItems(null);
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)
