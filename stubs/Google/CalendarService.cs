@@ -29,7 +29,6 @@ namespace Google.Apis.Calendar.v3
 
         public class Scope
         {
-            public static string Calendar = "https://www.googleapis.com/auth/calendar";
             public static string CalendarReadonly = "https://www.googleapis.com/auth/calendar.readonly";
             public static string CalendarEvents = "https://www.googleapis.com/auth/calendar.events";
             public static string CalendarSettingsReadonly = "https://www.googleapis.com/auth/calendar.settings.readonly";

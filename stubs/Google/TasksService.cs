@@ -23,12 +23,6 @@ namespace Google.Apis.Tasks.v1
 
         public virtual TasklistsResource Tasklists { get; }
         public virtual TasksResource Tasks { get; }
-
-        public class Scope
-        {
-            public static string Tasks = "https://www.googleapis.com/auth/tasks";
-            public static string TasksReadonly = "https://www.googleapis.com/auth/tasks.readonly";
-        }
     }
 
     public abstract class TasksBaseServiceRequest<TResponse> : StandInRequest<TResponse>
@@ -195,16 +189,11 @@ namespace Google.Apis.Tasks.v1
 
             public ListRequest(BaseClientService.Initializer initializer, string tasklist) : base(initializer) => this.tasklist = tasklist;
 
-            public virtual bool? ShowCompleted { get; set; }
-            public virtual bool? ShowDeleted { get; set; }
-            public virtual bool? ShowHidden { get; set; }
-
             internal override Data.Tasks Answer(AccountData data) => new()
             {
                 Kind = "tasks#tasks",
                 Items = TasksOf(data, tasklist)
-                    .Where(t => (ShowDeleted == true || t.Deleted != true) && (ShowHidden == true || t.Hidden != true) &&
-                                (ShowCompleted != false || t.Status != "completed"))
+                    .Where(t => t.Deleted != true && t.Hidden != true)
                     .OrderBy(t => t.Parent != null).ThenBy(t => t.Position).ToList()
             };
         }

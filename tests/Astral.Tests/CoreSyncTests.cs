@@ -16,6 +16,7 @@ using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
 using Google.Apis.Services;
 using Newtonsoft.Json.Linq;
+using static Astral.Tests.CoreSyncTests;
 
 // The hubs and CalUICore are process-wide singletons over one local data folder.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -48,12 +49,12 @@ public class CoreSyncTests
         CalUICore.Inst.EventsUpdated += (_, e) => updates.Add(e);
     }
 
-    private EventDateTime At(DateOnly d, int hour) => new() { DateTimeDateTimeOffset = new DateTimeOffset(d.ToDateTime(new TimeOnly(hour, 0))) };
+    internal static EventDateTime At(DateOnly d, int hour) => new() { DateTimeDateTimeOffset = new DateTimeOffset(d.ToDateTime(new TimeOnly(hour, 0))) };
 
     private Event Insert(string calId, string summary, EventDateTime start, EventDateTime end) =>
         server.Events.Insert(new Event { Summary = summary, Start = start, End = end }, calId).Execute();
 
-    private static string Names(IEnumerable<EventCommon> events) => string.Join(",", events.Select(e => e.EventName));
+    internal static string Names(IEnumerable<EventCommon> events) => string.Join(",", events.Select(e => e.EventName));
 
     private static CalendarWeek WeekOf(DateOnly d) => CalUICore.Inst.Weeks.First(w => w.WeekStart <= d && d <= w.WeekEnd);
 
@@ -155,11 +156,7 @@ public class CoreSyncTests
 // Week-row layout and dates of CalendarEvent, with no sync.
 public class CalendarLayoutTests
 {
-    private static EventDateTime At(DateOnly d, int hour) => new() { DateTimeDateTimeOffset = new DateTimeOffset(d.ToDateTime(new TimeOnly(hour, 0))) };
-
     public CalendarLayoutTests() => CalUICore.Inst.ControlWidth = 700;
-
-    private static string Names(IEnumerable<EventCommon> events) => string.Join(",", events.Select(e => e.EventName));
 
     [Fact]
     public void GetDayEventsLaysAMultiDayEventAcrossItsColumns()

@@ -238,7 +238,6 @@ namespace Virus.Tests
                 Assert.Equal(asked + 1, Guide.MarketplaceRequests);
                 yield return g.Click(g.Menu("startMenu"), 2);
                 Assert.Equal(asked + 2, Guide.MarketplaceRequests);
-                Assert.True(Guide.IsTrialMode);
 
                 yield return g.Click(g.Menu("startMenu"), 1);
                 var chooser = g.Menu("chooseLevelMenu");

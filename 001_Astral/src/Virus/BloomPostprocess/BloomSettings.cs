@@ -6,7 +6,6 @@ namespace BloomPostprocess
     /// </summary>
     public class BloomSettings
     {
-        public readonly string Name;
         public readonly float BloomThreshold;
         public readonly float BlurAmount;
         public readonly float BloomIntensity;
@@ -14,9 +13,8 @@ namespace BloomPostprocess
         public readonly float BloomSaturation;
         public readonly float BaseSaturation;
 
-        public BloomSettings(string name, float bloomThreshold, float blurAmount, float bloomIntensity, float baseIntensity, float bloomSaturation, float baseSaturation)
+        public BloomSettings(float bloomThreshold, float blurAmount, float bloomIntensity, float baseIntensity, float bloomSaturation, float baseSaturation)
         {
-            Name = name;
             BloomThreshold = bloomThreshold;
             BlurAmount = blurAmount;
             BloomIntensity = bloomIntensity;
@@ -27,7 +25,7 @@ namespace BloomPostprocess
 
         public static BloomSettings[] PresetSettings =
         {
-            new BloomSettings("Default", 0.25f, 4, 1.25f, 1, 1, 1),
+            new BloomSettings(0.25f, 4, 1.25f, 1, 1, 1),
         };
     }
 }

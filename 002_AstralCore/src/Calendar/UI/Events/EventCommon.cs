@@ -18,6 +18,7 @@ using System.Security.Cryptography;
 using Windows.Foundation;
 using Windows.System;
 using Windows.UI;
+using WinUIEx;
 using Colors = Microsoft.UI.Colors;
 using DateTimeOffset = System.DateTimeOffset;
 using EventCommon = Astral.Core.Calendar.UI.Events.EventCommon;
