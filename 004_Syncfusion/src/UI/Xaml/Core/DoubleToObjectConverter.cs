@@ -60,7 +60,9 @@ namespace Syncfusion.UI.Xaml.Core
         public object Convert(object value, Type targetType, object parameter, string language)
         {
             bool? result = IsInRange(value, this.GreaterThan, this.LessThan);
-            return result == null ? this.NullValue : result.Value ? this.TrueValue : this.FalseValue;
+            object picked = result == null ? this.NullValue : result.Value ? this.TrueValue : this.FalseValue;
+            // Values written in XAML arrive as text ("Visible"); an enum target gets the named value.
+            return picked is string text && targetType != null && targetType.IsEnum ? Enum.Parse(targetType, text) : picked;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, string language)
