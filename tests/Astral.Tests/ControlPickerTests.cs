@@ -75,6 +75,24 @@ public class ControlPickerTests
         Assert.Equal(new TimeSpan(9, 45, 0), handler.CurrentDate!.Value.TimeOfDay);
     }
 
+    // The handler itself keeps a typed time within MinDate..MaxDate only on days before 1601, where Windows'
+    // formatter ends; on later days SfTimePicker (a WinUI object, not creatable here) clamps when it commits.
+    [Theory]
+    [InlineData("8", -1)]
+    [InlineData("23", 1)]
+    public void TypingATimeOutsideMinAndMaxClampsItToTheNearerLimit(string hour, int side)
+    {
+        var (handler, _) = MaskedTime("HH:mm");
+        var day = new DateTimeOffset(1600, 5, 1, 10, 30, 0, TimeSpan.Zero);
+        handler.CurrentDate = day;
+        handler.MinDate = day.AddHours(-1);
+        handler.MaxDate = day.AddHours(8);
+
+        Type(handler, hour);
+
+        Assert.Equal(side < 0 ? handler.MinDate : handler.MaxDate, handler.CurrentDate);
+    }
+
     [Fact]
     public void TwelveHourFieldKeepsTheHourInRangeWhereTheTwentyFourHourFieldTakesIt()
     {
