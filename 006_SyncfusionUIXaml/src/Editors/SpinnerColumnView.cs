@@ -120,7 +120,6 @@ namespace Syncfusion.UI.Xaml.Editors
             }
             else if (e.PropertyName == nameof(SpinnerColumn.SelectedIndex))
             {
-                int oldIndex = this.selectedIndex;
                 this.selectedIndex = this.column.SelectedIndex;
                 if (this.SpinnerPanel != null && this.SpinnerPanel.Children.Count > 0 && this.selectedIndex >= 0)
                 {
@@ -132,7 +131,6 @@ namespace Syncfusion.UI.Xaml.Editors
                     this.FindAscendant<SpinnerView>()?.OnSelectionChanged(new SpinnerItemSelectionChangedEventArgs
                     {
                         SpinnerColumn = this.column,
-                        OldIndex = oldIndex,
                         NewIndex = this.selectedIndex,
                     });
                 }

@@ -35,8 +35,6 @@ namespace Syncfusion.UI.Xaml.Editors
     {
         public SpinnerColumn SpinnerColumn { get; internal set; }
 
-        public int OldIndex { get; internal set; }
-
         public int NewIndex { get; internal set; }
     }
 }

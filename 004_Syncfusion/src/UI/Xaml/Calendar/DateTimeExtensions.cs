@@ -27,11 +27,6 @@ namespace Syncfusion.UI.Xaml.Calendar
             return date.Date >= other.Date;
         }
 
-        public static bool IsLesserThanOrEqualTo(this DateTimeOffset date, DateTimeOffset other)
-        {
-            return date.Date <= other.Date;
-        }
-
         /// <summary>
         /// The first day the calendar supports, at offset zero (DateTime.MinValue has no earlier UTC time).
         /// </summary>
