@@ -547,22 +547,31 @@ namespace Syncfusion.UI.Xaml.Calendar
             state.ActiveNavigator.UpdateItemDisplayText();
         }
 
+        /// <summary>
+        /// Seven week-day names from the first day of week; with week numbers a blank cell first
+        /// keeps them over their columns.
+        /// </summary>
         private void UpdateWeekNames()
         {
+            int count = this.ShowWeekNumbers ? 8 : 7;
             var firstDay = this.navigatorState.GetFirstDayOfWeek();
             var today = DateTimeOffset.Now.Date;
             var start = today.AddDays(((int)firstDay - (int)today.DayOfWeek - 7) % 7);
-            if (this.WeekNames.Count != 7)
+            if (this.WeekNames.Count != count)
             {
                 this.WeekNames.Clear();
-                for (int i = 0; i < 7; i++)
-                    this.WeekNames.Add(new CalendarItemInfo() { ItemType = CalendarItemType.Week });
+                for (int i = 0; i < count; i++)
+                    this.WeekNames.Add(new CalendarItemInfo() { ItemType = i < count - 7 ? CalendarItemType.WeekNumber : CalendarItemType.Week });
             }
+
+            if (this.weekNamesView?.Layout is UniformGridLayout layout)
+                layout.MaximumRowsOrColumns = count;
 
             for (int i = 0; i < 7; i++)
             {
-                this.WeekNames[i].Date = start.AddDays(i).ToLocalDate();
-                this.WeekNames[i].DisplayText = this.navigatorState.GetLocalizedText(this.WeekNames[i].Date, CalendarItemType.Week);
+                var info = this.WeekNames[count - 7 + i];
+                info.Date = start.AddDays(i).ToLocalDate();
+                info.DisplayText = this.navigatorState.GetLocalizedText(info.Date, CalendarItemType.Week);
             }
         }
 
