@@ -34,6 +34,8 @@ public partial class App : Application
         Window = new MainWindow();
         CalUICore.Inst.NavigationRequested += Core_NavigationRequested;
         CalUICore.Inst.MiniCalCloseRequested += (sender, e) => MiniWindow?.Hide();
+        // A hidden mini window would keep the process running after the main window closed.
+        Window.Closed += (sender, e) => MiniWindow?.Close();
         Window.Activate();
 
         // Started on the UI thread, so each sync's view updates come back to it.
@@ -92,7 +94,6 @@ public partial class App : Application
     {
         syncCancel.Cancel();
         Window.CloseForExit();
-        MiniWindow?.Close();
         Current.Exit();
     }
 }

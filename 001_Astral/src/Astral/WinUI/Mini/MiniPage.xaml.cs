@@ -7,8 +7,6 @@ namespace Astral.WinUI.Mini;
 /// </summary>
 public sealed partial class MiniPage : Page
 {
-    public MiniWin Window { get; set; }
-
     public MiniPage()
     {
         InitializeComponent();

@@ -16,7 +16,7 @@ public sealed class MiniWin : Window
 
     public MiniWin()
     {
-        Content = new MiniPage { Window = this };
+        Content = new MiniPage();
         Title = "Astral";
 
         this.SetIsResizable(false);

@@ -22,10 +22,6 @@ public partial class AccountsPageViewModel : ObservableObject
     [ObservableProperty]
     public partial bool ShowAddAccountButton { get; set; }
 
-    public AccountsPageViewModel()
-    {
-    }
-
     /// <summary>
     /// Reloads the stored accounts into the list.
     /// </summary>
