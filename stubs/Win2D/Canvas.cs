@@ -203,14 +203,12 @@ namespace Microsoft.Graphics.Canvas.UI.Xaml
 {
     public sealed class CanvasRegionsInvalidatedEventArgs
     {
-        public CanvasRegionsInvalidatedEventArgs(Rect[] invalidatedRegions, Rect visibleRegion)
+        public CanvasRegionsInvalidatedEventArgs(Rect[] invalidatedRegions)
         {
             InvalidatedRegions = invalidatedRegions;
-            VisibleRegion = visibleRegion;
         }
 
         public Rect[] InvalidatedRegions { get; }
-        public Rect VisibleRegion { get; }
     }
 
     /// <summary>
@@ -231,6 +229,6 @@ namespace Microsoft.Graphics.Canvas.UI.Xaml
 
         public void Invalidate() => Invalidate(new Rect(0, 0, ActualWidth, ActualHeight));
 
-        public void Invalidate(Rect region) => RegionsInvalidated?.Invoke(this, new CanvasRegionsInvalidatedEventArgs(new[] { region }, region));
+        public void Invalidate(Rect region) => RegionsInvalidated?.Invoke(this, new CanvasRegionsInvalidatedEventArgs(new[] { region }));
     }
 }
