@@ -27,6 +27,8 @@ public partial class App : Application
     {
         InitializeComponent();
         UnhandledException += (sender, e) => Logger.CaptureException(e.Exception);
+        // The help page's saved logging switch applies from the start.
+        Logger.LocalLoggingEnabled = AstrlHb.Inst.Settings.LoggingEnabled;
     }
 
     protected override void OnLaunched(LaunchActivatedEventArgs args)
