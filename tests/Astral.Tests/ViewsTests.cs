@@ -2,6 +2,7 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using Astral.Core.Calendar.UI;
+using Astral.Core.Calendar.UI.Consts;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Core.Data.Events;
 using Astral.Core.Hubs;
@@ -135,7 +136,7 @@ public class ViewsTests
         Assert.Equal(["Offsite"], Mine(week.Days[5]));
         Assert.DoesNotContain("Next week", Mine(Groups(week.Days).SelectMany(d => d)));
         var slot = WeeklyPageViewModel.GetEventSlot(week.Days[3].First(e => e.EventName == "Dentist"), day);
-        Assert.Equal((400d, 40d), slot);
+        Assert.Equal((10d * UIConsts.Wk.HourHeight, (double)UIConsts.Wk.HourHeight), slot);
     }
 
     [Fact]
@@ -157,6 +158,21 @@ public class ViewsTests
         Assert.True(await mini.LoadWeekEventsForVOffset(null, 0, 50));
         Assert.True(empty.LoadedEvents);
         Assert.Empty(Mine(Enumerable.Range(0, 7).SelectMany(empty.GetDayEvents)));
+    }
+
+    // Each entry of the main window's menu names a page of the window's navigation table.
+    [Fact]
+    public void EveryMainWindowMenuEntryOpensAPage()
+    {
+        var pages = (System.Collections.IDictionary)typeof(Astral.WinUI.MainWindow).GetField("Pages", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null)!;
+        var repo = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(repo, "Astral.sln")))
+            repo = Path.GetDirectoryName(repo.TrimEnd('/'))!;
+        var tags = System.Xml.Linq.XDocument.Load(Path.Combine(repo, "001_Astral/src/Astral/WinUI/MainWindow.xaml"))
+            .Descendants().Where(e => e.Name.LocalName == "NavigationViewItem").Select(e => (string)e.Attribute("Tag")).ToList();
+
+        Assert.NotEmpty(tags);
+        Assert.All(tags, tag => Assert.True(pages.Contains(tag), tag));
     }
 
     // What the toast callback runs: a snooze of an event no longer cached tells the user instead
