@@ -1,4 +1,3 @@
-using Astral.Core.Converters;
 using Astral.Data.Enums;
 using Google.Apis.Calendar.v3.Data;
 using Microsoft.UI.Xaml;
