@@ -1,3 +1,4 @@
+using Astral.Core.Converters;
 using Astral.Data.Enums;
 using Google.Apis.Calendar.v3.Data;
 using Microsoft.UI.Xaml;
