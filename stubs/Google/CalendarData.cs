@@ -78,19 +78,10 @@ namespace Google.Apis.Calendar.v3.Data
 
         public class ExtendedPropertiesData
         {
-            [JsonProperty("private")] public virtual IDictionary<string, string> Private__ { get; set; }
-            [JsonProperty("shared")] public virtual IDictionary<string, string> Shared { get; set; }
         }
 
         public class GadgetData
         {
-            [JsonProperty("display")] public virtual string Display { get; set; }
-            [JsonProperty("height")] public virtual int? Height { get; set; }
-            [JsonProperty("iconLink")] public virtual string IconLink { get; set; }
-            [JsonProperty("link")] public virtual string Link { get; set; }
-            [JsonProperty("title")] public virtual string Title { get; set; }
-            [JsonProperty("type")] public virtual string Type { get; set; }
-            [JsonProperty("width")] public virtual int? Width { get; set; }
         }
 
         public class RemindersData
@@ -101,8 +92,6 @@ namespace Google.Apis.Calendar.v3.Data
 
         public class SourceData
         {
-            [JsonProperty("title")] public virtual string Title { get; set; }
-            [JsonProperty("url")] public virtual string Url { get; set; }
         }
     }
 
@@ -111,7 +100,6 @@ namespace Google.Apis.Calendar.v3.Data
         [JsonProperty("date")] public virtual string Date { get; set; }
         [JsonProperty("dateTime")] public virtual string DateTimeRaw { get; set; }
         [JsonProperty("timeZone")] public virtual string TimeZone { get; set; }
-        [JsonProperty("etag")] public virtual string ETag { get; set; }
 
         [JsonIgnore]
         public virtual DateTimeOffset? DateTimeDateTimeOffset
@@ -123,14 +111,10 @@ namespace Google.Apis.Calendar.v3.Data
 
     public class EventAttendee
     {
-        [JsonProperty("additionalGuests")] public virtual int? AdditionalGuests { get; set; }
-        [JsonProperty("comment")] public virtual string Comment { get; set; }
         [JsonProperty("displayName")] public virtual string DisplayName { get; set; }
         [JsonProperty("email")] public virtual string Email { get; set; }
-        [JsonProperty("id")] public virtual string Id { get; set; }
         [JsonProperty("optional")] public virtual bool? Optional { get; set; }
         [JsonProperty("organizer")] public virtual bool? Organizer { get; set; }
-        [JsonProperty("resource")] public virtual bool? Resource { get; set; }
         [JsonProperty("responseStatus")] public virtual string ResponseStatus { get; set; }
         [JsonProperty("self")] public virtual bool? Self { get; set; }
     }
@@ -143,37 +127,22 @@ namespace Google.Apis.Calendar.v3.Data
 
     public class EventAttachment
     {
-        [JsonProperty("fileId")] public virtual string FileId { get; set; }
-        [JsonProperty("fileUrl")] public virtual string FileUrl { get; set; }
-        [JsonProperty("iconLink")] public virtual string IconLink { get; set; }
-        [JsonProperty("mimeType")] public virtual string MimeType { get; set; }
-        [JsonProperty("title")] public virtual string Title { get; set; }
     }
 
     public class EventBirthdayProperties
     {
-        [JsonProperty("contact")] public virtual string Contact { get; set; }
-        [JsonProperty("customTypeName")] public virtual string CustomTypeName { get; set; }
-        [JsonProperty("type")] public virtual string Type { get; set; }
     }
 
     public class EventFocusTimeProperties
     {
-        [JsonProperty("autoDeclineMode")] public virtual string AutoDeclineMode { get; set; }
-        [JsonProperty("chatStatus")] public virtual string ChatStatus { get; set; }
-        [JsonProperty("declineMessage")] public virtual string DeclineMessage { get; set; }
     }
 
     public class EventOutOfOfficeProperties
     {
-        [JsonProperty("autoDeclineMode")] public virtual string AutoDeclineMode { get; set; }
-        [JsonProperty("declineMessage")] public virtual string DeclineMessage { get; set; }
     }
 
     public class EventWorkingLocationProperties
     {
-        [JsonProperty("type")] public virtual string Type { get; set; }
-        [JsonProperty("homeOffice")] public virtual object HomeOffice { get; set; }
     }
 
     public class ConferenceData
@@ -210,8 +179,6 @@ namespace Google.Apis.Calendar.v3.Data
     public class CalendarList
     {
         [JsonProperty("items")] public virtual IList<CalendarListEntry> Items { get; set; }
-        [JsonProperty("nextPageToken")] public virtual string NextPageToken { get; set; }
-        [JsonProperty("nextSyncToken")] public virtual string NextSyncToken { get; set; }
         [JsonProperty("kind")] public virtual string Kind { get; set; }
         [JsonProperty("etag")] public virtual string ETag { get; set; }
     }

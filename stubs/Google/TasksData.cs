@@ -7,7 +7,6 @@ namespace Google.Apis.Tasks.v1.Data
     public class TaskLists
     {
         [JsonProperty("items")] public virtual IList<TaskList> Items { get; set; }
-        [JsonProperty("nextPageToken")] public virtual string NextPageToken { get; set; }
         [JsonProperty("kind")] public virtual string Kind { get; set; }
         [JsonProperty("etag")] public virtual string ETag { get; set; }
     }
@@ -17,7 +16,6 @@ namespace Google.Apis.Tasks.v1.Data
         [JsonProperty("id")] public virtual string Id { get; set; }
         [JsonProperty("title")] public virtual string Title { get; set; }
         [JsonProperty("updated")] public virtual string Updated { get; set; }
-        [JsonProperty("selfLink")] public virtual string SelfLink { get; set; }
         [JsonProperty("kind")] public virtual string Kind { get; set; }
         [JsonProperty("etag")] public virtual string ETag { get; set; }
     }
@@ -25,7 +23,6 @@ namespace Google.Apis.Tasks.v1.Data
     public class Tasks
     {
         [JsonProperty("items")] public virtual IList<Task> Items { get; set; }
-        [JsonProperty("nextPageToken")] public virtual string NextPageToken { get; set; }
         [JsonProperty("kind")] public virtual string Kind { get; set; }
         [JsonProperty("etag")] public virtual string ETag { get; set; }
     }
@@ -34,16 +31,13 @@ namespace Google.Apis.Tasks.v1.Data
     {
         [JsonProperty("id")] public virtual string Id { get; set; }
         [JsonProperty("title")] public virtual string Title { get; set; }
-        [JsonProperty("notes")] public virtual string Notes { get; set; }
         [JsonProperty("status")] public virtual string Status { get; set; }
-        [JsonProperty("due")] public virtual string Due { get; set; }
         [JsonProperty("completed")] public virtual string Completed { get; set; }
         [JsonProperty("deleted")] public virtual bool? Deleted { get; set; }
         [JsonProperty("hidden")] public virtual bool? Hidden { get; set; }
         [JsonProperty("parent")] public virtual string Parent { get; set; }
         [JsonProperty("position")] public virtual string Position { get; set; }
         [JsonProperty("updated")] public virtual string Updated { get; set; }
-        [JsonProperty("selfLink")] public virtual string SelfLink { get; set; }
         [JsonProperty("kind")] public virtual string Kind { get; set; }
         [JsonProperty("etag")] public virtual string ETag { get; set; }
     }
