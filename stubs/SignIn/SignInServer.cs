@@ -17,7 +17,7 @@ public sealed class SignInServer : IDisposable
     private readonly ConcurrentDictionary<string, (string Email, string Scope)> codes = new();
     private readonly ConcurrentDictionary<string, string> grantedScopes = new();
 
-    public string Email { get; set; }
+    public string Email { get; }
 
     public bool Refuse { get; set; }
 
