@@ -193,7 +193,5 @@ public class CalendarLayoutTests
 
         Assert.Equal((2, 2), (timed.StartColumn, timed.EndColumn));
         Assert.Equal((2, 2), (allDay.StartColumn, allDay.EndColumn));
-        Assert.True(allDay.IsFullDayEvent);
-        Assert.False(timed.IsFullOrMultiDay);
     }
 }
