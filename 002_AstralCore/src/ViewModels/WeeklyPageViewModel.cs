@@ -53,8 +53,6 @@ public partial class WeeklyPageViewModel : ObservableObject
         }
     }
 
-    public Task MoveWeeks(int weeks) => LoadWeek(WeekStart.AddDays(weeks * UIConsts.DaysInWeek));
-
     /// <summary>
     /// The last day the event covers (an end at midnight belongs to the day before).
     /// </summary>

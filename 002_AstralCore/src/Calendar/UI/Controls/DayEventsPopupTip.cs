@@ -26,12 +26,6 @@ public sealed class DayEventsPopupTip : UserControl
 
     public CalUICore Core { get; set; } = CalUICore.Inst;
 
-    public FrameworkElement Target { get => tip.Target; set => tip.Target = value; }
-
-    public TeachingTipPlacementMode Placement { get => tip.PreferredPlacement; set => tip.PreferredPlacement = value; }
-
-    public Thickness PlacementMargin { get => tip.PlacementMargin; set => tip.PlacementMargin = value; }
-
     public DayEventsPopupTip()
     {
         tip.Content = list;
