@@ -151,6 +151,23 @@ public class CoreSyncTests
         await CalUICore.Inst.LoadEvents(true);
         Assert.DoesNotContain("Dinner", DayNames(day));
     }
+
+    [Fact]
+    public async Task NewEventGoesToTheSavedDefaultCalendar()
+    {
+        var (_, team) = await SyncTwoCalendars();
+        // Saved in an earlier run: the settings page, which fills SelectedCalendar, is not open.
+        AstrlHb.Inst.Settings.SetDefaultCreateCal(true, acct, team);
+        AstrlHb.Inst.Settings.SelectedCalendar = null;
+        try
+        {
+            Assert.Equal(team, new EventEditVM(new GoogleEvent { Start = At(day, 9), End = At(day, 10) }, true).EditCalId);
+        }
+        finally
+        {
+            AstrlHb.Inst.Settings.SetDefaultCreateCal(false, Guid.Empty, "");
+        }
+    }
 }
 
 // Week-row layout and dates of CalendarEvent, with no sync.

@@ -107,7 +107,7 @@ namespace Astral.Core.Hubs
                 {
                     // A null tag also yields null here, which is not false, so untagged toasts are
                     // kept along with snooze-tagged ones when snoozes are excluded.
-                    if (n.Tag?.StartsWith(NotificationHub.SnoozeSelectArg) != false)
+                    if (n.Tag?.StartsWith(NotificationHub.IsSnoozeNotif) != false)
                     {
                         continue;
                     }
@@ -147,7 +147,7 @@ namespace Astral.Core.Hubs
                     // Group is the SHA1 hash of the event id, matching what GenEventReminderNotify
                     // sets, so the raw id never appears in the schedule. A null tag gives null,
                     // not false, so untagged toasts are left in place.
-                    IEnumerable<Windows.UI.Notifications.ScheduledToastNotification> toRemoveNotifs = scheduledToasts.Where(t => t.Group == toastEventGroupHash && t.Tag?.StartsWith(SnoozeSelectArg) == false);
+                    IEnumerable<Windows.UI.Notifications.ScheduledToastNotification> toRemoveNotifs = scheduledToasts.Where(t => t.Group == toastEventGroupHash && t.Tag?.StartsWith(IsSnoozeNotif) == false);
                     eventNotifsToRemove.AddRange(toRemoveNotifs);
                 }
 
@@ -278,10 +278,8 @@ namespace Astral.Core.Hubs
 
                 foreach (EventReminder r in insetReminders)
                 {
-                    // The tag is "normal.15" or "issnooze.0", so it never starts with "snooze".
-                    // Both the tag filter in ClearAllNotifications and the one in
-                    // RemoveLocalEventNotifications therefore treat every toast built here as
-                    // removable.
+                    // The tag is "normal.15" or "issnooze.0": the tag filters in
+                    // ClearAllNotifications and RemoveLocalEventNotifications keep the snoozes.
                     string notifTag = $"{arg}.{r.Minutes}";
 
                     // A normal reminder fires Minutes before the start: a 10:00 start with a 15
