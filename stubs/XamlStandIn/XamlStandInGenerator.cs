@@ -30,14 +30,19 @@ namespace XamlStandIn
         {
             var xamls = context.AdditionalTextsProvider
                 .Where(f => f.Path.EndsWith(".xaml", StringComparison.OrdinalIgnoreCase))
-                .Select((f, ct) => (f.Path, Text: f.GetText(ct)?.ToString()));
+                .Combine(context.AnalyzerConfigOptionsProvider)
+                .Select((x, ct) => (x.Left.Path, Text: x.Left.GetText(ct)?.ToString(),
+                    Link: x.Right.GetOptions(x.Left).TryGetValue("build_metadata.AdditionalFiles.Link", out var l) ? l : null));
             var projectDir = context.AnalyzerConfigOptionsProvider.Select((o, _) =>
                 o.GlobalOptions.TryGetValue("build_property.MSBuildProjectDirectory", out var d) ? d : "");
             context.RegisterSourceOutput(xamls.Combine(projectDir).Combine(context.CompilationProvider),
                 (spc, input) =>
                 {
                     var ((xaml, dir), compilation) = input;
-                    var source = Generate(xaml.Path, xaml.Text, dir, compilation, out var className);
+                    // A Link (markup outside the project folder) is the path the XAML compiler places it at.
+                    var source = string.IsNullOrEmpty(xaml.Link)
+                        ? Generate(xaml.Path, xaml.Text, dir, compilation, out var className)
+                        : Generate(xaml.Link, xaml.Text, null, compilation, out className);
                     if (source != null)
                         spc.AddSource(className + ".g.cs", source);
                 });
@@ -152,11 +157,11 @@ namespace XamlStandIn
             return false;
         }
 
-        // The markup's path relative to the project directory, as the XAML compiler puts it in ms-appx:///.
+        // The markup's path relative to the project directory (or its Link), as the XAML compiler puts it in ms-appx:///.
         static string MarkupPath(string path, string projectDir)
         {
             if (string.IsNullOrEmpty(projectDir))
-                return Path.GetFileName(path);
+                return path.Replace('\\', '/');
             var from = new Uri(Path.GetFullPath(projectDir).TrimEnd('/', '\\') + "/");
             return Uri.UnescapeDataString(from.MakeRelativeUri(new Uri(Path.GetFullPath(path))).ToString());
         }
