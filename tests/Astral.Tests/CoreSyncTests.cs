@@ -1,22 +1,17 @@
 using System.IO;
-using System.Text;
 using Astral.Core.Calendar.UI;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Core.Data.Events;
 using Astral.Core.Hubs;
 using Astral.Core.Hubs.GCal;
-using Astral.Core.Storage;
 using Astral.Data.Enums;
 using Astral.Data.Google;
-using Astral.Data.Google.DataModel;
 using Astral.Data.Utils;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Auth.OAuth2.Responses;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
-using Google.Apis.Services;
 using Newtonsoft.Json.Linq;
 using static Astral.Tests.CoreSyncTests;
+using static Astral.Tests.TestAccount;
 
 // The hubs and CalUICore are process-wide singletons over one local data folder.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -24,32 +19,20 @@ using static Astral.Tests.CoreSyncTests;
 namespace Astral.Tests;
 
 // Syncs through GCalHub and CalUICore against the Google stand-in; each test has its own data folder
-// (XDG_DATA_HOME: app cache, account store and the stand-in's server store) and its own Google account.
+// and its own Google account (TestAccount).
 public class CoreSyncTests
 {
-    private readonly Guid acct = Guid.NewGuid();
+    private readonly Guid acct;
+    private readonly string email;
     private readonly CalendarService server;
     private readonly DateOnly day = DateOnly.FromDateTime(DateTime.Today.AddDays(2));
     private readonly List<SyncEventArgs> updates = new();
 
     public CoreSyncTests()
     {
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "astral-core-" + acct));
-        var email = $"{acct:N}@example.com";
-        var token = "t." + Convert.ToBase64String(Encoding.UTF8.GetBytes(email)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-        new GADataStore().StoreAsync(acct, new GoogleStoredAccount
-        {
-            AccountInfo = new GoogleAccountInfoModel { LocalStorageId = acct, Email = email },
-            AuthData = new TokenResponse { AccessToken = token, RefreshToken = "r", ExpiresInSeconds = 3600, IssuedUtc = DateTime.UtcNow }
-        }).Wait();
-        AstrlHb.Inst.GAccts = new GoogleAccountsHub();
-        AstrlHb.Inst.GCal = new GCalHub();
-        server = new CalendarService(new BaseClientService.Initializer { HttpClientInitializer = GoogleCredential.FromAccessToken(token) });
-        CalUICore.Inst.ControlWidth = 700;
+        (acct, email, server) = Create("astral-core-");
         CalUICore.Inst.EventsUpdated += (_, e) => updates.Add(e);
     }
-
-    internal static EventDateTime At(DateOnly d, int hour) => new() { DateTimeDateTimeOffset = new DateTimeOffset(d.ToDateTime(new TimeOnly(hour, 0))) };
 
     private Event Insert(string calId, string summary, EventDateTime start, EventDateTime end) =>
         server.Events.Insert(new Event { Summary = summary, Start = start, End = end }, calId).Execute();
@@ -64,7 +47,7 @@ public class CoreSyncTests
     // Two calendars: a timed event in the primary one, a two-day event in the other.
     private async Task<(string primary, string team)> SyncTwoCalendars()
     {
-        var primary = $"{acct:N}@example.com";
+        var primary = email;
         var team = server.Calendars.Insert(new Google.Apis.Calendar.v3.Data.Calendar { Summary = "Team" }).Execute().Id;
         Insert(primary, "Dentist", At(day, 10), At(day, 11));
         Insert(team, "Offsite", new EventDateTime { Date = $"{day.AddDays(1):yyyy-MM-dd}" }, new EventDateTime { Date = $"{day.AddDays(3):yyyy-MM-dd}" });

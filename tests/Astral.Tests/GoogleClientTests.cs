@@ -1,12 +1,9 @@
 using System.IO;
-using System.Text;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Core.Clients;
 using Astral.Core.GoogOAuth;
 using Astral.Data.Google;
-using Astral.Data.Google.DataModel;
 using Google.Apis.Auth.OAuth2;
-using Google.Apis.Auth.OAuth2.Responses;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
 using Google.Apis.Services;
@@ -28,15 +25,7 @@ public class GoogleClientTests
     public GoogleClientTests()
     {
         Environment.SetEnvironmentVariable("ASTRAL_GOOGLE_STORE", Path.Combine(Path.GetTempPath(), "astral-google-tests"));
-        account = new GoogleAccount(new GoogleStoredAccount
-        {
-            AccountInfo = new GoogleAccountInfoModel { LocalStorageId = Guid.NewGuid(), Email = email },
-            AuthData = new TokenResponse
-            {
-                AccessToken = "ya29.x." + Convert.ToBase64String(Encoding.UTF8.GetBytes(email)).TrimEnd('='),
-                RefreshToken = "r", ExpiresInSeconds = 3600, IssuedUtc = DateTime.UtcNow
-            }
-        });
+        account = new GoogleAccount(TestAccount.Stored(Guid.NewGuid(), email));
         service = new CalendarService(new BaseClientService.Initializer { HttpClientInitializer = GoogleCredential.FromAccessToken(account.AccessToken) });
     }
 

@@ -1,31 +1,24 @@
-using System.IO;
-using System.Text;
 using Astral.Core.Calendar.UI;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Core.Data.Events;
 using Astral.Core.Hubs;
 using Astral.Core.Hubs.GCal;
 using Astral.Core.Popups;
-using Astral.Core.Storage;
 using Astral.Data;
 using Astral.Data.Enums;
 using Astral.Data.Google;
-using Astral.Data.Google.DataModel;
 using Astral.Data.Utils;
 using Astral.WinUI.ViewModels;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Auth.OAuth2.Responses;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
-using Google.Apis.Services;
 
 namespace Astral.Tests;
 
 // The event editor, RSVP, delete and settings paths of the screens, on the Google stand-in with an account of
-// their own (as CoreSyncTests).
+// their own (TestAccount).
 public class ScreensTests
 {
-    private readonly Guid acct = Guid.NewGuid();
+    private readonly Guid acct;
     private readonly string primary;
     private readonly string team;
     private readonly CalendarService server;
@@ -33,17 +26,7 @@ public class ScreensTests
 
     public ScreensTests()
     {
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "astral-screens-" + acct));
-        primary = $"{acct:N}@example.com";
-        var token = "t." + Convert.ToBase64String(Encoding.UTF8.GetBytes(primary)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-        new GADataStore().StoreAsync(acct, new GoogleStoredAccount
-        {
-            AccountInfo = new GoogleAccountInfoModel { LocalStorageId = acct, Email = primary },
-            AuthData = new TokenResponse { AccessToken = token, RefreshToken = "r", ExpiresInSeconds = 3600, IssuedUtc = DateTime.UtcNow }
-        }).Wait();
-        AstrlHb.Inst.GAccts = new GoogleAccountsHub();
-        AstrlHb.Inst.GCal = new GCalHub();
-        server = new CalendarService(new BaseClientService.Initializer { HttpClientInitializer = GoogleCredential.FromAccessToken(token) });
+        (acct, primary, server) = TestAccount.Create("astral-screens-");
         team = server.Calendars.Insert(new Google.Apis.Calendar.v3.Data.Calendar { Summary = "Team" }).Execute().Id;
     }
 

@@ -1,60 +1,40 @@
 using System.IO;
 using System.Reflection;
-using System.Text;
 using Astral.Core.Calendar.UI;
 using Astral.Core.Calendar.UI.Consts;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Core.Data.Events;
 using Astral.Core.Hubs;
-using Astral.Core.Hubs.GCal;
 using Astral.Core.Popups;
 using Astral.Data;
 using Astral.Core.Rendering;
-using Astral.Core.Storage;
 using Astral.Core.ViewModels;
 using Astral.Data.Google;
-using Astral.Data.Google.DataModel;
 using Astral.WinUI.ViewModels;
 using CommunityToolkit.Mvvm.Collections;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Auth.OAuth2.Responses;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
-using Google.Apis.Services;
 using Windows.Foundation;
+using static Astral.Tests.TestAccount;
 
 namespace Astral.Tests;
 
 // The calendar views' view models and the month renderer after a sync against the Google stand-in;
-// each test has its own data folder and account (see CoreSyncTests).
+// each test has its own data folder and account (TestAccount).
 public class ViewsTests
 {
-    private readonly Guid acct = Guid.NewGuid();
+    private readonly Guid acct;
+    private readonly string primary;
     private readonly CalendarService server;
     private readonly DateOnly day = DateOnly.FromDateTime(DateTime.Today.AddDays(2));
 
     public ViewsTests()
     {
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "astral-views-" + acct));
-        var email = $"{acct:N}@example.com";
-        var token = "t." + Convert.ToBase64String(Encoding.UTF8.GetBytes(email)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-        new GADataStore().StoreAsync(acct, new GoogleStoredAccount
-        {
-            AccountInfo = new GoogleAccountInfoModel { LocalStorageId = acct, Email = email },
-            AuthData = new TokenResponse { AccessToken = token, RefreshToken = "r", ExpiresInSeconds = 3600, IssuedUtc = DateTime.UtcNow }
-        }).Wait();
-        AstrlHb.Inst.GAccts = new GoogleAccountsHub();
-        AstrlHb.Inst.GCal = new GCalHub();
-        server = new CalendarService(new BaseClientService.Initializer { HttpClientInitializer = GoogleCredential.FromAccessToken(token) });
-        CalUICore.Inst.ControlWidth = 700;
+        (acct, primary, server) = Create("astral-views-");
     }
 
-    private string Primary => $"{acct:N}@example.com";
-
-    private EventDateTime At(DateOnly d, int hour) => new() { DateTimeDateTimeOffset = new DateTimeOffset(d.ToDateTime(new TimeOnly(hour, 0))) };
-
     private Event Insert(string summary, EventDateTime start, EventDateTime end) =>
-        server.Events.Insert(new Event { Summary = summary, Start = start, End = end }, Primary).Execute();
+        server.Events.Insert(new Event { Summary = summary, Start = start, End = end }, primary).Execute();
 
     // A timed event on day and a two-day all-day event from the day after.
     private async Task Sync()
@@ -109,7 +89,7 @@ public class ViewsTests
 
         var dentist = agenda.Events.FirstGroupByKey(day).Single(e => e.EventName == "Dentist");
         var offsite = agenda.Events.FirstGroupByKey(day.AddDays(1)).Single();
-        var lunch = new CalendarEvent(new GoogleEvent { Summary = "Lunch", Id = "lunch", CalId = Primary, GAccountId = acct, Start = At(day, 12), End = At(day, 13) }, null, day, day);
+        var lunch = new CalendarEvent(new GoogleEvent { Summary = "Lunch", Id = "lunch", CalId = primary, GAccountId = acct, Start = At(day, 12), End = At(day, 13) }, null, day, day);
         await agenda.UpdateEventsDelta(new SyncEventArgs { IsDelta = true, Added = [lunch], Removed = [new CalendarEvent(offsite.data, null, day, day)] });
 
         Assert.Equal(["Breakfast", "Dentist", "Lunch"], On(day));
