@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
+using Syncfusion.UI.Xaml.Editors;
 
 namespace Astral.Tests;
 
@@ -83,5 +84,20 @@ public class GenericXamlTests
         // AcceptDismissHostGrid) by VisualTree, which matches names regardless of case.
         foreach (var name in code.SelectMany(c => Lookups(c, "(?:FindDescendantByName|FindAscendantByName)(?:<\\w+>)?\\((?!this\\s*,)[\\w.]+,\\s*(\"\\w+\"|\\w+Name)\\)")))
             Assert.True(allNames.Any(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)), $"no part {name}");
+    }
+
+    // A spinner item shows its column's default item template on its data context: a picker's
+    // DateTimeFieldItemInfo or a SpinnerItemInfo. The template must show their text.
+    [Fact]
+    public void SpinnerColumnItemTemplateShowsEachItemsText()
+    {
+        var xaml = XDocument.Load(Path.Combine(Root(), "006_SyncfusionUIXaml", "Themes", "Generic.xaml")).Root!;
+        var style = xaml.Elements().Single(e => e.Name.LocalName == "Style" && (string?)e.Attribute("TargetType") == "editors:SpinnerColumnView");
+        var template = style.Elements().Single(e => (string?)e.Attribute("Property") == "ItemTemplate").Descendants().Single(e => e.Name.LocalName == "DataTemplate");
+        var text = (string)template.Descendants().Single(e => e.Name.LocalName == "TextBlock").Attribute("Text")!;
+        var path = Regex.Match(text, "^\\{Binding (?:Path=)?(\\w+)\\}$").Groups[1].Value;
+
+        Assert.Equal("09", typeof(DateTimeFieldItemInfo).GetProperty(path)?.GetValue(new DateTimeFieldItemInfo { DisplayText = "09" }));
+        Assert.Equal("PM", typeof(SpinnerItemInfo).GetProperty(path)?.GetValue(new SpinnerItemInfo { Item = "PM" }));
     }
 }
