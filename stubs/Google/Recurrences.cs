@@ -100,6 +100,11 @@ namespace Google.Apis.Calendar.v3
             {
                 throw request.Fail(HttpStatusCode.BadRequest, "Missing time.");
             }
+
+            if (ev.Recurrence?.Count > 0 && ev.Start.Date == null && string.IsNullOrEmpty(ev.Start.TimeZone))
+            {
+                throw request.Fail(HttpStatusCode.BadRequest, "Missing time zone definition for start time.");
+            }
         }
 
         internal static void KeepServerFields(this Event ev, Event stored)

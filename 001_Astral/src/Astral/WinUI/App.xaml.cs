@@ -36,6 +36,14 @@ public partial class App : Application
         Window = new MainWindow();
         CalUICore.Inst.NavigationRequested += Core_NavigationRequested;
         CalUICore.Inst.MiniCalCloseRequested += (sender, e) => MiniWindow?.Hide();
+        // The event page is left, as its back button does, when its event is closed or deleted.
+        CalUICore.Inst.DetailPaneAction += (sender, e) =>
+        {
+            if (e.Action == EventDetailAction.Close && e.Location == PageEnum.ViewEvent)
+            {
+                Window.GoBack();
+            }
+        };
         // A hidden mini window would keep the process running after the main window closed.
         Window.Closed += (sender, e) => MiniWindow?.Close();
         Window.Activate();

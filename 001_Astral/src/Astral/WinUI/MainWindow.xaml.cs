@@ -41,6 +41,11 @@ public sealed partial class MainWindow : Window
         [nameof(PageEnum.Attribution)] = typeof(AttributionPage),
     };
 
+    /// <summary>
+    /// The pages of the event chosen last (CalUICore), shown afresh when they are shown already.
+    /// </summary>
+    private static readonly Type[] EventPages = { typeof(EditEventPage), typeof(CreateEventPage), typeof(EventViewPage) };
+
     public MainWindowVM viewModel { get; } = MainWindowVM.Inst;
     public Core.Hubs.SettingsHub settings { get; } = AstrlHb.Inst.Settings;
 
@@ -111,7 +116,20 @@ public sealed partial class MainWindow : Window
             return false;
         }
 
-        return contentFrame.SourcePageType == page && parameter == null || contentFrame.Navigate(page, parameter);
+        var shown = contentFrame.SourcePageType == page;
+        if (shown && parameter == null && !EventPages.Contains(page))
+        {
+            return true;
+        }
+
+        // A page shown afresh takes the place of the old one in the back stack.
+        var navigated = contentFrame.Navigate(page, parameter);
+        if (navigated && shown)
+        {
+            contentFrame.BackStack.RemoveAt(contentFrame.BackStack.Count - 1);
+        }
+
+        return navigated;
     }
 
     private void NavView_ItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
