@@ -81,8 +81,6 @@ namespace Google.Apis.Calendar.v3
 
         public virtual GetRequest Get(string calendarId) => new(initializer, calendarId);
 
-        public virtual InsertRequest Insert(Data.Calendar body) => new(initializer, body);
-
         public class GetRequest : CalendarBaseServiceRequest<Data.Calendar>
         {
             private readonly string calendarId;
@@ -97,37 +95,6 @@ namespace Google.Apis.Calendar.v3
                     Id = cal.Id, Summary = cal.Summary, Description = cal.Description, Location = cal.Location,
                     TimeZone = cal.TimeZone, Kind = "calendar#calendar", ETag = cal.ETag
                 };
-            }
-        }
-
-        /// <summary>Creates a secondary calendar, owned by the account and added to its calendar list.</summary>
-        public class InsertRequest : CalendarBaseServiceRequest<Data.Calendar>
-        {
-            private readonly Data.Calendar body;
-
-            public InsertRequest(BaseClientService.Initializer initializer, Data.Calendar body) : base(initializer) => this.body = body;
-
-            internal override Data.Calendar Answer(AccountData data)
-            {
-                if (string.IsNullOrEmpty(body?.Summary))
-                {
-                    throw Fail(HttpStatusCode.BadRequest, "Missing title.");
-                }
-
-                var cal = GoogleStore.Copy<Data.Calendar>(body);
-                cal.Id = GoogleStore.NewId() + "@group.calendar.google.com";
-                cal.TimeZone ??= GoogleStore.LocalTimeZone;
-                cal.Kind = "calendar#calendar";
-                cal.ETag = $"\"{data.Next()}\"";
-                data.Calendars.Add(new CalendarListEntry
-                {
-                    Id = cal.Id, Summary = cal.Summary, Description = cal.Description, Location = cal.Location,
-                    TimeZone = cal.TimeZone, AccessRole = "owner", ColorId = "1", BackgroundColor = "#ac725e",
-                    ForegroundColor = "#1d1d1d", DefaultReminders = new List<EventReminder>(),
-                    Kind = "calendar#calendarListEntry", ETag = cal.ETag
-                });
-                data.Events[cal.Id] = new List<StoredEvent>();
-                return cal;
             }
         }
     }

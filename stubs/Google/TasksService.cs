@@ -223,9 +223,6 @@ namespace Google.Apis.Tasks.v1
                 this.tasklist = tasklist;
             }
 
-            public virtual string Parent { get; set; }
-            public virtual string Previous { get; set; }
-
             internal override GTask Answer(AccountData data)
             {
                 var tasks = TasksOf(data, tasklist);
@@ -233,7 +230,7 @@ namespace Google.Apis.Tasks.v1
                 task.Id = GoogleStore.NewId();
                 task.Deleted = null;
                 task.Hidden = null;
-                Place(tasks, task, Parent, Previous);
+                Place(tasks, task, null, null);
                 Stamp(data, task);
                 tasks.Add(task);
                 return task;

@@ -1,13 +1,12 @@
 // Stands in for CommunityToolkit.WinUI's ColorHelper (not served): ToColor only.
 using System.Globalization;
-using System.Reflection;
 using Windows.UI;
 
 namespace CommunityToolkit.WinUI.Helpers
 {
     public static class ColorHelper
     {
-        /// <summary>Reads "#AARRGGBB", "#RRGGBB", "#ARGB", "#RGB" or a colour name of Microsoft.UI.Colors.</summary>
+        /// <summary>Reads "#AARRGGBB", "#RRGGBB", "#ARGB" or "#RGB".</summary>
         public static Color ToColor(this string colorString)
         {
             if (string.IsNullOrEmpty(colorString))
@@ -30,10 +29,6 @@ namespace CommunityToolkit.WinUI.Helpers
                 {
                     return Color.FromArgb((byte)(argb >> 24), (byte)(argb >> 16), (byte)(argb >> 8), (byte)argb);
                 }
-            }
-            else if (typeof(Microsoft.UI.Colors).GetProperty(colorString, BindingFlags.Public | BindingFlags.Static | BindingFlags.IgnoreCase) is { } named)
-            {
-                return (Color)named.GetValue(null);
             }
 
             throw new FormatException($"Not a colour: {colorString}");

@@ -1,6 +1,5 @@
 // Stands in for Win2D's Microsoft.Graphics.Canvas (a renderer; not served): the types and members the
-// app calls. It draws nothing: each drawing session adds what it is asked to draw (text, rectangles,
-// lines, circles, images) to the record of its target, so the renderers' layout can be read back.
+// app calls. It draws nothing.
 using System.Numerics;
 using Microsoft.Graphics.Canvas.Effects;
 using Microsoft.Graphics.Canvas.Text;
@@ -9,9 +8,6 @@ using Windows.UI;
 
 namespace Microsoft.Graphics.Canvas
 {
-    /// <summary>One drawn thing. Kind is text, rectangle, fill, line, circle or image; Bounds is in the target's coordinates.</summary>
-    public record CanvasDrawn(string Kind, string Text, Rect Bounds, Color Color);
-
     public interface ICanvasResourceCreator { }
 
     public interface ICanvasImage { }
@@ -20,93 +16,50 @@ namespace Microsoft.Graphics.Canvas
 
     public sealed class CanvasDrawingSession : ICanvasResourceCreator, IDisposable
     {
-        private readonly List<CanvasDrawn> target;
-        private readonly Rect? region;
-
-        internal CanvasDrawingSession(List<CanvasDrawn> target, Rect? region = null)
+        internal CanvasDrawingSession()
         {
-            this.target = target;
-            this.region = region;
         }
 
         public CanvasAntialiasing Antialiasing { get; set; }
 
-        /// <summary>Clears the session's region (the whole target without one): what was drawn inside it goes.</summary>
-        public void Clear(Color color)
-        {
-            target.RemoveAll(d => region == null || Contains(region.Value, d.Bounds));
-        }
+        public void Clear(Color color) { }
 
-        private static bool Contains(Rect outer, Rect r) =>
-            r.X >= outer.X && r.Y >= outer.Y && r.X + r.Width <= outer.X + outer.Width && r.Y + r.Height <= outer.Y + outer.Height;
+        public void DrawLine(float x0, float y0, float x1, float y1, Color color, float strokeWidth) { }
 
-        public void DrawLine(float x0, float y0, float x1, float y1, Color color, float strokeWidth) =>
-            target.Add(new("line", null, new Rect(new Point(x0, y0), new Point(x1, y1)), color));
+        public void DrawRectangle(Rect rect, Color color, float strokeWidth) { }
 
-        public void DrawRectangle(Rect rect, Color color, float strokeWidth) => target.Add(new("rectangle", null, rect, color));
+        public void FillRectangle(Rect rect, Color color) { }
 
-        public void FillRectangle(Rect rect, Color color) => target.Add(new("fill", null, rect, color));
+        public void FillCircle(float x, float y, float radius, Color color) { }
 
-        public void FillCircle(float x, float y, float radius, Color color) =>
-            target.Add(new("circle", null, new Rect(x - radius, y - radius, radius * 2, radius * 2), color));
+        public void FillCircle(Vector2 center, float radius, Color color) { }
 
-        public void FillCircle(Vector2 center, float radius, Color color) => FillCircle(center.X, center.Y, radius, color);
+        public void DrawText(string text, Vector2 point, Color color, CanvasTextFormat format) { }
 
-        public void DrawText(string text, Vector2 point, Color color, CanvasTextFormat format) =>
-            target.Add(new("text", text, new Rect(point.X, point.Y, 0, 0), color));
+        public void DrawTextLayout(CanvasTextLayout layout, float x, float y, Color color) { }
 
-        public void DrawTextLayout(CanvasTextLayout layout, float x, float y, Color color) =>
-            target.Add(new("text", layout.Text, new Rect(x, y, layout.Width, layout.Height), color));
+        public void DrawImage(ICanvasImage image) { }
 
-        public void DrawImage(ICanvasImage image) => DrawImage(image, 0, 0);
-
-        /// <summary>Records the image, then what was drawn into it, moved to (x, y).</summary>
-        public void DrawImage(ICanvasImage image, float x, float y)
-        {
-            var content = image switch
-            {
-                CanvasRenderTarget rt => rt.Drawn,
-                CanvasCommandList cl => cl.Drawn,
-                GaussianBlurEffect blur => (blur.Source as CanvasCommandList)?.Drawn ?? (blur.Source as CanvasRenderTarget)?.Drawn,
-                _ => null
-            } ?? new List<CanvasDrawn>();
-            var size = image is CanvasRenderTarget r ? new Size(r.Width, r.Height) : new Size(0, 0);
-            target.Add(new("image", null, new Rect(new Point(x, y), size), default));
-            foreach (var d in content.ToList())
-            {
-                target.Add(d with { Bounds = new Rect(d.Bounds.X + x, d.Bounds.Y + y, d.Bounds.Width, d.Bounds.Height) });
-            }
-        }
+        public void DrawImage(ICanvasImage image, float x, float y) { }
 
         public void Dispose() { }
     }
 
-    /// <summary>Keeps what its sessions draw, to be drawn later as an image.</summary>
     public sealed class CanvasCommandList : ICanvasImage, ICanvasResourceCreator, IDisposable
     {
-        internal List<CanvasDrawn> Drawn { get; } = new();
-
         public CanvasCommandList(ICanvasResourceCreator resourceCreator) { }
 
-        public CanvasDrawingSession CreateDrawingSession() => new(Drawn);
+        public CanvasDrawingSession CreateDrawingSession() => new();
 
         public void Dispose() { }
     }
 
-    /// <summary>An offscreen image of the given size; keeps what its sessions draw.</summary>
+    /// <summary>An offscreen image of the given size.</summary>
     public sealed class CanvasRenderTarget : ICanvasImage, ICanvasResourceCreator, IDisposable
     {
-        internal List<CanvasDrawn> Drawn { get; } = new();
-        internal float Width { get; }
-        internal float Height { get; }
+        public CanvasRenderTarget(ICanvasResourceCreator resourceCreator, float width, float height, float dpi) { }
 
-        public CanvasRenderTarget(ICanvasResourceCreator resourceCreator, float width, float height, float dpi)
-        {
-            Width = width;
-            Height = height;
-        }
-
-        public CanvasDrawingSession CreateDrawingSession() => new(Drawn, new Rect(0, 0, Width, Height));
+        public CanvasDrawingSession CreateDrawingSession() => new();
 
         public void Dispose() { }
     }
@@ -143,19 +96,9 @@ namespace Microsoft.Graphics.Canvas.Text
         public CanvasTextTrimmingGranularity TrimmingGranularity { get; set; }
     }
 
-    /// <summary>Text laid out in a box of the requested size.</summary>
     public sealed class CanvasTextLayout
     {
-        internal string Text { get; }
-        internal float Width { get; }
-        internal float Height { get; }
-
-        public CanvasTextLayout(ICanvasResourceCreator resourceCreator, string textString, CanvasTextFormat textFormat, float requestedWidth, float requestedHeight)
-        {
-            Text = textString;
-            Width = requestedWidth;
-            Height = requestedHeight;
-        }
+        public CanvasTextLayout(ICanvasResourceCreator resourceCreator, string textString, CanvasTextFormat textFormat, float requestedWidth, float requestedHeight) { }
     }
 }
 
@@ -213,19 +156,15 @@ namespace Microsoft.Graphics.Canvas.UI.Xaml
 
     /// <summary>
     /// A control whose content is drawn on request: Invalidate raises RegionsInvalidated at once, and the
-    /// handler draws through CreateDrawingSession. What it draws is kept in Drawn (nothing is shown).
+    /// handler draws through CreateDrawingSession (nothing is shown).
     /// </summary>
     public sealed class CanvasVirtualControl : Microsoft.UI.Xaml.Controls.UserControl, ICanvasResourceCreator
     {
-        private List<CanvasDrawn> drawn;
-
-        public List<CanvasDrawn> Drawn => drawn ??= new();
-
         public float Dpi => 96;
 
         public event TypedEventHandler<CanvasVirtualControl, CanvasRegionsInvalidatedEventArgs> RegionsInvalidated;
 
-        public CanvasDrawingSession CreateDrawingSession(Rect updateRectangle) => new(Drawn, updateRectangle);
+        public CanvasDrawingSession CreateDrawingSession(Rect updateRectangle) => new();
 
         public void Invalidate() => Invalidate(new Rect(0, 0, ActualWidth, ActualHeight));
 

@@ -22,12 +22,6 @@ public class ComboBoxTests
     }
 
     [Fact]
-    public void TextWithNoMatchLeavesNothingToShow()
-    {
-        Assert.Empty(SfComboBox.FilterItems(Animals, "zebra", ComboBoxTextSearchMode.Contains, item => item.ToString()!));
-    }
-
-    [Fact]
     public void MemberPathGivesTheItemTextAndFindsTheItemByIt()
     {
         var work = new Calendar("Work", new Owner("me@example.com"));

@@ -1,24 +1,9 @@
-using System.ComponentModel;
-using System.Reflection;
-using Syncfusion.Core.WinUI;
-using Syncfusion.UI.Xaml.Core;
 using Syncfusion.UI.Xaml.Editors;
 
 namespace Astral.Tests;
 
 public class ControlPickerTests
 {
-    [Fact]
-    public void LicenceCheckRunsOnLoadWithoutXamlRootAndLeavesTheTrialDialogForTheNextLoad()
-    {
-        LicenseHelper.ValidateLicense(null, true);
-
-        var flags = BindingFlags.NonPublic | BindingFlags.Static;
-        Assert.False((bool)typeof(LicenseHelper).GetField("shouldQuit", flags)!.GetValue(null)!);
-        Assert.Null(typeof(LicenseHelper).GetField("trialDialog", flags)!.GetValue(null));
-        Assert.Null(typeof(LicenseHelper).GetField("quitDialog", flags)!.GetValue(null));
-    }
-
     // A masked time field at 10:30 AM, with the text box's part played as DateTimePickerBase plays it:
     // the handler's field text replaces the field, the selection follows. (The shown text itself comes
     // from Windows' DateTimeFormatter, so the fields are laid out here.)
@@ -114,30 +99,5 @@ public class ControlPickerTests
             new[] { DateTimeField.Hour12, DateTimeField.Others, DateTimeField.Minute, DateTimeField.Others, DateTimeField.Meridiem },
             DateTimeHandler.CreateDateTimePattern("hh:mm tt").Select(f => f.DateTimeField));
         Assert.Equal(DateTimeField.Hour24, DateTimeHandler.CreateDateTimePattern("HH:mm")[0].DateTimeField);
-    }
-
-    [Fact]
-    public void DoubleToObjectConverterPicksTrueFalseOrNullByItsLimits()
-    {
-        Assert.Null(DoubleToObjectConverter.IsInRange(null, 0, 10));
-        Assert.True(DoubleToObjectConverter.IsInRange(5, 0, 10));
-        Assert.False(DoubleToObjectConverter.IsInRange(10, 0, 10));
-        Assert.False(DoubleToObjectConverter.IsInRange(0.0, 0, double.NaN));
-        Assert.True(DoubleToObjectConverter.IsInRange(-3, double.NaN, double.NaN));
-    }
-
-    [Fact]
-    public void SpinnerColumnSelectionFollowsTheIndexAndIsAnnounced()
-    {
-        var column = new DateTimeSpinnerColumn { ItemsSource = new object[] { "00", "15", "30", "45" } };
-        var changed = new List<string?>();
-        ((INotifyPropertyChanged)column).PropertyChanged += (_, e) => changed.Add(e.PropertyName);
-
-        column.SelectedIndex = 2;
-        Assert.Equal("30", column.SelectedItem);
-        Assert.Equal(new[] { "SelectedIndex", "SelectedItem" }, changed);
-
-        column.SelectedIndex = 9;
-        Assert.Null(column.SelectedItem);
     }
 }

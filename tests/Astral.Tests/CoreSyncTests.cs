@@ -48,7 +48,7 @@ public class CoreSyncTests
     private async Task<(string primary, string team)> SyncTwoCalendars()
     {
         var primary = email;
-        var team = server.Calendars.Insert(new Google.Apis.Calendar.v3.Data.Calendar { Summary = "Team" }).Execute().Id;
+        var team = TestAccount.AddCalendar(email, "Team");
         Insert(primary, "Dentist", At(day, 10), At(day, 11));
         Insert(team, "Offsite", new EventDateTime { Date = $"{day.AddDays(1):yyyy-MM-dd}" }, new EventDateTime { Date = $"{day.AddDays(3):yyyy-MM-dd}" });
         await AstrlHb.Inst.GCal.UpdateAllEvents();

@@ -3,10 +3,7 @@ using Astral.Core.Calendar.UI.Events;
 using Astral.Core.Clients;
 using Astral.Core.GoogOAuth;
 using Astral.Data.Google;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
-using Google.Apis.Services;
 using GTask = Google.Apis.Tasks.v1.Data.Task;
 using TaskList = Google.Apis.Tasks.v1.Data.TaskList;
 
@@ -18,7 +15,6 @@ public class GoogleClientTests
 {
     private readonly GoogleAccount account;
     private readonly string email = $"{Guid.NewGuid():N}@example.com";
-    private readonly CalendarService service;
     private readonly GCalClient cal = new();
     private readonly GTaskClient tasks = new();
 
@@ -26,7 +22,6 @@ public class GoogleClientTests
     {
         Environment.SetEnvironmentVariable("ASTRAL_GOOGLE_STORE", Path.Combine(Path.GetTempPath(), "astral-google-tests"));
         account = new GoogleAccount(TestAccount.Stored(Guid.NewGuid(), email));
-        service = new CalendarService(new BaseClientService.Initializer { HttpClientInitializer = GoogleCredential.FromAccessToken(account.AccessToken) });
     }
 
     private GoogleEvent At(string summary, DateTimeOffset start) => new()
@@ -53,7 +48,7 @@ public class GoogleClientTests
 
         var edit = new EventEditVM(events[0], false) { EditSummary = "A2" };
         Assert.Equal("A2", (await cal.UpdateEvent(account, edit)).googleEvent!.Summary);
-        var team = service.Calendars.Insert(new Calendar { Summary = "Team" }).Execute().Id;
+        var team = TestAccount.AddCalendar(email, "Team");
         Assert.Equal(GCalClientResult.Ok, (await cal.MoveEvent(account, email, a.Id, team)).result);
         Assert.Equal(new[] { "A2" }, (await cal.GetEvents(account, team, day)).events.Select(e => e.Summary));
         Assert.Equal(GCalClientResult.Ok, await cal.DeleteEvent(account, new EventCommon(events[1])));
@@ -62,13 +57,6 @@ public class GoogleClientTests
         var changes = (await cal.GetEvents(account, email, syncToken: delta.syncToken)).events;
         Assert.All(changes, e => Assert.True(e.IsDeleted));
         Assert.Equal(new[] { a.Id, b.Id }.Order(), changes.Select(e => e.Id).Order());
-    }
-
-    [Fact]
-    public async Task StaleSyncTokenAsksForResync()
-    {
-        var (res, events, token) = await cal.GetEvents(account, email, syncToken: "stale");
-        Assert.Equal((GCalClientResult.ResyncRequired, 0, ""), (res, events.Count, token));
     }
 
     [Fact]

@@ -27,7 +27,7 @@ public class ScreensTests
     public ScreensTests()
     {
         (acct, primary, server) = TestAccount.Create("astral-screens-");
-        team = server.Calendars.Insert(new Google.Apis.Calendar.v3.Data.Calendar { Summary = "Team" }).Execute().Id;
+        team = TestAccount.AddCalendar(primary, "Team");
     }
 
     private DateTimeOffset At(int hour) => new(day.ToDateTime(new TimeOnly(hour, 0)));
@@ -67,6 +67,24 @@ public class ScreensTests
         Assert.Equal((At(14), At(15)), (saved.Start.DateTimeDateTimeOffset, saved.End.DateTimeDateTimeOffset));
         Assert.Equal([rule.GetExportableRRule()], saved.Recurrence);
         Assert.Contains("BYDAY=MO", rule.GetExportableRRule());
+    }
+
+    [Fact]
+    public async Task NewWeeklyEventIsSavedWithItsCalendarsTimeZone()
+    {
+        await AstrlHb.Inst.GCal.UpdateAllEvents();
+        // What "New event" starts, in the editor of the create page.
+        CalUICore.Inst.SetCreatedEvent(new GoogleEvent { Start = new EventDateTime { DateTimeDateTimeOffset = At(9) }, End = new EventDateTime { DateTimeDateTimeOffset = At(10) } }, false);
+        var page = new EventEditPageViewModel(CalUICore.Inst.SelectedEditEvent);
+        page.Event.EditSummary = "Yoga";
+        page.Event.EditRecurringModel.ShowRecurringUI = true;
+        page.Event.EditRecurringModel.SelectedFrequencyIndex = 1;
+
+        Assert.Equal(CalendarOpsResult.Ok, await page.Save());
+
+        var saved = server.Events.List(primary).Execute().Items.Single(e => e.Summary == "Yoga");
+        Assert.Equal([page.Event.EditRecurringModel.GetExportableRRule()], saved.Recurrence);
+        Assert.Equal(server.Calendars.Get(primary).Execute().TimeZone, saved.Start.TimeZone);
     }
 
     [Fact]
@@ -111,7 +129,7 @@ public class ScreensTests
     public async Task DeletingASeriesAsOneEventIsRefusedAndKeepsIt()
     {
         var id = server.Events.Insert(new Event { Summary = "Gym", Recurrence = ["RRULE:FREQ=DAILY;COUNT=3"],
-            Start = new EventDateTime { DateTimeDateTimeOffset = At(7) }, End = new EventDateTime { DateTimeDateTimeOffset = At(8) } }, primary).Execute().Id;
+            Start = new EventDateTime { DateTimeDateTimeOffset = At(7), TimeZone = "UTC" }, End = new EventDateTime { DateTimeDateTimeOffset = At(8) } }, primary).Execute().Id;
         var (_, series) = await AstrlHb.Inst.GCal.GetSingleEvent(acct, primary, id);
         var popups = new List<PopupNotifEventArgs>();
         MainWindowVM.Inst.PopupNotificationRequested += (_, e) => popups.Add(e);

@@ -11,6 +11,7 @@ using Google.Apis.Auth.OAuth2.Responses;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
 using Google.Apis.Services;
+using Google.Apis.StandIn;
 
 namespace Astral.Tests;
 
@@ -29,7 +30,8 @@ internal static class TestAccount
     };
 
     // A new data folder (XDG_DATA_HOME: app cache, account store and the stand-in's server store) holding one
-    // stored account, fresh account and calendar hubs, and the stand-in's CalendarService signed in as it.
+    // stored account, fresh account and calendar hubs, an empty calendar list as at start, and the stand-in's
+    // CalendarService signed in as it.
     internal static (Guid id, string email, CalendarService server) Create(string folderPrefix)
     {
         var id = Guid.NewGuid();
@@ -40,11 +42,25 @@ internal static class TestAccount
         AstrlHb.Inst.GAccts = new GoogleAccountsHub();
         AstrlHb.Inst.GCal = new GCalHub();
         CalUICore.Inst.ControlWidth = 700;
+        CalUICore.Inst.CalendarLists.Clear();
         return (id, email, new CalendarService(new BaseClientService.Initializer
         {
             HttpClientInitializer = GoogleCredential.FromAccessToken(stored.AuthData.AccessToken)
         }));
     }
+
+    // A secondary calendar added to the account's calendar list in the Google stand-in's store, where an email
+    // is a token of its own account.
+    internal static string AddCalendar(string email, string summary) => GoogleStore.Run(email, "calendar", data =>
+    {
+        var cal = new CalendarListEntry
+        {
+            Id = GoogleStore.NewId() + "@group.calendar.google.com", Summary = summary, AccessRole = "owner",
+            TimeZone = GoogleStore.LocalTimeZone, ColorId = "1", BackgroundColor = "#ac725e", ForegroundColor = "#1d1d1d"
+        };
+        data.Calendars.Add(cal);
+        return cal.Id;
+    });
 
     internal static EventDateTime At(DateOnly d, int hour) => new() { DateTimeDateTimeOffset = new DateTimeOffset(d.ToDateTime(new TimeOnly(hour, 0))) };
 }

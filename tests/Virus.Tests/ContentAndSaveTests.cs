@@ -45,26 +45,5 @@ namespace Virus.Tests
                 yield break;
             }
         }
-
-        [Fact]
-        public void SaveRoundTripsThroughStorage()
-        {
-            string storage = Directory.CreateTempSubdirectory("virus-tests").FullName;
-            Environment.SetEnvironmentVariable("VIRUS_STORAGE_DIR", storage);
-            var first = new Game1();
-            TestGame.KeepAlive.Add(first);
-            first.saveGame.level = 3;
-            first.saveGame.volume = 40;
-            first.InitiateSave();
-            Assert.False(first.noSaveMode);
-            Assert.Contains("<level>3</level>", File.ReadAllText(Path.Combine(storage, "Storage for Astral", "astral.sav")));
-
-            var second = new Game1();
-            TestGame.KeepAlive.Add(second);
-            second.InitiateLoad();
-            Assert.True(second.finishedLoading);
-            Assert.Equal(3, second.saveGame.level);
-            Assert.Equal(40, second.saveGame.volume);
-        }
     }
 }

@@ -1,6 +1,7 @@
 using Astral.Core.Calendar.UI;
 using Astral.Core.Calendar.UI.Consts;
 using Astral.Core.Calendar.UI.Events;
+using Astral.Core.Services;
 using Astral.Data.Log;
 using Microsoft.Graphics.Canvas;
 using Microsoft.Graphics.Canvas.Text;

@@ -1,5 +1,6 @@
 using Astral.Core.Calendar.UI;
 using Astral.Core.Calendar.UI.Events;
+using Astral.Core.Services;
 using Astral.Data.Log;
 using Microsoft.Graphics.Canvas;
 using Microsoft.Graphics.Canvas.Effects;

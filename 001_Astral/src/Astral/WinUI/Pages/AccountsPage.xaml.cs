@@ -7,6 +7,7 @@ using Astral.Data;
 using Astral.Data.Google;
 using Astral.Data.Log;
 using Astral.WinUI.ViewModels;
+using CommunityToolkit.WinUI;
 using Google.Apis.Calendar.v3.Data;
 using H.NotifyIcon;
 using Microsoft.UI;
