@@ -11,7 +11,7 @@ public class GenericXamlTests
     private static readonly XNamespace X = "http://schemas.microsoft.com/winfx/2006/xaml";
     private static readonly string[] Libraries = { "004_Syncfusion", "005_SyncfusionUIXamlCalendar", "006_SyncfusionUIXaml" };
 
-    private static string Root()
+    internal static string Root()
     {
         var dir = new DirectoryInfo(AppContext.BaseDirectory);
         while (!File.Exists(Path.Combine(dir.FullName, "Astral.sln")))
