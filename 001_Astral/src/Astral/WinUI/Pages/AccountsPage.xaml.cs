@@ -116,9 +116,12 @@ public sealed partial class AccountsPage : Page
 		var acctToResync = (sender as FrameworkElement).DataContext as GoogleAccount;
 
 		this.PageModel.LoadingAccounts = true;
-		await AstrlHb.Inst.GCal.GetCalendarList(acctToResync.LocalStorageId);
-		// Event loading is limited to this account's id.
-		await CalUICore.Inst.LoadEvents(false, true, new List<Guid> { acctToResync.LocalStorageId });
-		this.PageModel.LoadingAccounts = false;
+		try {
+			await AstrlHb.Inst.GCal.GetCalendarList(acctToResync.LocalStorageId);
+			// Event loading is limited to this account's id.
+			await CalUICore.Inst.LoadEvents(false, true, new List<Guid> { acctToResync.LocalStorageId });
+		} catch (Exception ex) {
+			Astral.Data.Log.Logger.CaptureException(ex);
+		} finally { this.PageModel.LoadingAccounts = false; }
 	}
 }
