@@ -36,8 +36,8 @@ public sealed partial class PopupWindow : Window
         uint dpi = this.GetDpiForWindow();
         // Size is scaled by 96/dpi; at 144 dpi, 500 becomes about 333.
         double scalingFactor = 96D / dpi;
-        // Top sits height plus 50 above the work area's height.
-        this.MoveAndResize(displayArea.WorkArea.Width - width, displayArea.WorkArea.Height - (height + offset),
+        // Top sits height plus 50 above the work area's bottom edge.
+        this.MoveAndResize((displayArea.WorkArea.X + displayArea.WorkArea.Width - width) * scalingFactor, (displayArea.WorkArea.Y + displayArea.WorkArea.Height - (height + offset)) * scalingFactor,
             width * scalingFactor, height * scalingFactor);
     }
 }
