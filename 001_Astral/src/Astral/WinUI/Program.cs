@@ -111,7 +111,7 @@ public class Program
             // RedirectActivationTo is an async method, but you must call and complete it within Main,
             // because once Main returns, your process will be terminated. It can take up to 100ms for process 
             // shutdown to complete, which is why this won't work if you redirect from OnActivated instead.
-            keyInstance.RedirectActivationToAsync(args).GetResults();
+            keyInstance.RedirectActivationToAsync(args).AsTask().Wait();
         }
         return isRedirect;
     }
@@ -125,9 +125,9 @@ public class Program
             {
                 case ExtendedActivationKind.ToastNotification:
                     // Handle toast activation.
-                    if (args.Data is string eventId)
+                    if (args.Data is Windows.ApplicationModel.Activation.IToastNotificationActivatedEventArgs toastArgs)
                     {
-                        HandleActivation(eventId, null);
+                        HandleActivation(toastArgs.Argument, null);
                     }
                     break;
             }
