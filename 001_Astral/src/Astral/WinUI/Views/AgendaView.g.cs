@@ -54,7 +54,7 @@ namespace Astral.WinUI.Views {
 
         private void navToToday()
         {
-            var todayEvent = PageViewModel.Events.FirstGroupByKeyOrDefault(DateOnly.FromDateTime(DateTime.Today.AddDays(1)));
+            var todayEvent = PageViewModel.Events.FirstGroupByKeyOrDefault(DateOnly.FromDateTime(DateTime.Today));
             if (todayEvent != null)
             {
                 agendaListView.ScrollIntoView(todayEvent);
