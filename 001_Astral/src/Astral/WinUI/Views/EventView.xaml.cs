@@ -127,7 +127,8 @@ public sealed partial class EventView : UserControl
                 if (item.StartsWith("<a") && item.EndsWith(">"))
                 {
                     isHyperlink = true;
-                    var match = Regex.Match(item, $"href=\"([^=]*)\"");
+                    hyperlink = string.Empty;
+                    var match = Regex.Match(item, $"href=\"([^\"]*)\"");
                     if (match.Success)
                     {
                         var substring = match.Value;
