@@ -193,7 +193,10 @@ namespace Virus
             {
                 (gameStates.Pop()).Release();
                 if (gameStates.Count == 0)
+                {
                     Exit();
+                    return;
+                }
             }
             (gameStates.Peek()).Update(gameTime.ElapsedGameTime.Milliseconds);
 
@@ -265,7 +268,10 @@ namespace Virus
             {
                 (gameStates.Pop()).Release();
                 if (gameStates.Count == 0)
+                {
                     Exit();
+                    return;
+                }
             }
 
 
@@ -435,6 +441,10 @@ namespace Virus
 
                     // Dispose the container.
                    container.Dispose();
+                }
+                else
+                {
+                    container.Dispose();
                 }
 
                 finishedLoading = true;
