@@ -32,6 +32,7 @@ namespace Virus.Renderables
         {
             s = sb;
             t = tex;
+            this.tex = tex;
             complete = false;
             c = new Color(color);
             drawRec = new Rectangle();
