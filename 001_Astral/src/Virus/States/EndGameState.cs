@@ -77,7 +77,7 @@ namespace Virus.States
             // the same way.
             bool lastLevel = level >= Levels.LevelPlanets.TotalLevels - 1;
 
-            if (lastLevel)
+            if (lastLevel && victory)
                 message = "The End";
             if (Guide.IsTrialMode)
             {
