@@ -156,6 +156,8 @@ namespace Virus.States
                 isAttacking = false;
                 cursor.attacking = false;
                 if (attacking != null) attacking.hovered = false;
+                isHoveringAttack = false;
+                attacking = null;
             }
             // Selecting needs a fresh click or press, so a button held since the previous frame
             // does not start an attack.
