@@ -784,7 +784,7 @@ internal static unsafe partial class PInvoke
     [OverloadResolutionPriority(1)]
     internal static DestroyMenuSafeHandle GetMenu_SafeHandle(HWND hWnd)
     {
-        return new DestroyMenuSafeHandle((nint)GetMenu(hWnd), true);
+        return new DestroyMenuSafeHandle((nint)GetMenu(hWnd), false);
     }
 
     /// <summary>
