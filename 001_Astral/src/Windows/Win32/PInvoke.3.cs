@@ -99,14 +99,14 @@ namespace Windows.Win32
         }
 
         /// <summary>
-        /// Wraps the returned menu in a DestroyMenuSafeHandle created with ownsHandle set to true,
-        /// so the wrapper treats the value as its own.
+        /// Wraps the returned menu in a DestroyMenuSafeHandle created with ownsHandle set to false,
+        /// since the menu belongs to the window.
         /// </summary>
         [SupportedOSPlatform("windows5.0")]
         [OverloadResolutionPriority(1)]
         internal static DestroyMenuSafeHandle GetSystemMenu_SafeHandle(Windows.Win32.Foundation.HWND hWnd, Windows.Win32.Foundation.BOOL bRevert)
         {
-            DestroyMenuSafeHandle __result = new DestroyMenuSafeHandle((nint)GetSystemMenu(hWnd, bRevert), true);
+            DestroyMenuSafeHandle __result = new DestroyMenuSafeHandle((nint)GetSystemMenu(hWnd, bRevert), false);
             return __result;
         }
 
@@ -201,7 +201,7 @@ namespace Windows.Win32
 
         /// <summary>
         /// The parent menu is kept referenced only for the call. The returned submenu wrapper is
-        /// created with ownsHandle set to true and outlives that reference.
+        /// created with ownsHandle set to false and outlives that reference.
         /// </summary>
         [SupportedOSPlatform("windows5.0")]
         [OverloadResolutionPriority(1)]
@@ -222,7 +222,7 @@ namespace Windows.Win32
                     throw new System.ArgumentNullException(nameof(hMenu));
                 }
 
-                DestroyMenuSafeHandle __result = new DestroyMenuSafeHandle((nint)GetSubMenu(hMenuLocal, nPos), true);
+                DestroyMenuSafeHandle __result = new DestroyMenuSafeHandle((nint)GetSubMenu(hMenuLocal, nPos), false);
                 return __result;
             }
             finally
