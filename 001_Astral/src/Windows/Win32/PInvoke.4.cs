@@ -128,14 +128,14 @@ internal static partial class PInvoke
 
     /// <summary>
     /// The suffix is needed because the raw GetCursor has the same empty parameter list, and C#
-    /// cannot overload on return type. The current cursor is wrapped with ownsHandle true; a zero
+    /// cannot overload on return type. The current cursor is wrapped with ownsHandle false; a zero
     /// result means no cursor is set.
     /// </summary>
     [OverloadResolutionPriority(1)]
     [global::System.Runtime.Versioning.SupportedOSPlatform("windows5.0")]
     internal static Windows.Win32.UI.WindowsAndMessaging.DestroyCursorSafeHandle GetCursor_SafeHandle()
     {
-        var __result = new Windows.Win32.UI.WindowsAndMessaging.DestroyCursorSafeHandle((nint)GetCursor(), true);
+        var __result = new Windows.Win32.UI.WindowsAndMessaging.DestroyCursorSafeHandle((nint)GetCursor(), false);
         return __result;
     }
 
@@ -540,11 +540,20 @@ internal static partial class PInvoke
     {
         fixed (char* szFileNameLocal = szFileName)
         {
-            HICON phiconLocal;
-            var __result = PrivateExtractIcons((PCWSTR)szFileNameLocal, nIconIndex, cxIcon, cyIcon, &phiconLocal, piconid, nIcons, flags);
-            // This wrap happens regardless of __result, with ownsHandle true.
-            phicon = new Windows.Win32.UI.WindowsAndMessaging.DestroyIconSafeHandle((nint)phiconLocal, true);
-            return __result;
+            HICON[] phiconArray = new HICON[nIcons > 1 ? nIcons : 1];
+            fixed (HICON* phiconLocal = phiconArray)
+            {
+                var __result = PrivateExtractIcons((PCWSTR)szFileNameLocal, nIconIndex, cxIcon, cyIcon, phiconLocal, piconid, nIcons, flags);
+                // This wrap happens regardless of __result, with ownsHandle true.
+                phicon = new Windows.Win32.UI.WindowsAndMessaging.DestroyIconSafeHandle((nint)phiconArray[0], true);
+                // Only the first icon is returned; any further icons are released here.
+                for (int i = 1; i < phiconArray.Length; i++)
+                {
+                    new Windows.Win32.UI.WindowsAndMessaging.DestroyIconSafeHandle((nint)phiconArray[i], true).Dispose();
+                }
+
+                return __result;
+            }
         }
     }
 
