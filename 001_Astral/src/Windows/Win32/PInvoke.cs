@@ -733,9 +733,13 @@ namespace Windows.Win32
         [global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
         internal static unsafe int GetKeyboardLayoutList(int nBuff, out UnloadKeyboardLayoutSafeHandle lpList)
         {
-            HKL tmp_lpList;
-            int __retVal = GetKeyboardLayoutList(nBuff, &tmp_lpList);
-            lpList = new UnloadKeyboardLayoutSafeHandle(tmp_lpList, true);
+            HKL[] tmp_lpList = new HKL[Math.Max(nBuff, 1)];
+            int __retVal;
+            fixed (HKL* ptmp_lpList = tmp_lpList)
+            {
+                __retVal = GetKeyboardLayoutList(nBuff, ptmp_lpList);
+            }
+            lpList = new UnloadKeyboardLayoutSafeHandle(tmp_lpList[0], false);
             return __retVal;
         }
 
