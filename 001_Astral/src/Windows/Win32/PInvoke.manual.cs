@@ -817,6 +817,11 @@ internal static partial class PInvoke
         {
             // The property count is the pProperties length. pValues is a single pinned int, passed
             // as a pointer.
+            if ((ulong)historyCount * (uint)pProperties.Length > 1)
+            {
+                throw new ArgumentException();
+            }
+
             return GetRawPointerDeviceData(
                 pointerId,
                 historyCount,
