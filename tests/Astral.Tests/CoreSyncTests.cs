@@ -194,4 +194,14 @@ public class CalendarLayoutTests
         Assert.Equal((2, 2), (timed.StartColumn, timed.EndColumn));
         Assert.Equal((2, 2), (allDay.StartColumn, allDay.EndColumn));
     }
+
+    [Fact]
+    public void EventEndingOnTheSameDayOfALaterMonthIsMultiDay()
+    {
+        var start = new DateTimeOffset(new DateTime(2026, 3, 5, 10, 0, 0));
+        var secondment = new EventCommon(new GoogleEvent { Summary = "Secondment", CalId = "c",
+            Start = new EventDateTime { DateTimeDateTimeOffset = start }, End = new EventDateTime { DateTimeDateTimeOffset = start.AddMonths(1) } });
+
+        Assert.True(secondment.IsMultiDay);
+    }
 }

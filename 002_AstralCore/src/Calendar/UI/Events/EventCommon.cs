@@ -438,7 +438,7 @@ namespace Astral.Core.Calendar.UI.Events
         {
             get
             {
-                if (StartDateTime.Day != EndDateTime.Day)
+                if (StartDateTime.Date != EndDateTime.Date)
                 {
                     // A midnight-to-midnight span of exactly 24 hours crosses a day boundary but
                     // is treated as a single full day, not multi-day.
