@@ -45,8 +45,7 @@ namespace Google.Apis.Calendar.v3
 
         internal CalendarListEntry CalendarOf(AccountData data, string calendarId)
         {
-            var id = Uri.UnescapeDataString(calendarId ?? "");
-            return data.Calendars.FirstOrDefault(c => id == "primary" ? c.Primary == true : c.Id == id)
+            return data.Calendars.FirstOrDefault(c => calendarId == "primary" ? c.Primary == true : c.Id == calendarId)
                    ?? throw Fail(HttpStatusCode.NotFound, "Not Found");
         }
 

@@ -51,6 +51,9 @@ public class GoogleClientTests
         var team = TestAccount.AddCalendar(email, "Team");
         Assert.Equal(GCalClientResult.Ok, (await cal.MoveEvent(account, email, a.Id, team)).result);
         Assert.Equal(new[] { "A2" }, (await cal.GetEvents(account, team, day)).events.Select(e => e.Summary));
+        // A calendar id with '#' is listed under that id.
+        var weekNumbers = TestAccount.AddCalendar(email, "Week numbers", "#weeknum");
+        Assert.Equal(GCalClientResult.Ok, (await cal.GetEvents(account, weekNumbers, day)).result);
         Assert.Equal(GCalClientResult.Ok, await cal.DeleteEvent(account, new EventCommon(events[1])));
 
         Assert.Empty((await cal.GetEvents(account, email, day)).events);

@@ -50,12 +50,12 @@ internal static class TestAccount
     }
 
     // A secondary calendar added to the account's calendar list in the Google stand-in's store, where an email
-    // is a token of its own account.
-    internal static string AddCalendar(string email, string summary) => GoogleStore.Run(email, "calendar", data =>
+    // is a token of its own account; idPart goes into the calendar's id, as "#weeknum" does in Google's.
+    internal static string AddCalendar(string email, string summary, string idPart = "") => GoogleStore.Run(email, "calendar", data =>
     {
         var cal = new CalendarListEntry
         {
-            Id = GoogleStore.NewId() + "@group.calendar.google.com", Summary = summary, AccessRole = "owner",
+            Id = GoogleStore.NewId() + idPart + "@group.calendar.google.com", Summary = summary, AccessRole = "owner",
             TimeZone = GoogleStore.LocalTimeZone, ColorId = "1", BackgroundColor = "#ac725e", ForegroundColor = "#1d1d1d"
         };
         data.Calendars.Add(cal);

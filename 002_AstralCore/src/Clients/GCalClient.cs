@@ -250,9 +250,9 @@ public class GCalClient : GBaseClient
         try
         {
             var calService = CreateCalService(gAccount);
-            // The calendar id is URL-encoded before the library builds the path. Mapped events
-            // keep the unencoded id.
-            var eventReq = calService.Events.List(UrlEncoder.Default.Encode(calendarId));
+            // The calendar id is passed as is; the library encodes it when building the path.
+            // Mapped events keep the same id.
+            var eventReq = calService.Events.List(calendarId);
             // Recurring events are expanded into single instances, so one series can produce many
             // items.
             eventReq.SingleEvents = true;
