@@ -104,6 +104,21 @@ public class ScreensTests
     }
 
     [Fact]
+    public async Task RenamedInstanceThatCannotChangeCalendarIsNotReportedSaved()
+    {
+        var id = server.Events.Insert(new Event { Summary = "Gym", Recurrence = ["RRULE:FREQ=DAILY;COUNT=2"],
+            Start = new EventDateTime { DateTimeDateTimeOffset = At(7), TimeZone = "UTC" }, End = new EventDateTime { DateTimeDateTimeOffset = At(8) } }, primary).Execute().Id;
+        await AstrlHb.Inst.GCal.UpdateAllEvents();
+        var instance = (await AstrlHb.Inst.GCal.GetCachedEvents(CalendarHelpers.GetDictCalId(acct, primary))).First(e => e.RecurringEventId == id);
+        CalUICore.Inst.SetEditEvent(new EventCommon(instance));
+        var page = new EventEditPageViewModel(CalUICore.Inst.SelectedEditEvent);
+        page.Event.EditSummary = "Gym (team)";
+        page.SelectedCalendar = page.Calendars.Single(c => c.Id == team);
+
+        Assert.NotEqual(CalendarOpsResult.Ok, await page.Save());
+    }
+
+    [Fact]
     public async Task RsvpPatchesOnlyTheSelfAttendee()
     {
         var page = await EditNew("Review", new Event { Description = "Agenda", Attendees = [new EventAttendee { Email = primary, Self = true, ResponseStatus = "needsAction" }] });

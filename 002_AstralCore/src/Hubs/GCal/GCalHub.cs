@@ -286,8 +286,9 @@ public class GCalHub : IGCalHub
         }
         else
         {
-            // Served from the cache. result stays UnknownError on this path.
+            // Served from the cache.
             col = colors;
+            result = CalendarOpsResult.Ok;
         }
 
         return new(result, col);
@@ -596,6 +597,11 @@ public class GCalHub : IGCalHub
         var newUpdatedEvents = new List<GoogleEvent>();
         var list = new List<GoogleEvent>();
         var dictCalId = CalendarHelpers.GetDictCalId(gAccountId, calId);
+        if (!LoadedEvents)
+        {
+            await LoadCalEventsFromDisk();
+        }
+
         if (breakCache)
         {
             // Clearing the cache before the fetch matters: the token and the cached events are
@@ -883,9 +889,9 @@ public class GCalHub : IGCalHub
                     }
                 }
 
-                // Patch when there are non-move edits, or after a successful move. A move-only
+                // Patch when there are non-move edits and any move succeeded. A move-only
                 // edit that succeeded skips the patch and keeps the moved event as the result.
-                if (onlyCalChanged == false || (calChanged && result == CalendarOpsResult.Ok))
+                if (onlyCalChanged == false && (calChanged == false || result == CalendarOpsResult.Ok))
                 {
                     var updateResult = await PatchEvent(selectedEditEvent, gAccount,
                         selectedEditEvent.CalId);
@@ -931,7 +937,7 @@ public class GCalHub : IGCalHub
                 }
                 else
                 {
-                    result = CalendarOpsResult.UnknownError;
+                    return CalendarOpsResult.UnknownError;
                 }
 
                 var (updateResult, updatedEvent) =
