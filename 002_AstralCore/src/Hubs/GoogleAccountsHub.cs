@@ -177,7 +177,9 @@ public class GoogleAccountsHub
             //prompt to reauth account
             var promptResult = await PromptToReauthorizeAccount(account);
             // The re-login prompt here uses the default force false, so it is throttled as well.
-            AstrlHb.Inst.GAccts.ShowReauthResultPopups(promptResult, account.Email);
+            // A throttled or cancelled prompt comes back as UnknownError and shows no pop-up.
+            if (promptResult != GOAuthHelpers.AuthorizeResultEnum.UnknownError)
+                AstrlHb.Inst.GAccts.ShowReauthResultPopups(promptResult, account.Email);
         }
 
         // Refreshing can add an account that was not yet in memory.
@@ -234,7 +236,8 @@ public class GoogleAccountsHub
                 {
                     //prompt to reauth account
                     var promptResult = await PromptToReauthorizeAccount(account);
-                    AstrlHb.Inst.GAccts.ShowReauthResultPopups(promptResult, account.Email);
+                    if (promptResult != GOAuthHelpers.AuthorizeResultEnum.UnknownError)
+                        AstrlHb.Inst.GAccts.ShowReauthResultPopups(promptResult, account.Email);
                 }
                 
 
