@@ -890,6 +890,8 @@ namespace Syncfusion.UI.Xaml.Core
         {
             SfAvatarView avatarView = (SfAvatarView)d;
 
+            if (e.Property == GroupSourceProperty && e.OldValue is INotifyCollectionChanged oldCollection)
+                oldCollection.CollectionChanged -= avatarView.SfAvatarView_CollectionChanged;
             avatarView.OnGroupSourcePropertyChanged();
         }
 
@@ -932,11 +934,15 @@ namespace Syncfusion.UI.Xaml.Core
 
         private void OnContentPropertyChanged()
         {
-            // && binds tighter than ||, so this reads as CustomContent, or Default with no
-            // GroupSource.
-            if (ContentType == AvatarContentType.CustomContent || ContentType == AvatarContentType.Default && GroupSource == null)
+            // CustomContent shows the content directly. Default with no GroupSource re-applies the
+            // Default priority.
+            if (ContentType == AvatarContentType.CustomContent)
             {
                 SetCustomContent();
+            }
+            else if (ContentType == AvatarContentType.Default && GroupSource == null)
+            {
+                SetDefault();
             }
         }
         
@@ -999,8 +1005,8 @@ namespace Syncfusion.UI.Xaml.Core
             // matching the priority in SetDefault.
             if (ContentType == AvatarContentType.Initials || (ContentType == AvatarContentType.Default && Content == null && ContentTemplate == null && ImageSource == null && GroupSource == null))
             {
-                // Compares only with the empty string.
-                if (AvatarName != string.Empty)
+                // Treats a null name like an empty one.
+                if (!string.IsNullOrEmpty(AvatarName))
                 {
                     // Updates the existing initials view in place. Otherwise SetInitials builds
                     // one.
