@@ -117,7 +117,7 @@ namespace Syncfusion.UI.Xaml.Core
 
         public static readonly DependencyProperty TypeProperty = DependencyProperty.Register("Type", typeof(ShimmerType), typeof(SfShimmer), new PropertyMetadata(ShimmerType.CirclePersona, OnTypeChanged));
 
-        public static readonly DependencyProperty FillProperty = DependencyProperty.Register("Fill", typeof(Brush), typeof(SfShimmer), new PropertyMetadata(new SolidColorBrush(Color.FromArgb(1, 220, 220, 220)), OnPropertyChanged));
+        public static readonly DependencyProperty FillProperty = DependencyProperty.Register("Fill", typeof(Brush), typeof(SfShimmer), new PropertyMetadata(new SolidColorBrush(Color.FromArgb(255, 220, 220, 220)), OnPropertyChanged));
 
         public static readonly DependencyProperty CustomLayoutProperty = DependencyProperty.Register("CustomLayout", typeof(FrameworkElement), typeof(SfShimmer), new PropertyMetadata(null, OnCustomLayoutChanged));
 
@@ -158,7 +158,7 @@ namespace Syncfusion.UI.Xaml.Core
         private static void OnRepeatCountChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             var animTextView = sender as SfShimmer;
-            if (animTextView != null && animTextView.CustomLayout == null)
+            if (animTextView != null && animTextView.CustomLayout == null && animTextView.shimmerContainer != null)
                 animTextView.OnRepeatCountChanged();
         }
 
@@ -235,6 +235,7 @@ namespace Syncfusion.UI.Xaml.Core
             {
                 // Grid_CustomLayout holds only the current CustomLayout.
                 shimmerContainer.Children.Clear();
+                shimmerContainer.Visibility = Visibility.Visible;
                 shimmerContainer.Children.Add(CustomLayout);
                 CustomAnimation(shimmerContainer.Children, shimmerContainer);
             }
@@ -569,6 +570,7 @@ namespace Syncfusion.UI.Xaml.Core
                 Microsoft.UI.Xaml.Controls.Grid originalGrid = shimmerContainer;
                 SetVisibilityForShimmer(Visibility.Collapsed);
                 shimmerContainer = (Microsoft.UI.Xaml.Controls.Grid)GetTemplateChild("Grid_CustomLayout");
+                shimmerContainer.Visibility = Visibility.Visible;
 
                 // Clear the children of the grid_custom layout for a scenario where the user can change the repeat count or shimmer type dynamically.
                 shimmerContainer.Children.Clear();
