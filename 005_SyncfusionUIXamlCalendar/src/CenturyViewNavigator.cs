@@ -210,7 +210,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 }
                 else
                 {
-                    this.ScrollToRow(this.AddYears(this.NavigatorState.Origin, (this.centuryView.RowCount * this.centuryView.ColumnCount) * factor, out _, false, true), 0);
+                    this.ScrollToRow(this.AddYears(this.NavigatorState.Origin, (this.centuryView.RowCount * this.centuryView.ColumnCount) * 10 * factor, out _, false, true), 0);
                 }
             }
         }
