@@ -419,6 +419,11 @@ namespace Syncfusion.UI.Xaml.Calendar
                         itemInfo.Add(CalendarDateInfo.Disabled);
                         item.IsEnabled = false;
                     }
+                    else if (calendar.GetActiveNavigator() is not null && calendar.GetActiveNavigator().IsBeyondMinMaxDate(itemInfo))
+                    {
+                        itemInfo.Add(CalendarDateInfo.Disabled);
+                        item.IsEnabled = false;
+                    }
                     else
                     {
                         // The Disabled flag is cleared once the range is complete, undoing what
