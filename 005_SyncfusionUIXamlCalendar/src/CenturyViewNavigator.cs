@@ -338,7 +338,7 @@ namespace Syncfusion.UI.Xaml.Calendar
 
                 // Only reached when the range end is not in this decade, so it never overrides End or the
                 // InRange above.
-                state = info.Date.IsInRange(range) ? RangeSelectionState.InRange : state;
+                state = state == RangeSelectionState.None && info.Date.IsInRange(range) ? RangeSelectionState.InRange : state;
             }
 
             return state;

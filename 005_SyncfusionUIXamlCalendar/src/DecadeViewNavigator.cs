@@ -263,7 +263,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 if (selectedRange.EndDate != null && info.Date.Year == selectedRange.EndDate.GetValueOrDefault().Year)
                     type = type == RangeSelectionState.Start ? RangeSelectionState.StartAndEnd : RangeSelectionState.End;
                 else
-                    type = info.Date.IsInRange(selectedRange) ? RangeSelectionState.InRange : type;
+                    type = type == RangeSelectionState.None && info.Date.IsInRange(selectedRange) ? RangeSelectionState.InRange : type;
             }
             return type;
         }

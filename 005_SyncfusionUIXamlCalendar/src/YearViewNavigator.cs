@@ -209,7 +209,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 if (this.Compare(info, selectedRange.EndDate))
                     type = type == RangeSelectionState.Start ? RangeSelectionState.StartAndEnd : RangeSelectionState.End;
                 else
-                    type = info.Date.IsInRange(selectedRange) ? RangeSelectionState.InRange : type;
+                    type = type == RangeSelectionState.None && info.Date.IsInRange(selectedRange) ? RangeSelectionState.InRange : type;
             }
             return type;
         }
