@@ -167,9 +167,8 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
         /// <returns>An object that is cast as the provider of the specified pattern if the method of the derived <see cref="AutomationPeer" /> class is studied. An instance of a derived object exposes the element. Otherwise, this method can return null</returns>
         protected override object GetPatternCore(PatternInterface patternInterface)
         {
-            // ExpandCollapse is offered only while the drop-down is closed, so an open drop-down
-            // hides Expand and Collapse from clients; Value and Selection are always offered.
-            if ((!ComboBox.IsDropDownOpen && patternInterface == PatternInterface.ExpandCollapse) || patternInterface == PatternInterface.Value || patternInterface == PatternInterface.Selection)
+            // ExpandCollapse, Value and Selection are always offered.
+            if (patternInterface == PatternInterface.ExpandCollapse || patternInterface == PatternInterface.Value || patternInterface == PatternInterface.Selection)
             {
                 return this;
             }
