@@ -112,9 +112,9 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
 
         {
 
-            // The peer answers for both RangeValue and Value, but the only interface it implements
+            // The peer answers for Value only, since the only interface it implements
             // is IValueProvider.
-            if (patternInterface == Microsoft.UI.Xaml.Automation.Peers.PatternInterface.RangeValue || (patternInterface == Microsoft.UI.Xaml.Automation.Peers.PatternInterface.Value))
+            if (patternInterface == Microsoft.UI.Xaml.Automation.Peers.PatternInterface.Value)
 
             {
 
