@@ -133,7 +133,7 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
 
         {
 
-            if (patternInterface == Microsoft.UI.Xaml.Automation.Peers.PatternInterface.Dock)
+            if (patternInterface == Microsoft.UI.Xaml.Automation.Peers.PatternInterface.SelectionItem)
 
                 return this;
 
@@ -147,9 +147,9 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
 
         {
 
-            // Only writes SelectedItem when the item already reports itself selected and is
+            // Only writes SelectedItem when the item is not already selected and is
             // enabled.
-            if (this.SegmentedControl != null && this.segmentedItem.IsEnabled && this.segmentedItem.IsSelected)
+            if (this.SegmentedControl != null && this.segmentedItem.IsEnabled && !this.segmentedItem.IsSelected)
 
             {
 
@@ -166,8 +166,8 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
         {
 
             // Clears the whole control's selection, not only this item, and only when this item is
-            // not selected.
-            if (this.SegmentedControl != null && this.segmentedItem.IsEnabled && !this.segmentedItem.IsSelected)
+            // selected.
+            if (this.SegmentedControl != null && this.segmentedItem.IsEnabled && this.segmentedItem.IsSelected)
 
             {
 
