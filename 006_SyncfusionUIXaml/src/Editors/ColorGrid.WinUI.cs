@@ -66,9 +66,9 @@ namespace Syncfusion.UI.Xaml.Editors
             // columns times 32 gives 320.
             double width = double.IsInfinity(availableSize.Width) ? column * ColorItemSize : availableSize.Width;
 
-            // Integer division: 25 children in 10 columns gives 2 rows, so a partial last row is
-            // not counted except when there are fewer children than columns.
-            int row = context.Children.Count / column;
+            // Rounded-up division: 25 children in 10 columns gives 3 rows, so a partial last row
+            // is counted.
+            int row = (context.Children.Count + column - 1) / column;
             if (row == 0 && context.Children.Count > 0)
             {
                 row = 1;
@@ -87,7 +87,7 @@ namespace Syncfusion.UI.Xaml.Editors
             {
                 // Fallback item size from the width left after margins, floored and forced even,
                 // e.g. 360 minus 40 is 320, divided by 10 is 32.
-                itemSize = width / 10;
+                itemSize = width / column;
                 itemSize = Math.Floor(itemSize);
                 itemSize = (itemSize % 2 == 0) ? itemSize : itemSize - 1;
             }
