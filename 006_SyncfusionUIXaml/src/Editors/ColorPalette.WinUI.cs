@@ -284,7 +284,7 @@ namespace Syncfusion.UI.Xaml.Editors
                 // collection change that re-enters this method.
                 if (colorCollection.Count > 10)
                 {
-                    for (int i = colorCollection.Count, j = 10; j < i; j++)
+                    while (colorCollection.Count > 10)
                     {
                         colorCollection.RemoveAt(colorCollection.Count - 1);
                     }
