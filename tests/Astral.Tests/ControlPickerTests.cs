@@ -93,6 +93,24 @@ public class ControlPickerTests
     }
 
     [Fact]
+    public void UpOnATwoDigitYearAndTypingAfterTheFormatShrinksKeepAField()
+    {
+        var (date, _) = MaskedTime("MM/dd/yy");
+        Type(date, "0101");
+        date.SelectedText = "05";
+
+        date.HandleUpDownKey(true);
+
+        Assert.Equal("06", date.SelectedText);
+
+        var (time, _) = MaskedTime("HH:mm:ss");
+        Type(time, "1010");
+        time.FormatString = "HH";
+
+        time.MatchWithMask("1");
+    }
+
+    [Fact]
     public void FormatsSplitIntoTwelveAndTwentyFourHourFields()
     {
         Assert.Equal(

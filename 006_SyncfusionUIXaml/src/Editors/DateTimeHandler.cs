@@ -173,6 +173,10 @@ namespace Syncfusion.UI.Xaml.Editors
                     if (this.formatString != null)
                     {
                         this.DateTimeProperties = CreateDateTimePattern(this.formatString);
+                        if (this.selectedFieldIndex >= this.DateTimeProperties.Count)
+                        {
+                            this.selectedFieldIndex = 0;
+                        }
                     }
                 }
             }
@@ -734,9 +738,9 @@ namespace Syncfusion.UI.Xaml.Editors
                         }
                         else
                         {
-                            // Two-digit years keep only the last two characters. For example, 2024
-                            // becomes "24". A value under 1000 gives fewer characters.
-                            this.SelectedText = value.ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat).Substring(2);
+                            // Two-digit years keep only the last two digits. For example, 2024
+                            // becomes "24" and 5 becomes "05".
+                            this.SelectedText = (value % 100).ToString("00", System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat);
                         }
                     }
                     else if (property.DateTimeField == DateTimeField.Meridiem)
