@@ -112,7 +112,6 @@ namespace Syncfusion.UI.Xaml.Editors
         {
             if (this.editor != null)
             {
-                this.editor.Dispose();
                 this.editor = null;
             }
         }
