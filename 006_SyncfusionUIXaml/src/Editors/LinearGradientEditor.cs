@@ -218,7 +218,7 @@ namespace Syncfusion.UI.Xaml.Editors
             {
                 VisualStateManager.GoToState(this, "Simple", false);
             }
-            else if (((this.FindName("BrushTypeSelector") as ComboBox).Visibility == Visibility.Collapsed))
+            else if (((this.FindName("BrushTypeSelector") as ComboBox)?.Visibility == Visibility.Collapsed))
             {
                 // AdvanceView is chosen when the brush type selector is collapsed,
                 // AdvanceViewHidden when it is shown.
