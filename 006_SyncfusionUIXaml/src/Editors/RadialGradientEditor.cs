@@ -154,7 +154,7 @@ namespace Syncfusion.UI.Xaml.Editors
             }
             else
             {
-                if ((this.FindName("BrushTypeSelector") as ComboBox).Visibility == Visibility.Collapsed)
+                if ((this.FindName("BrushTypeSelector") as ComboBox)?.Visibility == Visibility.Collapsed)
                     VisualStateManager.GoToState(this, "AdvanceView", false);
                 else
                     VisualStateManager.GoToState(this, "AdvanceViewHidden", false);
@@ -226,7 +226,7 @@ namespace Syncfusion.UI.Xaml.Editors
         }
         void OnActiveStopPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "Color")
+            if (e.PropertyName == "Color" && this.ColorInfo != null)
             {
                 this.GetPresets();
             }
@@ -246,9 +246,9 @@ namespace Syncfusion.UI.Xaml.Editors
         }
         void OnPresetSelectionChanged(object sender, Microsoft.UI.Xaml.Controls.SelectionChangedEventArgs e)
         {
-            if (this.ColorInfo != null)
+            if (this.ColorInfo != null && (sender as ComboBox).SelectedItem is GradientPresetModel preset)
             {
-                this.ColorInfo.Direction = ((sender as ComboBox).SelectedItem as GradientPresetModel).Direction;
+                this.ColorInfo.Direction = preset.Direction;
             }
         }
         /// <summary>
