@@ -408,6 +408,12 @@ namespace Syncfusion.UI.Xaml.Editors
             this.radialGradient.Center = new Point(CenterX, CenterY);
             this.radialGradient.RadiusX = RadiusX;
             this.radialGradient.RadiusY = RadiusY;
+            this.RaisePropertyChanged("OriginX");
+            this.RaisePropertyChanged("OriginY");
+            this.RaisePropertyChanged("CenterX");
+            this.RaisePropertyChanged("CenterY");
+            this.RaisePropertyChanged("RadiusX");
+            this.RaisePropertyChanged("RadiusY");
         }
 
         /// <summary>
