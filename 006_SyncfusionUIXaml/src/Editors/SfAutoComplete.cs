@@ -434,7 +434,7 @@ namespace Syncfusion.UI.Xaml.Editors
             this.UnregisterPropertyChangedCallback(DropDownListBase.TextProperty, this.textProperty);
             if (this.ItemsSource != null)
             {
-                if (this.ItemsSource is INotifyCollectionChanged changed)
+                if ((this.ItemsSource is CollectionViewSource cView ? cView.View : this.ItemsSource) is INotifyCollectionChanged changed)
                 {
                     changed.CollectionChanged -= this.OnItemsSourceCollectionChanged;
                 }
@@ -776,7 +776,7 @@ namespace Syncfusion.UI.Xaml.Editors
                 // copies just one entry. Replace and Move actions are ignored.
                 if (e.NewItems != null && e.NewItems.Count > 0)
                 {
-                    if (this.ItemsSourceList.Count > e.NewStartingIndex)
+                    if (e.NewStartingIndex >= 0 && this.ItemsSourceList.Count > e.NewStartingIndex)
                     {
                         this.ItemsSourceList.Insert(e.NewStartingIndex, e.NewItems[0]);
                     }
@@ -813,7 +813,7 @@ namespace Syncfusion.UI.Xaml.Editors
 
             if (args.OldValue != null)
             {
-                if (args.OldValue is INotifyCollectionChanged collectionChanged)
+                if ((args.OldValue is CollectionViewSource oldCView ? oldCView.View : args.OldValue) is INotifyCollectionChanged collectionChanged)
                 {
                     collectionChanged.CollectionChanged -= this.OnItemsSourceCollectionChanged;
                 }
