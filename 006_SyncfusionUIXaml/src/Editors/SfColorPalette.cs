@@ -501,9 +501,9 @@ namespace Syncfusion.UI.Xaml.Editors
         {
             ColorItemModel mode = null;
 
-            if (newbrush != null)
+            if (newbrush is SolidColorBrush solidBrush)
             {
-                var tempColor = (newbrush as SolidColorBrush).Color;
+                var tempColor = solidBrush.Color;
 
                 if (this.PaletteColors != null)
                 {
