@@ -439,9 +439,9 @@ namespace Syncfusion.UI.Xaml.Editors
         internal void UpdatePointerExit()
         {
             double value = Rating.Value == 0 ? Rating.PlaceholderValue : Rating.Value;
-            // Uses "less than or equal", so the item at the index equal to the value is also shown
+            // Uses "less than", so only items whose index is below the value are shown
             // as rated.
-            if (Rating.Items.IndexOf(this) <= value)
+            if (Rating.Items.IndexOf(this) < value)
             {
                 VisualStateManager.GoToState(this, "Rated", true);
             }
