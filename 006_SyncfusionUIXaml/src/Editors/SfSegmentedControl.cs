@@ -1203,7 +1203,7 @@ namespace Syncfusion.UI.Xaml.Editors
         /// </summary>
         private void ValidateSelection()
         {
-                if (this.Items != null && this.SelectedIndex != -1)
+                if (this.Items != null && this.SelectedIndex >= 0 && this.SelectedIndex < this.Items.Count)
                 {
                     SfSegmentedItem? segmentedItem = this.GetSegmentedItem(this.SelectedIndex);
 
