@@ -260,9 +260,10 @@ namespace Syncfusion.UI.Xaml.Editors
 
             if (editor.ColorInfo != null)
             {
-                // Changing ColorInfo subscribes to the new object but does not refresh the view.
-                // The view updates on the next "Color" change from that object.
+                // Changing ColorInfo subscribes to the new object and refreshes the view from it.
+                // The view also updates on each later "Color" change from that object.
                 editor.ColorInfo.PropertyChanged += editor.OnColorInfoPropertyChanged;
+                editor.UpdateView();
             }
         }
 
