@@ -141,12 +141,12 @@ namespace Syncfusion.UI.Xaml.Editors
                         this.CMYKColor = ColorHelper.ToCmyk(this.Color);
                         break;
                     case "HSVColor":
-                        this.Color = ColorHelper.FromHsl(this.HSLColor);
+                        this.Color = ColorHelper.FromHsv(this.HSVColor);
                         this.HSLColor = ColorHelper.ToHsl(this.Color);
                         this.CMYKColor = ColorHelper.ToCmyk(this.Color);
                         break;
                     case "CMYKColor":
-                        this.Color = ColorHelper.FromHsl(this.HSLColor);
+                        this.Color = ColorHelper.FromCmyk(this.CMYKColor);
                         this.HSLColor = ColorHelper.ToHsl(this.Color);
                         this.HSVColor = ColorHelper.ToHsv(this.Color);
                         break;
