@@ -664,11 +664,15 @@ namespace Syncfusion.UI.Xaml.Editors
                 var actualItemPosition = item.TransformToVisual(this).TransformBounds(new Windows.Foundation.Rect(0, 0, item.DesiredSize.Width, item.DesiredSize.Height)).Y;
                 // Calculates the value to be added or subtracted to move the item to the center
                 var toOffset = CenterOffset - (actualItemPosition - ((ActualHeight - ActualItemHeight) / 2));
-                // An item that is already centred starts no animation, so CanAnimateItem stays
-                // true until the next stop.
+                // An item that is already centred starts no animation, so CanAnimateItem is
+                // cleared at once.
                 if (toOffset != CenterOffset)
                 {
                     AnimatePanel(CenterOffset, toOffset);
+                }
+                else
+                {
+                    this.CanAnimateItem = false;
                 }
             }
             else
