@@ -731,6 +731,17 @@ namespace Syncfusion.UI.Xaml.Editors
                 // views.
                 var columnDefinition = this.columnsGrid.ColumnDefinitions[Grid.GetColumn(oldColumn.ColumnView)];
                 this.columnsGrid.ColumnDefinitions.Remove(columnDefinition);
+
+                // The remaining views are renumbered and their dividers reset, as in PopulateItems.
+                for (var i = 0; i < this.columnsGrid.Children.Count; i++)
+                {
+                    var spinnerColumnViewElement = this.columnsGrid.Children[i] as SpinnerColumnView;
+                    if (spinnerColumnViewElement != null)
+                    {
+                        spinnerColumnViewElement.BorderThickness = i < this.columnsGrid.Children.Count - 1 ? new Thickness(0, 0, 1, 0) : new Thickness(0);
+                        spinnerColumnViewElement.SetValue(Grid.ColumnProperty, i);
+                    }
+                }
             }
 
             // On Reset every column is detached from property notifications before the views are
@@ -743,6 +754,7 @@ namespace Syncfusion.UI.Xaml.Editors
                 }
 
                 this.columnsGrid.Children.Clear();
+                this.columnsGrid.ColumnDefinitions.Clear();
             }
         }
         private void OnDataSourcePropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
