@@ -178,6 +178,9 @@ namespace Syncfusion.UI.Xaml.Editors
             //Get the DefaultBorderBrush
             if (this.errorBorder != null)
                 this.defaultBorderBrush = this.errorBorder.BorderBrush;
+
+            if (this.ErrorType != ErrorType.Default)
+                this.OnErrorTypeChanged();
         }
         #endregion
 
