@@ -201,7 +201,7 @@ namespace Astral.WinUI.Mini
             ScrollCalendarToToday();
 
             await this.ListViewModel.UpdateEvents();
-            this.NavigateToAgendaDate(DateOnly.FromDateTime(DateTime.Today.AddDays(1)));
+            this.NavigateToAgendaDate(DateOnly.FromDateTime(DateTime.Today));
             agendaPanel = this.eventListView.ItemsPanelRoot as global::Microsoft.UI.Xaml.Controls.ItemsStackPanel;
         }
 
