@@ -74,13 +74,13 @@ namespace Virus.Renderables
             cloud.Update(timeDelta);
 
             // do damage to defources etc.
-            if (defender.player == 0)
+            if (defender.player == Game1.NEUTRAL_PLAYER)
             {
                 // For a neutral planet, the attacker's count gains twice the damage after the
                 // first subtraction. With damage 2, the attacker nets +2 and each other player -2.
-                defender.playerCounts[1] -= cloud.damage;
-                defender.playerCounts[2] -= cloud.damage;
-                defender.playerCounts[3] -= cloud.damage;
+                defender.playerCounts[Game1.PURPLE_PLAYER] -= cloud.damage;
+                defender.playerCounts[Game1.BLUE_PLAYER] -= cloud.damage;
+                defender.playerCounts[Game1.GREEN_PLAYER] -= cloud.damage;
                 defender.playerCounts[attackingPlayer] += cloud.damage * 2;
 
                 // Only players 1 to 3 have counts here; none may drop below zero.
@@ -104,9 +104,9 @@ namespace Virus.Renderables
             {
                 if (defender.numParticles() <= 0)
                 {
-                    if (defender.player != 0)
+                    if (defender.player != Game1.NEUTRAL_PLAYER)
                     {
-                        defender.setPlayer(0);
+                        defender.setPlayer(Game1.NEUTRAL_PLAYER);
                     }
                 }
             }

@@ -68,8 +68,8 @@ namespace Virus.Renderables
             {
                 // Turns at 5 per 1000 time units and reaches the cap after about 157.
                 rotation += 5 * (timeDelta / 1000);
-                if (rotation > 0.785398163f)
-                    rotation = 0.785398163f;
+                if (rotation > MathHelper.PiOver4)
+                    rotation = MathHelper.PiOver4;
                 color = new Vector3(0, 0.9f, 0);
             }
             else
@@ -91,11 +91,11 @@ namespace Virus.Renderables
             if (attacking && hovering)
             {
                 color = new Vector3(1, 0, 0);
-                rotation = 0.785398163f;
+                rotation = MathHelper.PiOver4;
             }
             else if (attacking)
             {
-                rotation = 0.785398163f;
+                rotation = MathHelper.PiOver4;
                 color = new Vector3(1, 0.7f, 0.7f);
             }
 

@@ -245,7 +245,7 @@ namespace Virus.States
             {
                 // Player 1 is the human. Owning no planets is a loss, and owning all of them is a
                 // win.
-                if (planet.player == 1) countP++;
+                if (planet.player == Game1.PURPLE_PLAYER) countP++;
             }
             if (countP == 0) endGame = true;                   //lost game
             if (countP == planets.Count) endGame = true;      //won game
@@ -282,7 +282,7 @@ namespace Virus.States
                 // once a rival or neutral is considered. These caps never rise again for this
                 // source, so attacks need a lower cost than reinforcements.
                 bCost = 800;
-                if (planets.ElementAt(i).player == 1 || planets.ElementAt(i).player == 0) continue; //skip controlled or neutral planets
+                if (planets.ElementAt(i).player == Game1.PURPLE_PLAYER || planets.ElementAt(i).player == Game1.NEUTRAL_PLAYER) continue; //skip controlled or neutral planets
                 for (int j = 0; j < planets.Count; j++)
                 {
                     if (i == j) continue;
@@ -300,7 +300,7 @@ namespace Virus.States
 
                     cost = AIcosts[i, j];
 
-                    if (planets.ElementAt(j).player == 0) //target neutral planets
+                    if (planets.ElementAt(j).player == Game1.NEUTRAL_PLAYER) //target neutral planets
                     {
                         if (planets.ElementAt(j).playerInLead() == planets.ElementAt(i).player)//add mor or less of cost if a planet is already being attacked by another planet of the same player
                         {
@@ -351,7 +351,7 @@ namespace Virus.States
 
             foreach (PlayablePlanet planet in planets)
             {
-                if (planet.player != 1) continue; //not player's planet
+                if (planet.player != Game1.PURPLE_PLAYER) continue; //not player's planet
 
                 // The hit area is a square of half-width 100 * size around the planet. Size 0.5
                 // gives 50 pixels on each axis. If areas overlap, the last matching planet in the

@@ -72,9 +72,9 @@ namespace Virus.States
             chooseLevelMenu = new ChooseLevelMenu(gameCtrl, cursor, gameCtrl.saveGame.level);
             choosingLevelMenu = false;
 
-            p1 = new PlayablePlanet(gameCtrl, 1, 0.8f, 740, 365);
-            p2 = new PlayablePlanet(gameCtrl, 2, 0.35f, 650, 235);
-            p3 = new PlayablePlanet(gameCtrl, 3, 0.5f, 800, 165);
+            p1 = new PlayablePlanet(gameCtrl, Game1.PURPLE_PLAYER, 0.8f, 740, 365);
+            p2 = new PlayablePlanet(gameCtrl, Game1.BLUE_PLAYER, 0.35f, 650, 235);
+            p3 = new PlayablePlanet(gameCtrl, Game1.GREEN_PLAYER, 0.5f, 800, 165);
         }
         public override void Update(float deltatime)
         {
