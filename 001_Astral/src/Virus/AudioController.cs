@@ -12,7 +12,7 @@ namespace Virus
     {
         Song music;
         Game1 gameCtrl;
-        public string f;
+        public string currentSong;
         private float timer;
         private float fadeTimer;
         private bool fading;
@@ -32,7 +32,7 @@ namespace Virus
         public void loadSong(string file)
         {
             music = gameCtrl.Content.Load<Song>(file);
-            f = file;
+            currentSong = file;
         }
 
         public void fadeOut(float time, string next)
@@ -61,7 +61,7 @@ namespace Virus
         public bool isPlayingIntro()
         {
             // Exact match on the path last passed to loadSong.
-            return f == "Music\\intro";
+            return currentSong == "Music\\intro";
         }
 
         public void Update(float deltaTime)

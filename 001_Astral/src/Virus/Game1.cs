@@ -233,7 +233,7 @@ namespace Virus
             {
 
 				audio.stop ();
-				audio.f = "";
+				audio.currentSong = "";
 
                 while (gameStates.Count > 0)
                 {

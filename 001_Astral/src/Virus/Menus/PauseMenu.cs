@@ -84,16 +84,16 @@ namespace Virus.Menus
         {
             sb.Begin();
 
-           int x = 0;
-            float os;
+           int row = 0;
+            float offset;
             foreach (String s in items)
             {
-                os = 0;
+                offset = 0;
                 // The hovered item is drawn 10 pixels to the right.
-                if (x == hoveredItem)
-                    os = 10;
-                sb.DrawString(font, s, new Vector2(this.x + os, this.y + x * 27), Color.White);
-                x++;
+                if (row == hoveredItem)
+                    offset = 10;
+                sb.DrawString(font, s, new Vector2(this.x + offset, this.y + row * 27), Color.White);
+                row++;
             }
 
             sb.End();

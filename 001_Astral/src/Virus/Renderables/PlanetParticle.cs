@@ -43,7 +43,7 @@ namespace Virus.Renderables
             {
                 respawnTimer += timeDelta;
                 // Linear fade over 700 time units: at 350 the multiplier is 0.5.
-                colorMultiplier = (float)respawnTimer / (700f);
+                colorMultiplier = respawnTimer / 700f;
                 if (respawnTimer > 700f)
                 {
                     respawning = false;

@@ -21,7 +21,7 @@ namespace Virus.States
         private GamePadState previousGamePadState;
         private KeyboardState previousKeyboardState;
         private MouseState previousMouseState;
-        private Texture2D fft, fft2;
+        private Texture2D firstIntroImage, secondIntroImage;
         private Texture2D logo;
         private Texture2D current;
         private float totalruntime;
@@ -32,8 +32,8 @@ namespace Virus.States
         {
             gameCtrl = manager;
             initialized = true;
-            fft = gameCtrl.Content.Load<Texture2D>("Textures\\Intro2");
-            fft2 = gameCtrl.Content.Load<Texture2D>("Textures\\Intro");
+            firstIntroImage = gameCtrl.Content.Load<Texture2D>("Textures\\Intro2");
+            secondIntroImage = gameCtrl.Content.Load<Texture2D>("Textures\\Intro");
             logo = gameCtrl.Content.Load<Texture2D>("Textures\\logo");
             gameCtrl.audio.loadSong("Music\\intro");
             totalruntime = 0;
@@ -84,11 +84,11 @@ namespace Virus.States
             if (totalruntime > 5000 && current == logo)
             {
                 gameCtrl.audio.play();
-                current = fft;
+                current = firstIntroImage;
             }
             if (totalruntime > 10000)
             {
-                current = fft2;
+                current = secondIntroImage;
             }
             
             signedIn = true;
@@ -117,8 +117,6 @@ namespace Virus.States
 
         public override void Draw(float deltatime)
         {
-            Rectangle rec = new Rectangle(0, 0, gameCtrl.graphics.GraphicsDevice.Viewport.Width, gameCtrl.graphics.GraphicsDevice.Viewport.Height);
-            
             gameCtrl.spriteBatch.Begin();
             // Drawn at the top-left corner without scaling.
             gameCtrl.spriteBatch.Draw(current, new Vector2(0, 0), Color.White);           

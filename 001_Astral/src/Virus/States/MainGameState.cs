@@ -40,7 +40,7 @@ namespace Virus.States
 
         //input control, could be moved to a separate class to handle all the input controls
         private PlayablePlanet hovering;
-        private PlayablePlanet attacking;
+        private PlayablePlanet target;
         private bool isHovering;
         private bool isAttacking;
         private bool isHoveringAttack;
@@ -155,9 +155,9 @@ namespace Virus.States
             {
                 isAttacking = false;
                 cursor.attacking = false;
-                if (attacking != null) attacking.hovered = false;
+                if (target != null) target.hovered = false;
                 isHoveringAttack = false;
-                attacking = null;
+                target = null;
             }
             // Selecting needs a fresh click or press, so a button held since the previous frame
             // does not start an attack.
@@ -172,15 +172,15 @@ namespace Virus.States
                 isAttacking = false;
                 cursor.attacking = false;
                 hovering.hovered = false;
-                attacking.hovered = false;
+                target.hovered = false;
                 isHoveringAttack = false;
                 isHovering = false;
 
-                attacks.Add(new Attack(gameCtrl, hovering, attacking));
-                attacking.isUnderAttack = true;
+                attacks.Add(new Attack(gameCtrl, hovering, target));
+                target.isUnderAttack = true;
 
                 hovering = null;
-                attacking = null;
+                target = null;
             }
 
             bufferTimer += deltaTime;
@@ -391,7 +391,7 @@ namespace Virus.States
                 {
                     planet.hovered = true;
                     isHoveringAttack = true;
-                    attacking = planet;
+                    target = planet;
                     hov = true;
                 }
                 else

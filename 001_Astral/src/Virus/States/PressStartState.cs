@@ -17,7 +17,7 @@ namespace Virus.States
 
         private Game1 gameCtrl;
 
-        private Texture2D fft;
+        private Texture2D pressStartImage;
 
         public Boolean loadingStarted;
         public float totalTime;
@@ -30,7 +30,7 @@ namespace Virus.States
 
             // Only the first successful Start or A press starts loading. The flag stops later
             // frames from loading again.
-            fft = gameCtrl.Content.Load<Texture2D>("Textures\\PressStart");
+            pressStartImage = gameCtrl.Content.Load<Texture2D>("Textures\\PressStart");
             loadingStarted = false;
 
             totalTime = 0;
@@ -90,7 +90,7 @@ namespace Virus.States
             Rectangle drawRec = new Rectangle(0, 0, gameCtrl.graphics.GraphicsDevice.Viewport.Width, gameCtrl.graphics.GraphicsDevice.Viewport.Height);
 
             gameCtrl.spriteBatch.Begin();
-            gameCtrl.spriteBatch.Draw(fft, drawRec, Color.White);
+            gameCtrl.spriteBatch.Draw(pressStartImage, drawRec, Color.White);
             gameCtrl.spriteBatch.End();
 
         }
