@@ -97,7 +97,6 @@ public class Program
     {
         bool isRedirect = false;
         AppActivationArguments args = AppInstance.GetCurrent().GetActivatedEventArgs();
-        ExtendedActivationKind kind = args.Kind;
         // Every launch uses the same key; only the first registers and becomes the main instance.
         AppInstance keyInstance = AppInstance.FindOrRegisterForKey("randomKey");
 

@@ -30,7 +30,7 @@ namespace Astral.WinUI.Mini
             // Each week row is 100 units tall, so 60 weeks give a 6000-unit canvas. The scroll
             // offsets in ScrollCalendarToToday and the 2000 default in the timer assume the same
             // 100 per week.
-            TotalHeight = core.MiniWeeks.Count * 100;
+            TotalHeight = core.MiniWeeks.Count * global::Astral.Core.Calendar.UI.Consts.UIConsts.MiniWeekRowHeight;
             vCanvasCtrl.Height = TotalHeight;
             dt = new Microsoft.UI.Xaml.DispatcherTimer { Interval = TimeSpan.FromMilliseconds(333) };
             dt.Tick += DispatcherTimer_Tick;
@@ -185,7 +185,7 @@ namespace Astral.WinUI.Mini
                 global::Astral.Data.Log.Logger.Log("ERROR: couldn't find today week");
             }
 
-            var scrollTo = 100 * weekDiff;
+            var scrollTo = global::Astral.Core.Calendar.UI.Consts.UIConsts.MiniWeekRowHeight * weekDiff;
             global::Astral.Data.Log.Logger.Log($"Scroll to:{scrollTo}");
             this.calScroller.ScrollTo(0, scrollTo, new global::Microsoft.UI.Xaml.Controls.ScrollingScrollOptions(global::Microsoft.UI.Xaml.Controls.ScrollingAnimationMode.Disabled));
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Astral.Core.Calendar.UI.Consts;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Core.GoogOAuth;
 using Astral.Core.Hubs;
@@ -17,7 +18,7 @@ namespace Astral.WinUI.Pages;
 
 public sealed partial class AdvancedPage : Page
 {
-    private string exampleTaskName = "BgSyncRunner";
+    private string syncTaskName = "BgSyncRunner";
 
     public AdvancedPage()
     {
@@ -51,15 +52,14 @@ public sealed partial class AdvancedPage : Page
         }
 
         // Aggregate throws on an empty sequence, so an empty list yields empty text instead.
-        var res = outputs.Count > 0 ? outputs.Aggregate((a, b) => a + "\r\n" + b) : "";
-        debugBox.Text = res;
+        debugBox.Text = outputs.Count > 0 ? outputs.Aggregate((a, b) => a + "\r\n" + b) : "";
     }
 
     private async void SetAllNotif_Click(object sender, RoutedEventArgs e)
     {
         var cached = AstrlHb.Inst.GCal.GetCachedEvents();
         // handle next 7 days only
-        DateTimeOffset endDate = DateTimeOffset.Now.AddDays(7);
+        DateTimeOffset endDate = DateTimeOffset.Now.AddDays(UIConsts.DaysAheadToSetNotifications);
         // Both bounds are exclusive, so events already started are skipped. At 9:00 Monday the
         // window ends 9:00 next Monday.
         var events = cached.Where(d => d.StartDateTime > DateTimeOffset.Now && d.StartDateTime < endDate).ToList();
@@ -79,8 +79,7 @@ public sealed partial class AdvancedPage : Page
             Reminders = new Event.RemindersData { UseDefault = false, Overrides = [new EventReminder { Method = "popup", Minutes = 0 }] }
         };
 
-        var ge = new EventCommon(google_event);
-        notif.GenEventReminderNotify(ge, false, null);
+        notif.GenEventReminderNotify(new EventCommon(google_event), false, null);
     }
 
     #region Handlers
@@ -88,7 +87,7 @@ public sealed partial class AdvancedPage : Page
     private async void RegisterButton_Click(object sender, RoutedEventArgs e)
     {
         // Unregister and the status text find the task by this Name.
-        var builder = new BackgroundTaskBuilder { Name = exampleTaskName, TaskEntryPoint = "BackgroundTasks.BgSyncRunner" };
+        var builder = new BackgroundTaskBuilder { Name = syncTaskName, TaskEntryPoint = UIConsts.BackgroundTaskEntryPoint };
         // Not one-shot: the task fires on every session connect until unregistered.
         builder.SetTrigger(new SystemTrigger(SystemTriggerType.SessionConnected, false));
         builder.Register();
@@ -100,7 +99,7 @@ public sealed partial class AdvancedPage : Page
     {
         // Passing true also cancels a running instance of the task.
         foreach (var item in BackgroundTaskRegistration.AllTasks)
-            if (item.Value.Name == exampleTaskName)
+            if (item.Value.Name == syncTaskName)
                 item.Value.Unregister(true);
 
         LoadTasks();
@@ -114,7 +113,7 @@ public sealed partial class AdvancedPage : Page
             return;
         }
 
-        InfoBGTask.Text = "Bg Task Registered: " + exampleTaskName;
+        InfoBGTask.Text = "Bg Task Registered: " + syncTaskName;
     }
 
     #endregion

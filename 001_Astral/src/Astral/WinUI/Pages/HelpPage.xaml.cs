@@ -29,7 +29,7 @@ public sealed partial class HelpPage : Page
 
     private async void Hyperlink_Click(Hyperlink sender, HyperlinkClickEventArgs args)
     {
-        var success = await Launcher.LaunchUriAsync(new Uri("ms-settings:lockscreen"));
+        await Launcher.LaunchUriAsync(new Uri("ms-settings:lockscreen"));
     }
 
     private void Logs_Toggled(object sender, RoutedEventArgs e)
