@@ -71,10 +71,7 @@ public class GCalClient : GBaseClient
         return (result, calendarList);
     }
 
-    /// <summary>
-    /// The tuple element is named calendarList but holds a single calendar's metadata.
-    /// </summary>
-    public async Task<(GCalClientResult res, Google.Apis.Calendar.v3.Data.Calendar? calendarList)> GetCalendar(GoogleAccount gAccount, string calId)
+    public async Task<(GCalClientResult res, Google.Apis.Calendar.v3.Data.Calendar? calendar)> GetCalendar(GoogleAccount gAccount, string calId)
     {
         var result = GCalClientResult.UnknownError;
         Google.Apis.Calendar.v3.Data.Calendar? calendar = null;

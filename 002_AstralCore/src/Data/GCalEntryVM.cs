@@ -24,7 +24,7 @@ namespace Astral.Core.Data
         public partial bool ShowCalendar { get; private set; }
         [ObservableProperty]
         [NotifyPropertyChangedFor(nameof(ColorFill))]
-        private string color = "#999";
+        private string color = GoogleColorHelper.DefaultGoogleCalColor;
 
         [ObservableProperty] private string name = "";
         [ObservableProperty] private string description = "";

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using Astral.Core.Calendar.UI.Consts;
 using Astral.Core.GoogOAuth;
 using Astral.Core.Popups;
 using Astral.Core.Storage;
@@ -67,7 +68,7 @@ public class GoogleAccountsHub
         {
             // Throttles the re-login prompt to once per 10 minutes per account. If it was last
             // shown at 9:00, a call at 9:08 returns false and a call at 9:11 returns true.
-            can = DateTimeOffset.Now.Subtract(lastShown).TotalMinutes > 10;
+            can = DateTimeOffset.Now.Subtract(lastShown).TotalMinutes > UIConsts.MinutesBetweenAccountFixDialog;
         }
 
         // The time is only recorded when the prompt is allowed, so suppressed calls don't push the

@@ -1,3 +1,4 @@
+using Astral.Core.Calendar.UI.Consts;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Data.Utils;
 using Google.Apis.Calendar.v3.Data;
@@ -177,7 +178,7 @@ namespace Astral.Core.Hubs
                 // event instead of querying again.
                 GetCurrentNotifSchedule();
 
-                DateTimeOffset endPeriod = DateTimeOffset.Now.AddDays(7);
+                DateTimeOffset endPeriod = DateTimeOffset.Now.AddDays(UIConsts.DaysAheadToSetNotifications);
 
                 // Only events starting within the next seven days are scheduled; anything later is
                 // left for a later call. A failure on one event is logged and the loop carries on.
@@ -260,23 +261,23 @@ namespace Astral.Core.Hubs
 
                 ToastButtonDismiss dismissBtn = new ToastButtonDismiss();
 
-                List<EventReminder> insetReminders;
+                List<EventReminder> remindersToSchedule;
 
                 if (!isSnooze)
                 {
-                    insetReminders = calEvent.AllNotifications.Where(r => r.Method == "popup").ToList();
+                    remindersToSchedule = calEvent.AllNotifications.Where(r => r.Method == "popup").ToList();
                 }
                 else
                 {
                     // if its a snooze we only want to show a single notification reminder
-                    insetReminders = new List<EventReminder>();
-                    insetReminders.Add(new EventReminder() { Minutes = 0, Method = "popup" }); ;
+                    remindersToSchedule = new List<EventReminder>();
+                    remindersToSchedule.Add(new EventReminder() { Minutes = 0, Method = "popup" }); ;
                 }
 
                 bool hasDesc = !string.IsNullOrEmpty(calEvent.EventDesc);
                 bool hasLoc = !string.IsNullOrEmpty(calEvent.Location);
 
-                foreach (EventReminder r in insetReminders)
+                foreach (EventReminder r in remindersToSchedule)
                 {
                     // The tag is "normal.15" or "issnooze.0": the tag filters in
                     // ClearAllNotifications and RemoveLocalEventNotifications keep the snoozes.

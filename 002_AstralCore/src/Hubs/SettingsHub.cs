@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Astral.Core.Calendar.UI;
+using Astral.Core.Calendar.UI.Consts;
 using Astral.Core.Data;
 using Astral.Core.Data.Events;
 using Astral.Core.GoogOAuth;
@@ -88,7 +89,7 @@ public partial class SettingsHub : ObservableObject
    [ObservableProperty]
    private float acrylicOpacity = 50;
    [ObservableProperty]
-   private string colorTheme = "#00B7C3";
+   private string colorTheme = UIConsts.DefaultColorTheme;
    [ObservableProperty]
    private bool closeMinimizesToSysTray = true;
    
@@ -376,5 +377,5 @@ public partial class SettingsHub : ObservableObject
    /// Falls back to the default colour when ColorTheme is null. ColorTheme raises no change notice
    /// for this property.
    /// </summary>
-   public Color ThemeColor => ColorHelper.ToColor(ColorTheme ?? "#00B7C3");
+   public Color ThemeColor => ColorHelper.ToColor(ColorTheme ?? UIConsts.DefaultColorTheme);
 }

@@ -28,8 +28,8 @@ namespace Astral.Core.Rendering
         /// 387 / 7 gives a 55 px DayWidth, leaving 2 px past the last column.
         /// RenderConsts.MiniDayWidth is derived from the same 387.
         /// </summary>
-        public override int WeekWidth { get; set; } = 387;
-        public override int WeekHeight { get; set; } = 100;
+        public override int WeekWidth { get; set; } = (int)UIConsts.MiniTrayWidth;
+        public override int WeekHeight { get; set; } = (int)UIConsts.MiniWeekRowHeight;
 
         /// <summary>
         /// The compact day and overflow text use these formats in place of the base class's.
@@ -225,8 +225,8 @@ namespace Astral.Core.Rendering
         {
             drawSession.DrawLine(1, baseYValue, WeekWidth - 1, baseYValue, lineColor, 2);
 
-            var colWidthX = WeekWidth / 7;
-            for (int i = 1; i <= 7; i++)
+            var colWidthX = WeekWidth / UIConsts.DaysInWeek;
+            for (int i = 1; i <= UIConsts.DaysInWeek; i++)
             {
                 // 5 px headroom for the weekday names
                 drawSession.DrawLine(colWidthX * i, baseYValue + 5, colWidthX * i, baseYValue + WeekHeight + 5, lineColor, 2);
@@ -259,19 +259,19 @@ namespace Astral.Core.Rendering
             {
                 var dayRect = new Rect(dateIndex * this.DayWidth, baseYValue, this.DayWidth, this.WeekHeight);
 
-                var dayTest = dateIndex == 0 || date.DateOnlyStart.Day == 1 ? date.MiniDayWithMonth : date.MiniDay;
+                var dayText = dateIndex == 0 || date.DateOnlyStart.Day == 1 ? date.MiniDayWithMonth : date.MiniDay;
                 var dtFormat = date.DateOnlyStart.Day == 1 ? this.BoldDateTextFormat : DateTextFormat;
 
                 var foundDate = checkForMouse && dayRect.Contains(this.MouseLocation);
-                var todayColor = date.DateOnlyStart.Day == 1 || foundDate ? this.DarkAccentColor : this.TextColor;
+                var dateTextColor = date.DateOnlyStart.Day == 1 || foundDate ? this.DarkAccentColor : this.TextColor;
 
                 if (foundDate)
                 {
                     this.CurrentDateHighlight = date.DateOnlyStart;
                 }
                 // The text sits 1 px from the column's left and 7 px below the row top.
-                var dateTextPoint = new Vector2(1 + (dateIndex * WeekWidth / 7), baseYValue + 7);
-                drawSession.DrawText(dayTest, dateTextPoint, todayColor, dtFormat);
+                var dateTextPoint = new Vector2(1 + (dateIndex * WeekWidth / UIConsts.DaysInWeek), baseYValue + 7);
+                drawSession.DrawText(dayText, dateTextPoint, dateTextColor, dtFormat);
 
                 // Today's outline takes precedence, so a selected date that is also today shows
                 // only the accent outline. A null SelectedDateHighlight never matches.
@@ -287,7 +287,7 @@ namespace Astral.Core.Rendering
                 if (date.HasOverflowEvents)
                 {
                     // The overflow text is centred in the column, 9 px above the row bottom.
-                    var moreTextPoint = new Vector2((dateIndex + .5f) * WeekWidth / 7, baseYValue + WeekHeight - 9);
+                    var moreTextPoint = new Vector2((dateIndex + .5f) * WeekWidth / UIConsts.DaysInWeek, baseYValue + WeekHeight - 9);
                     drawSession.DrawText(date.OverflowText, moreTextPoint, Colors.WhiteSmoke, this.OverflowTextFormat);
                 }
             }

@@ -1,4 +1,5 @@
 using Astral.Core.Calendar.UI;
+using Astral.Core.Calendar.UI.Consts;
 using Astral.Core.Calendar.UI.Events;
 using Astral.Core.Services;
 using Astral.Data.Log;
@@ -54,7 +55,7 @@ namespace Astral.Core.Rendering
         /// Floating-point division gives about 55.29 px. The compact grid's integer DayWidth for
         /// the same 387 px is 55.
         /// </summary>
-        public static double MiniDayWidth = 387 / 7.0d;
+        public static double MiniDayWidth = UIConsts.MiniTrayWidth / UIConsts.DaysInWeek;
     }
 
     public partial class MonthlyRenderer : IDisposable
@@ -127,7 +128,7 @@ namespace Astral.Core.Rendering
         /// Integer division drops the remainder. For example, 700 gives 100, but 387 gives 55,
         /// leaving 2 px past the last column.
         /// </summary>
-        public int DayWidth => WeekWidth / 7;
+        public int DayWidth => WeekWidth / UIConsts.DaysInWeek;
 
         public void SetMousePoint(Point mousePoint)
         {
@@ -278,7 +279,7 @@ namespace Astral.Core.Rendering
 
                     // The filter is a case-insensitive substring match on EventName. Events with a
                     // null EventName are hidden while filtering.
-                    foreach (CalendarEvent calE in week.SortedDateEvents.Cast<CalendarEvent>().Where(e => !this.IsFiltering || e.EventName?.Contains(this.FilterString, StringComparison.OrdinalIgnoreCase) == true))
+                    foreach (CalendarEvent calE in week.SortedDateEvents.Where(e => !this.IsFiltering || e.EventName?.Contains(this.FilterString, StringComparison.OrdinalIgnoreCase) == true))
                     {
                         Rect eventRect = calE.IsFullOrMultiDay ? new Rect(calE.XAxis, calE.YAxis + RenderConsts.EventContainerTopMargin, calE.MultiDayEventWidth, RenderConsts.EventHeight) :
                                                                 new Rect(calE.XAxis, calE.YAxis + RenderConsts.EventContainerTopMargin, calE.EventWidth, RenderConsts.EventHeight);
@@ -358,8 +359,8 @@ namespace Astral.Core.Rendering
         {
             drawSession.DrawLine(1, (float)baseYValue, WeekWidth - 1, baseYValue, lineColor, 2);
 
-            var colWidthX = WeekWidth / 7;
-            for (int i = 1; i <= 7; i++)
+            var colWidthX = WeekWidth / UIConsts.DaysInWeek;
+            for (int i = 1; i <= UIConsts.DaysInWeek; i++)
             {
                 // 5 px headroom for the weekday names
                 drawSession.DrawLine(colWidthX * i, baseYValue + 5, colWidthX * i, baseYValue + WeekHeight + 5, lineColor, 2);
@@ -398,11 +399,11 @@ namespace Astral.Core.Rendering
             {
                 var dayRect = new Rect(dateIndex * this.DayWidth, baseYValue, this.DayWidth, this.WeekHeight);
 
-                var dayTest = dateIndex == 0 ? date.DayWithMonth : date.Day;
+                var dayText = dateIndex == 0 ? date.DayWithMonth : date.Day;
                 var dtFormat = date.DateOnlyStart.Day == 1 ? this.hf : hd;
 
                 var foundDate = checkForMouse && dayRect.Contains(this.MouseLocation);
-                var todayColor = date.DateOnlyStart.Day == 1 || foundDate ? this.DarkAccentColor : this.TextColor;
+                var dateTextColor = date.DateOnlyStart.Day == 1 || foundDate ? this.DarkAccentColor : this.TextColor;
 
                 if (foundDate)
                 {
@@ -410,8 +411,8 @@ namespace Astral.Core.Rendering
                 }
                 // Multiplying before dividing can place text 1 px off the column lines. For
                 // example, with 387 and index 6 this gives 331, against 6 * 55 = 330.
-                var dateTextPoint = new Vector2(7 + (dateIndex * WeekWidth / 7), baseYValue + 13);
-                drawSession.DrawText(dayTest, dateTextPoint, todayColor, dtFormat);
+                var dateTextPoint = new Vector2(7 + (dateIndex * WeekWidth / UIConsts.DaysInWeek), baseYValue + 13);
+                drawSession.DrawText(dayText, dateTextPoint, dateTextColor, dtFormat);
 
                 if (date.IsToday)
                 {
@@ -422,7 +423,7 @@ namespace Astral.Core.Rendering
 
                 if (date.HasOverflowEvents)
                 {
-                    var moreTextPoint = new Vector2((dateIndex + .5f) * WeekWidth / 7, baseYValue + WeekHeight - 13);
+                    var moreTextPoint = new Vector2((dateIndex + .5f) * WeekWidth / UIConsts.DaysInWeek, baseYValue + WeekHeight - 13);
                     drawSession.DrawText(date.OverflowText, moreTextPoint, Colors.WhiteSmoke, this.he);
                 }
             }

@@ -87,7 +87,7 @@ namespace Astral.Core.Rendering
                 {
                     ds.Clear(Colors.Transparent);
                     bool foundHovering = false;
-                    foreach (CalendarEvent evt in week.SortedDateEvents.Cast<CalendarEvent>())
+                    foreach (CalendarEvent evt in week.SortedDateEvents)
                     {
                         Rect r = evt.IsFullOrMultiDay ? new Rect(evt.XAxis, evt.YAxis + RenderConsts.EventContainerTopMargin, evt.MultiDayEventWidth, RenderConsts.EventHeight) :
                             new Rect(evt.XAxis, evt.YAxis + RenderConsts.EventContainerTopMargin, evt.EventWidth, RenderConsts.EventHeight);
@@ -160,9 +160,9 @@ namespace Astral.Core.Rendering
             );
 
             // Integer division: 400 / 7 = 57, so the seventh line falls at 399, the right edge.
-            int gap = WeekWidth / 7;
+            int gap = WeekWidth / UIConsts.DaysInWeek;
 
-            for (int i = 1; i <= 7; i++)
+            for (int i = 1; i <= UIConsts.DaysInWeek; i++)
                 drawSession.DrawLine(
                     gap * i, baseYValue + 5,
                     gap * i, baseYValue + WeekHeight + 5,

@@ -1,3 +1,4 @@
+using Astral.Core.Calendar.UI.Consts;
 using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace Astral.Core.Calendar.UI;
@@ -11,7 +12,7 @@ public partial class CalendarDate : ObservableObject
         totalHeight = height;
         // Each of the seven columns is totalWidth / 7 wide, so a width of 700 at WeekIndex 3 gives
         // Left 300. This is recomputed only here, not when WeekIndex changes.
-        Left = totalWidth / 7 * WeekIndex;
+        Left = totalWidth / UIConsts.DaysInWeek * WeekIndex;
     }
 
     [ObservableProperty]
@@ -26,11 +27,11 @@ public partial class CalendarDate : ObservableObject
         get
         {
             // Four events fit in the cell, so six events show "+2" and four or fewer show nothing.
-            var overflow = EventCount - 4;
+            var overflow = EventCount - UIConsts.DayEventMaxRows;
             return overflow > 0 ? $"+{overflow}" : string.Empty;
         }
     }
-    public bool HasOverflowEvents => EventCount - 4 > 0;
+    public bool HasOverflowEvents => EventCount - UIConsts.DayEventMaxRows > 0;
 
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(HasOverflowEvents))]
@@ -71,8 +72,8 @@ public partial class CalendarDate : ObservableObject
     public string DayMonthBackground => DateStart.Month % 2 != 0 ? OddMonthBgColor : EvenMonthBgColor;
 
     public string DayWithMonth => System.DateTime.Now.DayOfYear == DateStart.DayOfYear && System.DateTime.Now.Year == DateStart.Year
-        ? $"{DateStart.ToString(totalWidth < 850 ? "MMM" : "MMMM")} {DateStart.Day} (Today)"
-        : $"{DateStart.ToString(totalWidth < 850 ? "MMM" : "MMMM")} {DateStart.Day}";
+        ? $"{DateStart.ToString(totalWidth < UIConsts.CalDayTextBreakThreshold ? "MMM" : "MMMM")} {DateStart.Day} (Today)"
+        : $"{DateStart.ToString(totalWidth < UIConsts.CalDayTextBreakThreshold ? "MMM" : "MMMM")} {DateStart.Day}";
 
     public string MiniDayWithMonth => $"{DateStart.Day}/{DateStart.ToString("MMM")}";
     public string MiniDay => $"{DateStart.Day}";
@@ -83,8 +84,8 @@ public partial class CalendarDate : ObservableObject
     /// </summary>
     public string Day => DateStart.Day == 1 || ShowMonth
     ? DateStart.Month == 1
-                ? $"{DateStart.ToString(totalWidth < 850 ? "MMM" : "MMMM")} {DateStart.Day}, {DateStart.ToString(totalWidth < 600 ? "yy" : "yyyy")}"
-                : $"{DateStart.ToString(totalWidth < 850 ? "MMM" : "MMMM")} {DateStart.Day}"
+                ? $"{DateStart.ToString(totalWidth < UIConsts.CalDayTextBreakThreshold ? "MMM" : "MMMM")} {DateStart.Day}, {DateStart.ToString(totalWidth < UIConsts.CalDayTextBreakThresholdMini ? "yy" : "yyyy")}"
+                : $"{DateStart.ToString(totalWidth < UIConsts.CalDayTextBreakThreshold ? "MMM" : "MMMM")} {DateStart.Day}"
         : System.DateTime.Now.DayOfYear == DateStart.DayOfYear && System.DateTime.Now.Year == DateStart.Year
             ? $"{DateStart.Day} (Today)"
             : $"{DateStart.Day}";

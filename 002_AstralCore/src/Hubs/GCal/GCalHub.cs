@@ -144,17 +144,17 @@ public class GCalHub : IGCalHub
                                  c.Id.Contains("addressbook#contacts") == false))
                     {
                         var tcal = calList.FirstOrDefault(c => c.Id == cal.Id && c.GAccountId == gAccountId);
-                        var storedCal = true;
+                        var visible = true;
                         if (tcal != null)
                         {
                             // Keeps the user's visibility choice across refreshes. A calendar seen
                             // for the first time defaults to visible.
-                            storedCal = tcal.Visible;
+                            visible = tcal.Visible;
                         }
 
                         // orderIndex follows the order of the server's list after filtering, so
                         // display order matches the service.
-                        var calVm = new SavedCalendarEntry(cal, orderIndex++, storedCal, gAccountId);
+                        var calVm = new SavedCalendarEntry(cal, orderIndex++, visible, gAccountId);
                         // Only the first primary calendar in the list is used for the email and
                         // colour defaults below.
                         if (primaryCal == null)
@@ -170,7 +170,7 @@ public class GCalHub : IGCalHub
                         // another lookup. Unknown colours fall back to grey.
                         cachedColorDict[calVm.DictId] =
                             GoogleColorHelper.CalendarColorDict[calVm.Color]?.Modern ??
-                            "#999";
+                            GoogleColorHelper.DefaultGoogleCalColor;
                     }
 
                     var savedData = false;
@@ -197,7 +197,7 @@ public class GCalHub : IGCalHub
                     if (string.IsNullOrEmpty(gAccount.CalColor) && primaryCal != null)
                     {
                         gAccount.CalColor = GoogleColorHelper.CalendarColorDict[primaryCal.Color]?.Modern ??
-                                            "#999";
+                                            GoogleColorHelper.DefaultGoogleCalColor;
                         savedData = true;
                     }
 
@@ -259,10 +259,10 @@ public class GCalHub : IGCalHub
         var foundColor = cachedColorDict.TryGetValue(calDictId, out var color);
 
         // Grey is the shared fallback colour, matching the one used when building the cache.
-        return foundColor ? color : "#999";
+        return foundColor ? color : GoogleColorHelper.DefaultGoogleCalColor;
     }
 
-    public async Task<(CalendarOpsResult success, Colors? colors)> GetColors(Guid gAccountId)
+    public async Task<(CalendarOpsResult status, Colors? colors)> GetColors(Guid gAccountId)
     {
         var result = CalendarOpsResult.UnknownError;
         Colors? col = null;
@@ -359,8 +359,7 @@ public class GCalHub : IGCalHub
         // Returns the live cached list, not a copy, so changes by the caller affect the cache.
         if (cachedEventsDictionary?.ContainsKey(dictCalId) == true)
         {
-            var pastEvents = cachedEventsDictionary[dictCalId];
-            return pastEvents;
+            return cachedEventsDictionary[dictCalId];
         }
 
         // A new empty list for unknown calendars. It isn't stored, so adding to it doesn't touch
@@ -382,8 +381,7 @@ public class GCalHub : IGCalHub
 
     public async Task<List<GoogleEvent>> GetCachedEvents(string dictCalId)
     {
-        var events = await getEventsCache(dictCalId);
-        return events;
+        return await getEventsCache(dictCalId);
     }
 
     public async Task<List<CalendarEvent>> GetCachedEvents(List<GCalEntryVM> calendars, DateTimeOffset startDt,
@@ -568,10 +566,10 @@ public class GCalHub : IGCalHub
     {
         var updated = false;
         //replace existing local cached event
-        var calId = CalendarHelpers.GetDictCalId(updatedEvent.GAccountId, updatedEvent.CalId);
+        var dictCalId = CalendarHelpers.GetDictCalId(updatedEvent.GAccountId, updatedEvent.CalId);
         // Updates only calendars already cached. For an unknown calendar nothing is stored and
         // false is returned.
-        if (cachedEventsDictionary.TryGetValue(calId, out var eventList))
+        if (cachedEventsDictionary.TryGetValue(dictCalId, out var eventList))
         {
             var oldEvent = eventList.FirstOrDefault(e => e.Id == updatedEvent.Id);
             if (oldEvent != null)
@@ -666,24 +664,18 @@ public class GCalHub : IGCalHub
 
         // oldUpdatedEvents holds the replaced or cancelled cached copies, which callers can use to
         // remove stale UI items.
-        var ret = new GetEventsReturnModel(eventsResultStatus, list, updatedEventsIds,
-            (oldUpdatedEvents), calColor);
-
-        return ret;
+        return new GetEventsReturnModel(eventsResultStatus, list, updatedEventsIds,
+            oldUpdatedEvents, calColor);
     }
 
     public SavedCalendarEntry? GetCachedCalendar(Guid gAccountId, string calId)
     {
-        var cal = calList.FirstOrDefault(c => c.GAccountId == gAccountId && c.Id == calId);
-
-        return cal;
+        return calList.FirstOrDefault(c => c.GAccountId == gAccountId && c.Id == calId);
     }
 
     public List<SavedCalendarEntry> GetCachedCalendarList(Guid gAccountId)
     {
-        var calendars = calList.Where(c => c.GAccountId == gAccountId).ToList();
-
-        return calendars;
+        return calList.Where(c => c.GAccountId == gAccountId).ToList();
     }
 
     public async Task RemoveAccount(Guid acctIdToRemove)

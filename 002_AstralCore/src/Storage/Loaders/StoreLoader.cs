@@ -45,9 +45,7 @@ namespace Astral.Core.Storage.Loaders
             var generic = typeof(T);
             if (generic.IsGenericType)
             {
-                var prefStrong = generic.GenericTypeArguments.FirstOrDefault();
-
-                return prefStrong.Name;
+                return generic.GenericTypeArguments.FirstOrDefault().Name;
             }
 
             return generic.Name;

@@ -102,14 +102,12 @@ public partial class RecurringEditModel : ObservableObject
 
     public bool HasExDate()
     {
-        var exdate = ExDate;
-        return !string.IsNullOrEmpty(exdate);
+        return !string.IsNullOrEmpty(ExDate);
     }
 
     public bool HasRRule()
     {
-        var exdate = RRule;
-        return !string.IsNullOrEmpty(exdate);
+        return !string.IsNullOrEmpty(RRule);
     }
 
     /// <summary>

@@ -131,8 +131,7 @@ namespace Astral.Core.Calendar.UI.Events
                 }
                 else
                 {
-                    var me = Attendees.Any(a => a.IsSelf && a.IsOrganizer);
-                    return me;
+                    return Attendees.Any(a => a.IsSelf && a.IsOrganizer);
                 }
             }
         }
@@ -690,7 +689,7 @@ namespace Astral.Core.Calendar.UI.Events
                     }
                     else
                     {
-                        calColor = "#999";
+                        calColor = GoogleColorHelper.DefaultGoogleCalColor;
                     }
                 }
                 return calColor;
