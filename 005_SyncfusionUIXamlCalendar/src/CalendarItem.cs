@@ -212,8 +212,8 @@ namespace Syncfusion.UI.Xaml.Calendar
                     {
                         // With Filled highlight, today shows its outline variant, and otherwise
                         // the plain Today state. The same mapping is used in UpdateDateInfo.
-                        var blackout = this.context != null && this.context.SelectionHighlightMode == SelectionHighlightMode.Filled;
-                        VisualStateManager.GoToState(this, blackout ? "TodayOutline" : "Today", false);
+                        var isFilled = this.context != null && this.context.SelectionHighlightMode == SelectionHighlightMode.Filled;
+                        VisualStateManager.GoToState(this, isFilled ? "TodayOutline" : "Today", false);
                     }
 
                     // The geometry is rebuilt because both properties affect the shape of the
@@ -295,21 +295,21 @@ namespace Syncfusion.UI.Xaml.Calendar
             if (this.selectedPath != null)
             {
                 this.selectedPath.Data = null;
-                ((FrameworkElement)this.selectedPath).DataContext = null;
+                this.selectedPath.DataContext = null;
                 this.selectedPath = null;
             }
 
             if (this.innerPath != null)
             {
                 this.innerPath.Data = null;
-                ((FrameworkElement)this.innerPath).DataContext = null;
+                this.innerPath.DataContext = null;
                 this.innerPath = null;
             }
 
             if (this.rangePath != null)
             {
                 this.rangePath.Data = null;
-                ((FrameworkElement)this.rangePath).DataContext = null;
+                this.rangePath.DataContext = null;
                 this.rangePath = null;
             }
 
@@ -467,8 +467,8 @@ namespace Syncfusion.UI.Xaml.Calendar
             }
             else if (info.Contains(CalendarDateInfo.Today))
             {
-                var isOutline = this.context?.SelectionHighlightMode == SelectionHighlightMode.Filled;
-                VisualStateManager.GoToState(this, isOutline ? "TodayOutline" : "Today", false);
+                var isFilled = this.context?.SelectionHighlightMode == SelectionHighlightMode.Filled;
+                VisualStateManager.GoToState(this, isFilled ? "TodayOutline" : "Today", false);
             }
             else if (this.context != null && info.Contains(CalendarDateInfo.OutOfScope))
                 this.UpdateOutOfScopeCalendarItem(this.context.OutOfScopeVisibility);
@@ -494,7 +494,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 this.UpdateShape(this.calendar.SelectionShape);
             }
 
-            //UWP-45597 : Since this method is also called on pointer exited. Re-enable visibility when datainfo changes
+            //Since this method is also called on pointer exited. Re-enable visibility when datainfo changes
             this.Visibility = Visibility.Visible;
 
             // Hidden out-of-scope days collapse even when selected, so the selection state is
@@ -560,7 +560,7 @@ namespace Syncfusion.UI.Xaml.Calendar
             if (this.context != null)
             {
                 this.UpdateShape(this.context.SelectionShape);
-                //EM-79256 When changing the BorderThickness or Cornerradius, selection state should be updated.
+                //When changing the BorderThickness or Cornerradius, selection state should be updated.
                 if (this.calendar?.SelectionMode == CalendarSelectionMode.Range)
                     this.UpdateRangeSelection(this.context.SelectionHighlightMode);
             }
@@ -601,8 +601,7 @@ namespace Syncfusion.UI.Xaml.Calendar
             // A Start cell's strip spans the whole item width so it meets the next cell; an End
             // cell spans its own inner width plus the stroke thickness so the strip overlaps the
             // selection outline instead of leaving a gap.
-            var borderLength = (state == RangeSelectionState.Start) ? this.calendar.GetActiveNavigator().GetView().ItemWidth : this.GetWidth() + this.selectedPath.StrokeThickness;
-            var width = borderLength;
+            var width = (state == RangeSelectionState.Start) ? this.calendar.GetActiveNavigator().GetView().ItemWidth : this.GetWidth() + this.selectedPath.StrokeThickness;
             var height = this.GetHeight();
 
             // A negative size throws in a Rect, so a cell whose margins and borders exceed the

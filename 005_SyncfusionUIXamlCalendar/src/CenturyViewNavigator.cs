@@ -91,13 +91,11 @@ namespace Syncfusion.UI.Xaml.Calendar
                case VirtualKey.Down:
                     // Arrow keys move by whole decades: one cell is 10 years, so a cell count of 3
                     // moves 30 years.
-                    DateTimeOffset newDate = AddYears(current, cellCount * 10, out _, false, false);
-                    return newDate;
+                    return AddYears(current, cellCount * 10, out _, false, false);
                 case VirtualKey.PageUp:
                 case VirtualKey.PageDown:
                     // Page keys move by whole centuries, 100 years per cell-count step.
-                    newDate = AddYears(current, cellCount * 100, out _, false, false);
-                    return newDate;
+                    return AddYears(current, cellCount * 100, out _, false, false);
                 case VirtualKey.Home:
                 case VirtualKey.End:
                     int i = this.NavigatorState.SysCalendar.GetYear(current.Date);
@@ -105,8 +103,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                     // year 2047, start is 2000, Home adds -47 and End adds 2090 - 2047 = 43.
                     int start = (i / 100) * 100;
                     i = key == VirtualKey.Home ? start - i : start + 90 - i;
-                    newDate = AddYears(current, i, out _, false, false);
-                    return newDate;
+                    return AddYears(current, i, out _, false, false);
             }
 
             return null;

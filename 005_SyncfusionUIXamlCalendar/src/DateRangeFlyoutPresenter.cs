@@ -353,8 +353,8 @@ namespace Syncfusion.UI.Xaml.Calendar
                     {
                         if (MaxDatesCountInRange.HasValue || MinDatesCountInRange > 0)
                         {
-                            var isBeyondWorkLimit = CanSelect(e.ItemInfo.Date.Date);
-                            if (isBeyondWorkLimit)
+                            var isOutsideCountLimits = IsOutsideCountLimits(e.ItemInfo.Date.Date);
+                            if (isOutsideCountLimits)
                             {
                                 e.ItemInfo.Add(CalendarDateInfo.Disabled);
                             }
@@ -414,7 +414,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                         itemInfo.IsBlackout = true;
                         item.IsHitTestVisible = false;
                     }
-                    else if (SelectedRange is not null && SelectedRange.StartDate.HasValue && !SelectedRange.EndDate.HasValue ? CanSelect(itemInfoValue) : false)
+                    else if (SelectedRange is not null && SelectedRange.StartDate.HasValue && !SelectedRange.EndDate.HasValue ? IsOutsideCountLimits(itemInfoValue) : false)
                     {
                         itemInfo.Add(CalendarDateInfo.Disabled);
                         item.IsEnabled = false;
@@ -440,7 +440,7 @@ namespace Syncfusion.UI.Xaml.Calendar
         /// </summary>
         /// <param name="date">The value of date to be validated for selection.</param>
         /// <returns><see langword="true"/> if the current date is disabled for selection, otherwise <see langword="false"/>.</returns>
-        private bool CanSelect(DateTime date)
+        private bool IsOutsideCountLimits(DateTime date)
         {
             // True means the date is disabled. For example, with a start of 10 March and a maximum
             // of 3, dates after 13 March or before 7 March are disabled; with a minimum of 2, 9 to

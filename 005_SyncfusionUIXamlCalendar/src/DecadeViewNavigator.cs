@@ -130,9 +130,9 @@ namespace Syncfusion.UI.Xaml.Calendar
                 return string.Empty;
 
             var sysCalendar = this.NavigatorState.SysCalendar;
-            var endYear = sysCalendar.GetYear(this.NavigatorState.FocusedOrigin.Date);
-            var firstYear = ((endYear / 10) * 10) + 9;
-            var value = firstYear - endYear;
+            var focusedYear = sysCalendar.GetYear(this.NavigatorState.FocusedOrigin.Date);
+            var decadeLastYear = ((focusedYear / 10) * 10) + 9;
+            var value = decadeLastYear - focusedYear;
             var lastYear = this.AddYears(this.NavigatorState.FocusedOrigin, value, out _, systemLimit: true);
             return this.NavigatorState.GetLocalizedText(this.NavigatorState.FocusedOrigin, CalendarItemType.Year) + " - "
                + this.NavigatorState.GetLocalizedText(lastYear, CalendarItemType.Year);
@@ -189,9 +189,9 @@ namespace Syncfusion.UI.Xaml.Calendar
         protected internal override void ScrollToView(DateTimeOffset offset)
         {
             var sourceOffset = offset;
-            var young = this.GetYear(offset) / 10 * 10;
-            young = this.GetYear(offset) - young;
-            this.NavigatorState.FocusedOrigin = this.AddYears(offset, -young, out _, systemLimit: true);
+            var yearInDecade = this.GetYear(offset) / 10 * 10;
+            yearInDecade = this.GetYear(offset) - yearInDecade;
+            this.NavigatorState.FocusedOrigin = this.AddYears(offset, -yearInDecade, out _, systemLimit: true);
             var value = this.GetYear(this.NavigatorState.FocusedOrigin) - 1;
             if (this.decadeView != null)
             {
@@ -302,8 +302,8 @@ namespace Syncfusion.UI.Xaml.Calendar
 
                 //Fill the last blank years required to fill the remaining cells of the view.
                 int count = (this.decadeView.ColumnCount * (this.decadeView.RowCount + 1)) - this.NavigatorState.InitialBlankCount;
-                this.AddYears(this.NavigatorState.Origin, count, out int addedYears, minMaxFilter: true);
-                this.NavigatorState.LastBlankCount = addedYears;
+                this.AddYears(this.NavigatorState.Origin, count, out int unaddedYears, minMaxFilter: true);
+                this.NavigatorState.LastBlankCount = unaddedYears;
             }
         }
     }

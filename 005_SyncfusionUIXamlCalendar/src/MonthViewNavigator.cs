@@ -228,17 +228,17 @@ namespace Syncfusion.UI.Xaml.Calendar
                 this.NavigatorState.FocusedOrigin = offset = this.AddDays(offset, -offsetDay, out failedCount);
                 // This is how many cells precede the 1st in its row. It can go negative when the
                 // week starts later than the 1st's weekday, and that case is wrapped below.
-                var firstDayOfWeek = (int)offset.DayOfWeek - (int)this.NavigatorState.GetFirstDayOfWeek();
-                if (firstDayOfWeek < 0 && this.monthView != null)
+                var leadingCellCount = (int)offset.DayOfWeek - (int)this.NavigatorState.GetFirstDayOfWeek();
+                if (leadingCellCount < 0 && this.monthView != null)
                 {
                     // This wraps the negative gap by one row. For example, with a first day of
                     // Monday and the 1st on Sunday, 0 - 1 = -1, which becomes 6 with seven
                     // columns.
-                    firstDayOfWeek = firstDayOfWeek + this.monthView.ColumnCount;
+                    leadingCellCount = leadingCellCount + this.monthView.ColumnCount;
                 }
                 // Origin is the top-left cell, which may fall in the previous month. It is
                 // FocusedOrigin moved back by the leading-cell count.
-                this.NavigatorState.Origin = this.AddDays(this.NavigatorState.FocusedOrigin, -firstDayOfWeek, out failedCount);
+                this.NavigatorState.Origin = this.AddDays(this.NavigatorState.FocusedOrigin, -leadingCellCount, out failedCount);
                 // Views of five rows or fewer cannot always show a whole month, so the origin is
                 // adjusted again from the requested date.
                 if (this.monthView != null && this.monthView.RowCount <= 5)
@@ -338,8 +338,8 @@ namespace Syncfusion.UI.Xaml.Calendar
                 // This counts the cells from the origin past the last row, allowing one extra row,
                 // minus the leading blanks. The number of days the add could not reach becomes the
                 // trailing blank count.
-                var lastDayOfWeek = this.monthView.ColumnCount * (this.monthView.RowCount + 1) - this.NavigatorState.InitialBlankCount;
-                this.AddDays(this.NavigatorState.Origin, lastDayOfWeek, out failedCount, true);
+                var cellCount = this.monthView.ColumnCount * (this.monthView.RowCount + 1) - this.NavigatorState.InitialBlankCount;
+                this.AddDays(this.NavigatorState.Origin, cellCount, out failedCount, true);
                 // With the limit flag set, failedCount reports the days that fall beyond the
                 // allowed range. Those days are shown as blanks.
                 this.NavigatorState.LastBlankCount = failedCount;

@@ -35,15 +35,15 @@ namespace Syncfusion.UI.Xaml.Calendar
                 return;
             }
 
-            int count, daysCount, rowCount;
+            int count, daysCount, cellCount;
             DateTimeOffset dateOffset;
-            int successCount;
+            int failedCount;
             // A negative Delta scrolls forward. When the last cell of a full view would already
             // reach the maximum date, the scroll is cancelled.
             if (NavigatorState.Delta < 0)
             {
-                rowCount = GetView().ColumnCount * GetView().RowCount;
-                dateOffset = AddCell(NavigatorState.Origin, rowCount, out successCount);
+                cellCount = GetView().ColumnCount * GetView().RowCount;
+                dateOffset = AddCell(NavigatorState.Origin, cellCount, out failedCount);
                 if (dateOffset.IsGreaterThanOrEqualTo(GetMaxDate(false).Date))
                 {
                     NavigatorState.Delta = 0;
@@ -77,15 +77,15 @@ namespace Syncfusion.UI.Xaml.Calendar
 
             if (count != 0)
             {
-                offset = AddCell(offset, daysCount, out successCount);
+                offset = AddCell(offset, daysCount, out failedCount);
                 // A zero failure count means the full move fitted. The origin is then realigned to
                 // the min and max range and shifted back over any leading blank cells.
-                if (successCount == 0)
+                if (failedCount == 0)
                 {
                     FixOriginForMinMaxRange();
                     if (NavigatorState.InitialBlankCount != 0)
                     {
-                        offset = AddCell(offset, -NavigatorState.InitialBlankCount, out rowCount);
+                        offset = AddCell(offset, -NavigatorState.InitialBlankCount, out cellCount);
                     }
                 }
             }
@@ -124,7 +124,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                     // failed is the number of years that could not be applied. For example, with
                     // delta 5 and diff 3, failed is 2 (or 1 when minMaxFilter counts the max year
                     // itself).
-                    failed = (int)delta - (diff + (minMaxFilter ? 1 : 0));
+                    failed = delta - (diff + (minMaxFilter ? 1 : 0));
                 }
             }
             else
@@ -169,7 +169,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 else
                 {
                     offset = maxDate;
-                    failed = (int)delta - (diff + (minMaxFilter ? 1 : 0));
+                    failed = delta - (diff + (minMaxFilter ? 1 : 0));
                 }
             }
             else
@@ -187,7 +187,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                     offset = minDate;
                     // delta is negative here, so this value is negative, unlike the positive
                     // shortfall returned by AddYears.
-                    failed = (int)delta - diff;
+                    failed = delta - diff;
                 }
             }
 
@@ -214,7 +214,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 else
                 {
                     offset = maxDate;
-                    failed = (int)delta - (diff + (minMaxFilter ? 1 : 0));
+                    failed = delta - (diff + (minMaxFilter ? 1 : 0));
                 }
             }
             else
@@ -228,7 +228,7 @@ namespace Syncfusion.UI.Xaml.Calendar
                 else
                 {
                     offset = minDate;
-                    failed = (int)delta - diff;
+                    failed = delta - diff;
                 }
             }
 
@@ -428,7 +428,7 @@ namespace Syncfusion.UI.Xaml.Calendar
             else if (NavigatorState?.Calendar?.SelectionMode == CalendarSelectionMode.Range)
             {
                 DateTimeOffsetRange range = NavigatorState.Calendar.SelectedRange;
-                if (range != null && ((DateTimeOffsetRange)range).HasRange())
+                if (range != null && range.HasRange())
                 {
                     if (IsBlackOutDate(range.StartDate) || IsBlackOutDate(range.EndDate))
                         throw new ArgumentOutOfRangeException(blackoutDateExceptionForSelectedDates);
@@ -822,10 +822,10 @@ namespace Syncfusion.UI.Xaml.Calendar
                 {
                     if (NavigatorState?.Calendar != null)
                     {
-                        var isMonthMode = NavigatorState?.Calendar as SfCalendar;
-                        if(isMonthMode != null && isMonthMode.DisplayMode == CalendarDisplayMode.Month)
+                        var calendar = NavigatorState?.Calendar;
+                        if(calendar != null && calendar.DisplayMode == CalendarDisplayMode.Month)
                         {
-                            switch(isMonthMode.SelectionMode)
+                            switch(calendar.SelectionMode)
                             {
                                 case CalendarSelectionMode.Single : throw new ArgumentOutOfRangeException(blackoutDateExceptionMessage);
                                 case CalendarSelectionMode.Multiple: throw new ArgumentOutOfRangeException(blackoutDateExceptionForSelectedDates);

@@ -539,12 +539,10 @@ namespace Syncfusion.UI.Xaml.Calendar
         {
             // Compares the old and new values as nullable DateTimeOffset. If they are equal,
             // nothing happens: no SelectedDateChanging, no write and no SelectedDateChanged.
-            var previous = oldValue;
-            var current = newValue;
             // Every internal change of the date should go through this method so that
             // SelectedDateChanging can veto it. The exceptions are the clear paths, which call
             // SetValue directly.
-            if (previous == current)
+            if (oldValue == newValue)
                 return;
             // SelectedDateChanging is raised before the null check below. Handlers can therefore
             // be told about a change to null that never gets applied when AllowNull is false.
@@ -716,8 +714,8 @@ namespace Syncfusion.UI.Xaml.Calendar
 
         private static void OnSelectedDateChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            SfCalendarDatePicker timePicker = sender as SfCalendarDatePicker;
-            if (timePicker != null)
+            SfCalendarDatePicker datePicker = sender as SfCalendarDatePicker;
+            if (datePicker != null)
             {
                 // Both values are read as nullable, so a change to or from null arrives here as
                 // null rather than failing the cast.
@@ -725,74 +723,74 @@ namespace Syncfusion.UI.Xaml.Calendar
                 var current = args.NewValue as DateTimeOffset?;
                 // Kept so that UpdatePreviousValue can restore this date after the box has been
                 // emptied.
-                timePicker.previousValue = previous;
+                datePicker.previousValue = previous;
                 // This throws ArgumentOutOfRangeException when the new date is in BlackoutDates.
                 // The property has already been stored by then, so the exception reaches whoever
                 // set SelectedDate.
-                timePicker.IsBlackOutDate(current, true);
+                datePicker.IsBlackOutDate(current, true);
                 // This may clamp the date into MinDate..MaxDate or into the calendar's supported
                 // range. That re-enters this callback with the clamped value before the rest of
                 // this call runs.
-                timePicker.ValidateMinMax();
+                datePicker.ValidateMinMax();
                 // Rewrites the mask text in DisplayDateFormat. When the value is null, it also
                 // applies the AllowNull rule: it clears the text, or it substitutes the current
                 // date.
-                timePicker.FormatValue(current);
-                timePicker.UpdateValues();
-                if (timePicker.SelectedDateChanged != null)
+                datePicker.FormatValue(current);
+                datePicker.UpdateValues();
+                if (datePicker.SelectedDateChanged != null)
                 {
                     // SelectedDateChanged is raised only for a real change, with the old and new
                     // values of this call. A nested clamping call raises its own event first.
                     if (previous != current)
                     {
                         SelectedDateChangedEventArgs eventargs = new SelectedDateChangedEventArgs(previous, current);
-                        timePicker.SelectedDateChanged(sender, eventargs);
+                        datePicker.SelectedDateChanged(sender, eventargs);
                     }
                 }
                 // The display text is refreshed only for a non-null date. For null, the empty text
                 // set by FormatValue is left in place.
-                if (timePicker.SelectedDate != null)
+                if (datePicker.SelectedDate != null)
                 {
-                    timePicker.DateTimeHandlerValue.UpdateDisplayText();
+                    datePicker.DateTimeHandlerValue.UpdateDisplayText();
                 }
                 // Notifies UI Automation listeners, which is separate from the public event.
-                timePicker.RaiseSelectedDateChangedEvent(current);
+                datePicker.RaiseSelectedDateChangedEvent(current);
                 // The calendar exists only after the drop-down has opened once. Until then, it
                 // picks up the date in UpdateCalendarProperties.
-                if (timePicker.sfCalendar != null)
+                if (datePicker.sfCalendar != null)
                 {
-                    timePicker.sfCalendar.SelectedDate = current;
+                    datePicker.sfCalendar.SelectedDate = current;
                 }
             }
         }
 
         private static void OnMinMaxDateChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            SfCalendarDatePicker timePicker = sender as SfCalendarDatePicker;
-            if (timePicker != null)
+            SfCalendarDatePicker datePicker = sender as SfCalendarDatePicker;
+            if (datePicker != null)
             {
                 // The new MinDate or MaxDate is itself checked against BlackoutDates. A bound that
                 // is a blacked-out day throws ArgumentOutOfRangeException.
-                timePicker.IsBlackOutDate((DateTimeOffset?)args.NewValue, true);
+                datePicker.IsBlackOutDate((DateTimeOffset?)args.NewValue, true);
                 if (args.Property == SfCalendarDatePicker.MaxDateProperty)
                 {
                     // Only the date parts are compared. If MaxDate is moved below MinDate, MinDate
                     // is pulled down to match. For example, with MinDate 2030-01-01, setting
                     // MaxDate to 2020-06-01 makes both 2020-06-01. This assignment re-enters the
                     // callback for MinDate.
-                    if (timePicker.MaxDate.Date < timePicker.MinDate.Date)
-                        timePicker.MinDate = timePicker.MaxDate;
+                    if (datePicker.MaxDate.Date < datePicker.MinDate.Date)
+                        datePicker.MinDate = datePicker.MaxDate;
                 }
                 if (args.Property == SfCalendarDatePicker.MinDateProperty)
                 {
                     // Mirror rule: a MinDate set past MaxDate drags MaxDate up to it, so the range
                     // never ends up inverted.
-                    if (timePicker.MinDate.Date > timePicker.MaxDate.Date)
-                        timePicker.MaxDate = timePicker.MinDate;
+                    if (datePicker.MinDate.Date > datePicker.MaxDate.Date)
+                        datePicker.MaxDate = datePicker.MinDate;
                 }
                 // After the bounds move, the selected date is re-clamped so it stays inside them.
-                timePicker.ValidateMinMax();
-                timePicker.UpdateValues();
+                datePicker.ValidateMinMax();
+                datePicker.UpdateValues();
             }
         }
 
@@ -907,8 +905,8 @@ namespace Syncfusion.UI.Xaml.Calendar
             {
                 // Typing into the mask is allowed only for the Gregorian calendar. Other calendars
                 // make the box read-only, so dates come only from the drop-down.
-                var isReadOnly = this.CalendarIdentifier == CalendarIdentifiers.Gregorian;
-                this.MaskTextBox.IsReadOnly = !isReadOnly;
+                var isGregorian = this.CalendarIdentifier == CalendarIdentifiers.Gregorian;
+                this.MaskTextBox.IsReadOnly = !isGregorian;
             }
             this.UpdateFlowDirection(calendar);
             //Info : Adding this code to prevent crash while switching from hebrew to hijri calendar
@@ -994,8 +992,8 @@ namespace Syncfusion.UI.Xaml.Calendar
             {
                 // The box is editable in every EditMode except None. This does not look at the
                 // calendar identifier.
-                var isReadOnly = datePicker.EditMode != DateTimeEditMode.None;
-                datePicker.MaskTextBox.IsReadOnly = !isReadOnly;
+                var isEditable = datePicker.EditMode != DateTimeEditMode.None;
+                datePicker.MaskTextBox.IsReadOnly = !isEditable;
                 datePicker.UpdateValues();
             }
         }
@@ -1234,10 +1232,10 @@ namespace Syncfusion.UI.Xaml.Calendar
             if (this.MaskTextBox != null)
             {
                 this.MaskTextBox.PlaceholderText = this.PlaceholderText;
-                var isReadOnly = this.CalendarIdentifier == CalendarIdentifiers.Gregorian;
+                var isGregorian = this.CalendarIdentifier == CalendarIdentifiers.Gregorian;
                 // The box is editable only when EditMode is not None and the calendar is
                 // Gregorian.
-                var isEditableTextBox = this.EditMode != DateTimeEditMode.None && isReadOnly;
+                var isEditableTextBox = this.EditMode != DateTimeEditMode.None && isGregorian;
                 this.MaskTextBox.IsReadOnly = !isEditableTextBox;
                 // Formatting comes before HookEvents and UpdateValues so the handler starts from
                 // the final text. With AllowNull false and no date, this is also where the current

@@ -23,7 +23,7 @@ namespace Syncfusion.UI.Xaml.Editors
         /// the previous collection when the model's colours are replaced.
         /// </summary>
         private ColorCollection colors;
-        private ItemsRepeater stopsRepeater;
+        private ItemsRepeater itemsRepeater;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ColorPalette"/> class.
@@ -68,10 +68,10 @@ namespace Syncfusion.UI.Xaml.Editors
         protected virtual void Dispose(bool disposing)
         {
             // Detaches the repeater from the generated list before dropping the references.
-            if (stopsRepeater != null)
+            if (itemsRepeater != null)
             {                
-                stopsRepeater.ItemsSource = null;
-                stopsRepeater = null;
+                itemsRepeater.ItemsSource = null;
+                itemsRepeater = null;
             }
             if (colors != null)
             {
@@ -296,10 +296,10 @@ namespace Syncfusion.UI.Xaml.Editors
             }
             if (IsLoaded)
             {
-                stopsRepeater = GetTemplateChild("ItemsRepeater") as ItemsRepeater;
-                if (stopsRepeater != null)
+                itemsRepeater = GetTemplateChild("ItemsRepeater") as ItemsRepeater;
+                if (itemsRepeater != null)
                 {
-                    var grid = stopsRepeater.Layout as ColorGrid;
+                    var grid = itemsRepeater.Layout as ColorGrid;
                     if (grid != null)
                     {
                         // Columns come from the nearest SfColorPalette, with 10 used when there is
@@ -307,7 +307,7 @@ namespace Syncfusion.UI.Xaml.Editors
                         grid.MaximunColumn = GetColumnCount();
                     }
 
-                    var colorItemModelB = new System.Collections.Generic.List<System.Collections.Generic.List<ColorItemModel>>();
+                    var variantsPerColor = new System.Collections.Generic.List<System.Collections.Generic.List<ColorItemModel>>();
                     if (Model != null && Model.Colors != null)
                     {
                         foreach (var item in Model.Colors)
@@ -327,14 +327,14 @@ namespace Syncfusion.UI.Xaml.Editors
                                     colors.Add(variants[i]);
                                 }
                             }
-                            colorItemModelB.Add(colors);
+                            variantsPerColor.Add(colors);
                         }
                     }
-                    var pA = new System.Collections.ObjectModel.ObservableCollection<ColorItemModel>();
-                    var m = 0;
+                    var rowMajorItems = new System.Collections.ObjectModel.ObservableCollection<ColorItemModel>();
+                    var colorCount = 0;
                     if (Model != null && Model.Colors != null)
                     {
-                        m = Model.Colors.Count;
+                        colorCount = Model.Colors.Count;
                     }
                     var colorsCount = 0;
                     // Entries per colour: 1 for the base, plus 5 for shades, so 0, 1, 5 or 6 rows.
@@ -351,12 +351,12 @@ namespace Syncfusion.UI.Xaml.Editors
                     // base was skipped.
                     for (int j = 0; j < colorsCount; j++)
                     {
-                        for (int n = 0; n < m; n++)
+                        for (int n = 0; n < colorCount; n++)
                         {
-                            pA.Add(colorItemModelB[n][j]);
+                            rowMajorItems.Add(variantsPerColor[n][j]);
                         }
                     }
-                    stopsRepeater.ItemsSource = pA;
+                    itemsRepeater.ItemsSource = rowMajorItems;
                 }
             }
         }

@@ -418,7 +418,7 @@ namespace Syncfusion.UI.Xaml.Editors
         /// </summary>
         internal object[] GetKeyCode(int key)
         {
-            bool status;
+            bool isShiftDown;
 
             VirtualKey virtualKey = VirtualKey.Shift;
 
@@ -428,13 +428,13 @@ namespace Syncfusion.UI.Xaml.Editors
 
             // Shift counts as pressed only when its Down bit is set; the Locked state alone does
             // not count.
-            status = (DateTimeHandler.GetVirtualKeyStates(virtualKey) & states) == states;
-            if (!status && this.specialCharacterList.ContainsKey(key.ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat)))
+            isShiftDown = (DateTimeHandler.GetVirtualKeyStates(virtualKey) & states) == states;
+            if (!isShiftDown && this.specialCharacterList.ContainsKey(key.ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat)))
             {
                 keyValue = specialCharacterList[key.ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat)].ToCharArray()[0];
                 isPermissibleKeyPress = true;
             }
-            else if (status && this.shiftSpecialCharacterList.ContainsKey(key.ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat)))
+            else if (isShiftDown && this.shiftSpecialCharacterList.ContainsKey(key.ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat)))
             {
                 keyValue = shiftSpecialCharacterList[key.ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat)].ToCharArray()[0];
                 isPermissibleKeyPress = true;
@@ -450,17 +450,17 @@ namespace Syncfusion.UI.Xaml.Editors
                 // Caps off, Shift gives upper case.
                 if (IsKeyOn(VirtualKey.CapitalLock))
                 {
-                    keyValue = status ? Convert.ToChar(key).ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat).ToLower(System.Globalization.CultureInfo.CurrentUICulture)[0] : Convert.ToChar(key).ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat).ToUpper(System.Globalization.CultureInfo.CurrentUICulture)[0];
+                    keyValue = isShiftDown ? Convert.ToChar(key).ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat).ToLower(System.Globalization.CultureInfo.CurrentUICulture)[0] : Convert.ToChar(key).ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat).ToUpper(System.Globalization.CultureInfo.CurrentUICulture)[0];
                 }
                 else
                 {
-                    keyValue = status ? Convert.ToChar(key).ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat).ToUpper(System.Globalization.CultureInfo.CurrentUICulture)[0] : Convert.ToChar(key).ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat).ToLower(System.Globalization.CultureInfo.CurrentUICulture)[0];
+                    keyValue = isShiftDown ? Convert.ToChar(key).ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat).ToUpper(System.Globalization.CultureInfo.CurrentUICulture)[0] : Convert.ToChar(key).ToString(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat).ToLower(System.Globalization.CultureInfo.CurrentUICulture)[0];
                 }
             }
 
             // Key codes 65–90 (A–Z) and 48–57 (top-row 0–9) are always allowed, whatever the
             // lookups above gave.
-            if ((key >= 65 && key <= 90) || (key >= 48 && key <= 57))
+            if ((key >= (int)VirtualKey.A && key <= (int)VirtualKey.Z) || (key >= (int)VirtualKey.Number0 && key <= (int)VirtualKey.Number9))
             {
                 isPermissibleKeyPress = true;
             }
@@ -995,14 +995,14 @@ namespace Syncfusion.UI.Xaml.Editors
                         }
                         else if (selectedFieldProperty.DateTimeField == DateTimeField.Meridiem)
                         {
-                            string delemeter = selectedFieldProperty.Content.ToString(cultureInfo);
+                            string meridiemText = selectedFieldProperty.Content.ToString(cultureInfo);
                             // AM/PM is matched on its first letter only, without regard to case.
                             // AM takes 12 off hours of 12 or more; PM adds 12 to hours under 12.
-                            if (!string.IsNullOrEmpty(cultureInfo.DateTimeFormat.AMDesignator) && !string.IsNullOrEmpty(delemeter) && cultureInfo.DateTimeFormat.AMDesignator.ToLower(cultureInfo)[0] == delemeter.ToLower(cultureInfo)[0])
+                            if (!string.IsNullOrEmpty(cultureInfo.DateTimeFormat.AMDesignator) && !string.IsNullOrEmpty(meridiemText) && cultureInfo.DateTimeFormat.AMDesignator.ToLower(cultureInfo)[0] == meridiemText.ToLower(cultureInfo)[0])
                             {
                                 hour = hour >= 12 ? hour - 12 : hour;
                             }
-                            else if (!string.IsNullOrEmpty(cultureInfo.DateTimeFormat.PMDesignator) && !string.IsNullOrEmpty(delemeter) && System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat.PMDesignator.ToLower(cultureInfo)[0] == delemeter.ToLower(cultureInfo)[0])
+                            else if (!string.IsNullOrEmpty(cultureInfo.DateTimeFormat.PMDesignator) && !string.IsNullOrEmpty(meridiemText) && System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat.PMDesignator.ToLower(cultureInfo)[0] == meridiemText.ToLower(cultureInfo)[0])
                             {
                                 hour = hour < 12 ? hour + 12 : hour;
                             }
@@ -1502,9 +1502,9 @@ namespace Syncfusion.UI.Xaml.Editors
         }
 
         // method to check whether it is leap year or not.
-        private static bool CheckLeapYear(int selectedText)
+        private static bool CheckLeapYear(int year)
         {
-            if (((selectedText % 4 == 0) && (selectedText % 100 != 0)) || selectedText % 400 == 0)
+            if (((year % 4 == 0) && (year % 100 != 0)) || year % 400 == 0)
             {
                 return true;
             }
@@ -1555,11 +1555,11 @@ namespace Syncfusion.UI.Xaml.Editors
         /// </summary>
         private static DateTimeOffset? ValidateYearField(DateTimeOffset currentDate, DateTimeProperties selectedFieldProperty)
         {
-            int selectedDate;
+            int typedYear;
 
-            if (int.TryParse(selectedFieldProperty.Content.ToString(System.Globalization.CultureInfo.CurrentUICulture), out selectedDate))
+            if (int.TryParse(selectedFieldProperty.Content.ToString(System.Globalization.CultureInfo.CurrentUICulture), out typedYear))
             {
-                if (!DateTimeHandler.CheckLeapYear(selectedDate) && currentDate.Month == 2 && currentDate.Day > 28)
+                if (!DateTimeHandler.CheckLeapYear(typedYear) && currentDate.Month == 2 && currentDate.Day > 28)
                 {
                     currentDate = currentDate.AddDays(-1);
                 }
@@ -1568,9 +1568,9 @@ namespace Syncfusion.UI.Xaml.Editors
                 // The yyyy year is always the last 4 characters of an M/d/yyyy invariant string,
                 // which leaves "M/d/" to append the typed year to.
                 dateValue = dateValue.Remove(dateValue.Length - 4, 4);
-                if (selectedDate == 0)
+                if (typedYear == 0)
                 {
-                    dateValue = dateValue.Insert(dateValue.Length, selectedDate.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                    dateValue = dateValue.Insert(dateValue.Length, typedYear.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -1754,9 +1754,9 @@ namespace Syncfusion.UI.Xaml.Editors
                 DateTimeProperties tempProperty = this.DateTimeProperties[i];
                 if (tempProperty.DateTimeField == DateTimeField.Year && tempDate.Value.Month == 2)
                 {
-                    char num1 = text.ToString()[0];
+                    char firstDigit = text.ToString()[0];
 
-                    if (ConvertDirect(num1.ToString(System.Globalization.CultureInfo.CurrentUICulture)) < 3)
+                    if (ConvertDirect(firstDigit.ToString(System.Globalization.CultureInfo.CurrentUICulture)) < 3)
                     {
                         hasYear = false;
                         break;
@@ -1765,8 +1765,8 @@ namespace Syncfusion.UI.Xaml.Editors
 
                 if (tempProperty.DateTimeField == DateTimeField.Month || tempProperty.DateTimeField == DateTimeField.MonthName)
                 {
-                    int Cond = ConvertDirect(text);
-                    if (Cond <= DateTime.DaysInMonth(tempDate.Value.Year, 1))
+                    int typedDay = ConvertDirect(text);
+                    if (typedDay <= DateTime.DaysInMonth(tempDate.Value.Year, 1))
                     {
                         hasYear = false;
                         break;
@@ -1798,7 +1798,7 @@ namespace Syncfusion.UI.Xaml.Editors
             }
 
             dateTimeProperties.KeyPressCount++;
-            bool isPrevMonthField = false;
+            bool hasLaterMonthField = false;
 
             for (int i = 0; i < this.DateTimeProperties?.Count; i++)
             {
@@ -1807,7 +1807,7 @@ namespace Syncfusion.UI.Xaml.Editors
                 {
                     if (temp.DateTimeField == DateTimeField.Month || temp.DateTimeField == DateTimeField.MonthName)
                     {
-                        isPrevMonthField = true;
+                        hasLaterMonthField = true;
                     }
                 }
             }
@@ -1816,7 +1816,7 @@ namespace Syncfusion.UI.Xaml.Editors
             // month segment and a February date, a first digit of 3 commits at once.
             if (dateTimeProperties.KeyPressCount != 2 && ConvertDirect(text) <= 3)
             {
-                if (isPrevMonthField || this.CurrentDate == null || this.CurrentDate.Value.Month != 2 || ConvertDirect(text) <= 2)
+                if (hasLaterMonthField || this.CurrentDate == null || this.CurrentDate.Value.Month != 2 || ConvertDirect(text) <= 2)
                 {
                     return;
                 }

@@ -1666,7 +1666,7 @@ namespace Syncfusion.UI.Xaml.Editors
                 this.itemsSourceModifiedColumnList.Clear();
             }
 
-            bool isDayNight = false;
+            bool hasHour24Field = false;
             var dateTimeFieldProperties = new ObservableCollection<DateTimeProperties>();
             var displayDateTimeFieldProperties = DateTimeHandler.CreateDateTimePattern(this.DisplayDateTimeFormat);
 
@@ -1705,7 +1705,7 @@ namespace Syncfusion.UI.Xaml.Editors
                 // A 24-hour field means the meridiem column is dropped further down.
                 if (properties.DateTimeField == DateTimeField.Hour24)
                 {
-                    isDayNight = true;
+                    hasHour24Field = true;
                 }
             }
 
@@ -1753,7 +1753,7 @@ namespace Syncfusion.UI.Xaml.Editors
                         }
                         else if (properties.DateTimeField == DateTimeField.Meridiem)
                         {
-                            if (!isDayNight)
+                            if (!hasHour24Field)
                             {
                                 dateTimeSpinnerColumn.ShouldLoop = false;
                                 dateTimeSpinnerColumn.Header = EditorsLocalizationResourceAccessor.Instance.GetLocalizedStringResource("Meridiem");

@@ -77,7 +77,7 @@ namespace Syncfusion.UI.Xaml.Editors
         {
             get
             {
-                return (object)GetValue(ContentProperty);
+                return GetValue(ContentProperty);
             }
 
             set { SetValue(ContentProperty, value); }

@@ -284,16 +284,16 @@ namespace Syncfusion.UI.Xaml.Editors
             // Converts degrees to radians, with the constant equal to 1/180. Example: 90 degrees
             // gives PI/2.
             angle = (angle * 0.005555555555555556d) * Math.PI;
-            // Despite the names, these are the end point coordinates on a unit-square circle
+            // These are the end point coordinates on a unit-square circle
             // centered at 0.5. Example: 90 degrees gives end (0.5, 1).
-            var sinX = Math.Round(0.5 + (Math.Cos(angle) * 0.5), 2);
-            var sinY = Math.Round(0.5 + (Math.Sin(angle) * 0.5), 2);
+            var endX = Math.Round(0.5 + (Math.Cos(angle) * 0.5), 2);
+            var endY = Math.Round(0.5 + (Math.Sin(angle) * 0.5), 2);
             // The start point mirrors the end through the center. Example: 90 degrees gives start
             // (0.5, 0), a top-to-bottom gradient.
-            var cosX = Math.Round(1 - sinX, 2);
-            var cosY = Math.Round(1 - sinY, 2);
-            this.linearGradient.StartPoint = new Point(cosX, cosY);
-            this.linearGradient.EndPoint = new Point(sinX, sinY);
+            var startX = Math.Round(1 - endX, 2);
+            var startY = Math.Round(1 - endY, 2);
+            this.linearGradient.StartPoint = new Point(startX, startY);
+            this.linearGradient.EndPoint = new Point(endX, endY);
         }
 
         /// <summary>

@@ -254,8 +254,8 @@ namespace Syncfusion.UI.Xaml.Editors
                                 {
                                     // Horizontally, the right half selects the whole item;
                                     // vertically, the upper half does, because Y grows downward.
-                                    bool isLeftState = IsHorizontal() ? currentPosition > defaultView.Width / 2 : currentPosition < defaultView.Width / 2;
-                                    if (isLeftState)
+                                    bool selectsWholeItem = IsHorizontal() ? currentPosition > defaultView.Width / 2 : currentPosition < defaultView.Width / 2;
+                                    if (selectsWholeItem)
                                     {
                                         Rating.Value = index + 1;
                                     }

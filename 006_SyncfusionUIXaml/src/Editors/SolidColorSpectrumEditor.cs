@@ -424,20 +424,20 @@ namespace Syncfusion.UI.Xaml.Editors
                         break;
                 }
 
-                string colorName;
+                string channelName;
                 // The name is looked up from tempColor as it stood before this edit.
                 var rgbColor = ColorHelper.FromHsv(ToHSV(tempColor));
                 // Forces full opacity so the color name does not depend on alpha.
                 rgbColor.A = 100d;
-                string color = ColorHelper.SuchColor(ColorHelper.ToSystemColor(rgbColor));
-                colorName = sliderComponent.ToString();
+                string colorName = ColorHelper.SuchColor(ColorHelper.ToSystemColor(rgbColor));
+                channelName = sliderComponent.ToString();
                 var sliderValue = (int)spectrumSlider.Value;
 
                 if (sliderTooltip != null)
                 {
                     // Produces text such as "Value 75 (name)", where the slider value is truncated
                     // to an integer.
-                    sliderTooltip.Content = string.Format(CultureInfo.InvariantCulture, "{0} {1} ({2})", colorName, sliderValue, color);
+                    sliderTooltip.Content = string.Format(CultureInfo.InvariantCulture, "{0} {1} ({2})", channelName, sliderValue, colorName);
                 }
 
                 if (alphaTooltip != null)

@@ -340,17 +340,17 @@ namespace Syncfusion.UI.Xaml.Editors
             double itemHeight = this.ActualItemHeight;
             foreach (var child in Children)
             {
-                SpinnerItem column = child as SpinnerItem;
-                if (column != null)
+                SpinnerItem spinnerItem = child as SpinnerItem;
+                if (spinnerItem != null)
                 {
-                    var rect = new Windows.Foundation.Rect(0, actualHeight, column.DesiredSize.Width, column.DesiredSize.Height);
-                    if (column.DesiredSize.Height != 0)
+                    var rect = new Windows.Foundation.Rect(0, actualHeight, spinnerItem.DesiredSize.Width, spinnerItem.DesiredSize.Height);
+                    if (spinnerItem.DesiredSize.Height != 0)
                     {
-                        itemHeight = column.DesiredSize.Height;
+                        itemHeight = spinnerItem.DesiredSize.Height;
                     }
 
-                    column.Arrange(rect);
-                    actualHeight += column.Visibility == Visibility.Collapsed ? itemHeight : column.DesiredSize.Height;
+                    spinnerItem.Arrange(rect);
+                    actualHeight += spinnerItem.Visibility == Visibility.Collapsed ? itemHeight : spinnerItem.DesiredSize.Height;
                 }
             }
 

@@ -191,7 +191,7 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
 
                 if (header != null)
                 {
-                    value = (string.IsNullOrEmpty((string)header) ? value : header);
+                    value = (string.IsNullOrEmpty(header) ? value : header);
                 }
             }
             return value;

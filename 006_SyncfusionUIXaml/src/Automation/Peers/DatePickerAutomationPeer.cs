@@ -153,9 +153,9 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
             if (string.IsNullOrEmpty(value) && DatePicker != null)
             {
                 // Only a string header is used as the fallback name.
-                if (((SfDatePicker)DatePicker).Header is string)
+                if (DatePicker.Header is string)
                 {
-                    var header = ((SfDatePicker)DatePicker).Header.ToString();
+                    var header = DatePicker.Header.ToString();
                     value = string.IsNullOrEmpty(header) ? value : header;
                 }
             }

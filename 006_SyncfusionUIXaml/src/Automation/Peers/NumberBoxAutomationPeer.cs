@@ -124,9 +124,9 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
             if (string.IsNullOrEmpty(value) && NumberBox != null)
             {
                 // Only a string header is used as the fallback name.
-                if (((SfNumberBox)NumberBox).Header is string)
+                if (NumberBox.Header is string)
                 {
-                    var header = ((SfNumberBox)NumberBox).Header.ToString();
+                    var header = NumberBox.Header.ToString();
                     value = string.IsNullOrEmpty(header) ? value : header;
                 }
             }

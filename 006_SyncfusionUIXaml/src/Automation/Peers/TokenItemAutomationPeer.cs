@@ -12,7 +12,7 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
         /// <summary>
         /// to initialize the token item.
         /// </summary>
-        private TokenItem TokenItems;
+        private TokenItem tokenItem;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="TokenItemAutomationPeer"/> class.
@@ -21,7 +21,7 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
         public TokenItemAutomationPeer(TokenItem control) : base(control)
         {
             // Kept so the name and notifications can read the token's selected item.
-            this.TokenItems = control;
+            this.tokenItem = control;
         }
         /// <summary>
         /// Gets the control type for the GetAutomationControlTypeCore element.
@@ -55,11 +55,11 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
         protected override string GetNameCore()
         {
             string name = base.GetNameCore();
-            if (this.TokenItems.SelectedItem != null)
+            if (this.tokenItem.SelectedItem != null)
             {
                 // When the token has a selected item, its text replaces any explicit automation
                 // name.
-                name = this.TokenItems.SelectedItem.Text;
+                name = this.tokenItem.SelectedItem.Text;
             }
 
             return name;
@@ -77,9 +77,9 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
         /// </summary>
         internal void OnTokenItemSelectionEvent()
         {
-            if (this.TokenItems.SelectedItem != null)
+            if (this.tokenItem.SelectedItem != null)
             {
-                var name = this.TokenItems.SelectedItem.Text;
+                var name = this.tokenItem.SelectedItem.Text;
                 // CurrentThenMostRecent lets the current announcement finish before the newest one
                 // is spoken.
                 this.RaiseNotificationEvent(AutomationNotificationKind.Other, AutomationNotificationProcessing.CurrentThenMostRecent, name, "Selected Container Item");

@@ -268,7 +268,7 @@ namespace Syncfusion.UI.Xaml.Core
         /// </summary>
         public Object Content
         {
-            get { return (Object)GetValue(ContentProperty); }
+            get { return GetValue(ContentProperty); }
             set { SetValue(ContentProperty, value); }
         }
 

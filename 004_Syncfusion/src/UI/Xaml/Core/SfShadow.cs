@@ -348,8 +348,7 @@ namespace Syncfusion.UI.Xaml.Core
             visualSurface = compositor.CreateVisualSurface();
             visualSurface.SourceVisual = shapeVisual;
 
-            CompositionSurfaceBrush mask = compositor.CreateSurfaceBrush(visualSurface);
-            return mask;
+            return compositor.CreateSurfaceBrush(visualSurface);
         }
 
         void OnColorChanged()

@@ -267,7 +267,7 @@ namespace Syncfusion.UI.Xaml.Core
                 // The shape's offset inside the container is what lines up each shape's gradient
                 // with the others. It needs a completed layout, which is why callers run
                 // UpdateLayout first.
-                var transform = shape.TransformToVisual((UIElement)container);
+                var transform = shape.TransformToVisual(container);
                 Point transformedPoint = transform.TransformPoint(new Point(0, 0));
 
                 // Create Visual
@@ -286,7 +286,7 @@ namespace Syncfusion.UI.Xaml.Core
 
                 // An element holds one child visual, so calling this again for the same shape
                 // replaces the earlier sprite and its animation rather than stacking a second one.
-                ElementCompositionPreview.SetElementChildVisual((UIElement)shape, spriteVisual);
+                ElementCompositionPreview.SetElementChildVisual(shape, spriteVisual);
 
                 // create animation
                 ScalarKeyFrameAnimation offsetAnimation = compositor.CreateScalarKeyFrameAnimation();

@@ -10,7 +10,6 @@ using Microsoft.UI.Xaml.Controls;
 using Syncfusion.UI.Xaml.Core;
 using Windows.Globalization;
 using Windows.Globalization.DateTimeFormatting;
-using AutomationPropertys = Microsoft.UI.Xaml.Automation.AutomationProperties;
 namespace Syncfusion.UI.Xaml.Automation.Peers
 {
     /// <summary>
@@ -87,8 +86,7 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
                 // context gives null.
                 if (this.Calendaritem != null && this.Calendaritem.DataContext is CalendarItemInfo)
                 {
-                    var cellInfo = this.Calendaritem.DataContext as CalendarItemInfo;
-                    return cellInfo;
+                    return this.Calendaritem.DataContext as CalendarItemInfo;
                 }
                 return null;
             }
