@@ -2,7 +2,6 @@
 // resources and requests the app calls; each request does the server's work on the account's store
 // (GoogleStore): calendar list, calendars, colours, events with time range, single-event expansion of
 // recurrences, paging, deleted events, sync tokens (410 for an unknown one), get/insert/update/patch/move/delete.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
