@@ -1,5 +1,8 @@
 using System.IO;
 using Astral.Core.GoogOAuth;
+using Astral.Core.Calendar.UI;
+using Astral.Core.Hubs;
+using Astral.Core.Hubs.GCal;
 using Astral.Core.Storage;
 using Astral.Data;
 using Astral.Data.Google;
@@ -49,6 +52,22 @@ public class AccountsTests : IDisposable
         Assert.NotEqual(stored.AccessToken, refreshed.AccessToken);
         var account = new GoogleStoredAccount { AuthData = refreshed };
         Assert.Equal(GoogleStoredAccount.GoogleCredStatus.GoodStanding, account.Status);
+    }
+
+    [Fact]
+    public async Task AddingAnAccountThatIsAlreadyLoadedStoresNoSecondOne()
+    {
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(DataHome, Guid.NewGuid().ToString("N")));
+        AstrlHb.Inst.GAccts = new GoogleAccountsHub();
+        AstrlHb.Inst.GCal = new GCalHub();
+        CalUICore.Inst.CalendarLists.Clear();
+
+        await CalUICore.Inst.AddGoogleAccount();
+        var first = CalUICore.Inst.CalendarLists.Single();
+        await CalUICore.Inst.AddGoogleAccount();
+
+        Assert.Equal("ada@example.com", AstrlHb.Inst.GAccts.GetAccountName(first.GAccountId));
+        Assert.Equal(first.GAccountId, CalUICore.Inst.CalendarLists.Single().GAccountId);
     }
 
     [Fact]

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Astral.Core.Calendar.UI.Consts;
+using Astral.Core.Clients;
 using Astral.Core.GoogOAuth;
 using Astral.Core.Popups;
 using Astral.Core.Storage;
@@ -392,6 +393,9 @@ public class GoogleAccountsHub
                     // new id, the same store handed to AuthorizeAccount.
                     var tokens = await extGAcctsStore.GetAsync<TokenResponse>(acctIdStr);
                     var storedAcct = new GoogleStoredAccount {AccountInfo = newAcctInfo, AuthData = tokens};
+                    // The email is the primary calendar's id, as GCalHub gives it on a calendar load.
+                    var (_, calendarList) = await new GCalClient().GetCalendarList(new GoogleAccount(storedAcct));
+                    newAcctInfo.Email = calendarList?.Items.FirstOrDefault(c => c.Primary == true)?.Id;
                     // The new account is stored only if no loaded account has the same email. It
                     // is not added to Accounts here.
                     var existingWithMail = Accounts
