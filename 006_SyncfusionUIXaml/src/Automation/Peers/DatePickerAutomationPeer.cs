@@ -70,15 +70,12 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
             }
             else
             {
-                // The fallback check parses with the current culture, but the value kept is
-                // re-parsed with the UI culture.
-                if (DateTimeOffset.TryParse(value, out dateTimeOffset))
+                // The fallback parses the general forms with the UI culture too; text that neither
+                // parse accepts leaves the selected date unchanged.
+                if (DateTimeOffset.TryParse(value, CultureInfo.CurrentUICulture.DateTimeFormat, DateTimeStyles.None, out dateTimeOffset))
                 {
-                    dateTimeOffset = DateTimeOffset.Parse(value, CultureInfo.CurrentUICulture.DateTimeFormat);
+                    this.DatePicker.SetSelectedDate(this.DatePicker.SelectedDate, dateTimeOffset);
                 }
-                // When both parses fail, dateTimeOffset holds default(DateTimeOffset) and that
-                // value is still passed on.
-                this.DatePicker.SetSelectedDate(this.DatePicker.SelectedDate, dateTimeOffset);
             }
         }
         /// <summary>

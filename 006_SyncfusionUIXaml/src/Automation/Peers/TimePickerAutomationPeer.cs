@@ -67,15 +67,12 @@ namespace Syncfusion.UI.Xaml.Automation.Peers
             }
             else
             {
-                // The fallback check parses with the current culture, but the value kept is
-                // re-parsed with the UI culture.
-                if (DateTimeOffset.TryParse(value, out dateTimeOffset))
+                // The fallback parses the general forms with the UI culture too; text that neither
+                // parse accepts leaves the selected time unchanged.
+                if (DateTimeOffset.TryParse(value, CultureInfo.CurrentUICulture.DateTimeFormat, DateTimeStyles.None, out dateTimeOffset))
                 {
-                    dateTimeOffset = DateTimeOffset.Parse(value, CultureInfo.CurrentUICulture.DateTimeFormat);
+                    this.TimePicker.SetSelectedTime(this.TimePicker.SelectedTime, dateTimeOffset);
                 }
-                // When both parses fail, dateTimeOffset holds default(DateTimeOffset) and that
-                // value is still passed on.
-                this.TimePicker.SetSelectedTime(this.TimePicker.SelectedTime, dateTimeOffset);
             }
         }
         /// <summary>
