@@ -1,6 +1,6 @@
 using System.IO;
-using Astral.Core.GoogOAuth;
 using Astral.Core.Calendar.UI;
+using Astral.Core.GoogOAuth;
 using Astral.Core.Hubs;
 using Astral.Core.Hubs.GCal;
 using Astral.Core.Storage;
